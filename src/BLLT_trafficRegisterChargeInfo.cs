@@ -6,7 +6,6 @@ using System;
     using System.Data.SqlClient;
     using DBUtility;
 
-    using Services.Models;
 
 
     /// <summary>

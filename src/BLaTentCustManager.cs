@@ -53,9 +53,9 @@ namespace Services.DAL
         #endregion
 
         #region 查询地区、承运公司、运输类型、车型及车牌
-        public DataSeBaseAttem_Area SelectAreaName(string Condition,int SelectMode)
+        public DataSetBaseAttem_Area SelectAreaName(string Condition,int SelectMode)
         {
-            DataSeBaseAttem_Area ds = new DataSeBaseAttem_Area();
+            DataSetBaseAttem_Area ds = new DataSetBaseAttem_Area();
             string queryString="";
             DataSet result = null;
             switch(SelectMode)

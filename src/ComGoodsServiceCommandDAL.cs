@@ -3,7 +3,6 @@ using System;
     using System.Data;
     using System.Data.SqlClient;
     using DBUtility;
-    using Services.Models;
 /// <summary>
 /// Reads and saves the sub-waybill commands of a waybill. Queries are built as text with every
 /// argument passed through EscapeSqlValue. Saves go through three stored procedures whose

@@ -100,9 +100,9 @@ namespace Services.DAL
 		/// <returns></returns>
 		public virtual System.Data.SqlClient.SqlCommand  InitSqlSPCommand(  string sqlCommandText, DBUtility.SqlCommandOptEnum OptType ) 
 		{
-			if (!(OptType == DBUtility.SqlCommandOptEnum.insert
-				|| OptType == DBUtility.SqlCommandOptEnum.update
-				|| OptType == DBUtility.SqlCommandOptEnum.delete ))
+			if (!(OptType == DBUtility.SqlCommandOptEnum.Insert
+				|| OptType == DBUtility.SqlCommandOptEnum.Update
+				|| OptType == DBUtility.SqlCommandOptEnum.Delete ))
 			{
 				return null;
 			}

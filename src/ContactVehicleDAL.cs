@@ -18,9 +18,9 @@ namespace Services.DAL
         public ContactVehicleDAL(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            isAutonomy = IsAutonomy;
-            sqlTransaction = trans;
-            sqlConnection = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
 
         /// <summary>

@@ -3,8 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using DBUtility;
-using ServicesPUBLIC;
-using Services.Model;
 
 namespace Services.DAL
 {
@@ -24,9 +22,9 @@ namespace Services.DAL
         public ContactVehicleDAL_NEW(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             :base( IsAutonomy, trans,conn)
         {
-            a = IsAutonomy;
-            b = trans;
-            c = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
         /// <summary>
         /// Picks the parameter set by operation. There is no default branch, so any other

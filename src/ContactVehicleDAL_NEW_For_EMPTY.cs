@@ -21,13 +21,13 @@ namespace Services.DAL
         {
             switch (optType)
             {
-                case DBUtility.SqlCommandOptEnum.SqlCommandOpt_Insert:
+                case DBUtility.SqlCommandOptEnum.Insert:
                     this.AddParameter_Insert(objSqlCommand);
                     break;
-                case DBUtility.SqlCommandOptEnum.SqlCommandOpt_Update:
+                case DBUtility.SqlCommandOptEnum.Update:
                     this.AddParameter_Update(objSqlCommand);
                     break;
-                case DBUtility.SqlCommandOptEnum.SqlCommandOpt_Delete:
+                case DBUtility.SqlCommandOptEnum.Delete:
                     this.AddParameter_Delete(objSqlCommand);
                     break;
             }
@@ -51,9 +51,9 @@ namespace Services.DAL
             // procedure, Modified rows the update, and Deleted rows the delete. A table with no
             // pending changes still reaches the result branch if DBAdapterUpdate returns true.
             if (DALL.DBAdapterUpdate(dt,
-                InitSqlSPCommand("P_trafficRegisterVehicleInfo_ADD_ZENTADEX_For_EMPTY", DBUtility.SqlCommandOptEnum.SqlCommandOpt_Insert),
-                InitSqlSPCommand("P_trafficRegisterVehicleInfo_Update_ZENTADEX_For_EMPTY", DBUtility.SqlCommandOptEnum.SqlCommandOpt_Update),
-                InitSqlSPCommand("P_trafficRegisterVehicleInfo_Delete_ZENTADEX", DBUtility.SqlCommandOptEnum.SqlCommandOpt_Delete)))
+                InitSqlSPCommand("P_trafficRegisterVehicleInfo_ADD_ZENTADEX_For_EMPTY", DBUtility.SqlCommandOptEnum.Insert),
+                InitSqlSPCommand("P_trafficRegisterVehicleInfo_Update_ZENTADEX_For_EMPTY", DBUtility.SqlCommandOptEnum.Update),
+                InitSqlSPCommand("P_trafficRegisterVehicleInfo_Delete_ZENTADEX", DBUtility.SqlCommandOptEnum.Delete)))
             {
                 // The order number is read back from the first row only, after the insert
                 // procedure has filled it through the output parameter. With several header rows
@@ -73,9 +73,9 @@ namespace Services.DAL
             // table through this method and through AddContactVehicle can reach different database
             // logic.
             return DALL.DBAdapterUpdate(dt,
-                InitSqlSPCommand("P_trafficRegisterVehicleInfo_ADD_ZENTADEX", DBUtility.SqlCommandOptEnum.SqlCommandOpt_Insert),
-                InitSqlSPCommand("P_trafficRegisterVehicleInfo_Update_ZENTADEX", DBUtility.SqlCommandOptEnum.SqlCommandOpt_Update),
-                InitSqlSPCommand("P_trafficRegisterVehicleInfo_Delete_ZENTADEX", DBUtility.SqlCommandOptEnum.SqlCommandOpt_Delete));
+                InitSqlSPCommand("P_trafficRegisterVehicleInfo_ADD_ZENTADEX", DBUtility.SqlCommandOptEnum.Insert),
+                InitSqlSPCommand("P_trafficRegisterVehicleInfo_Update_ZENTADEX", DBUtility.SqlCommandOptEnum.Update),
+                InitSqlSPCommand("P_trafficRegisterVehicleInfo_Delete_ZENTADEX", DBUtility.SqlCommandOptEnum.Delete));
         }
         #endregion
 

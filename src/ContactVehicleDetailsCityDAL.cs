@@ -28,14 +28,14 @@ namespace Services.DAL
         public ContactVehicleDetailsCityDAL(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
 		{
-			this._IsAutonomy= IsAutonomy; this._trans = trans; this._conn = conn;
+			this.IsAutonomy= IsAutonomy; this.trans = trans; this.conn = conn;
 		}
 
 		public override void AddCommandParam(SqlCommand objSqlCommand, SqlCommandOptEnum optType)
 		{
 			switch (optType)
 			{
-				case SqlCommandOptEnum.Add:
+				case SqlCommandOptEnum.Insert:
 					this.AddParameter_Insert(objSqlCommand);
 					break;
 				case SqlCommandOptEnum.Update:
@@ -54,7 +54,7 @@ namespace Services.DAL
 		/// <returns>是否更新成功</returns>
 		public bool UpdateContactVehicleDetailsCity(DataTable dt)
 		{
-			return DALL.DBAdapterUpdate(dt, this.InitSqlSPCommand("P_trafficRegisterVehicleInfoDetails_CityDispatching_ADD", SqlCommandOptEnum.Add),
+			return DALL.DBAdapterUpdate(dt, this.InitSqlSPCommand("P_trafficRegisterVehicleInfoDetails_CityDispatching_ADD", SqlCommandOptEnum.Insert),
 				this.InitSqlSPCommand("P_trafficRegisterVehicleInfoDetails_CityDispatching_Update", SqlCommandOptEnum.Update),
 				this.InitSqlSPCommand("P_trafficRegisterVehicleInfoDetails_CityDispatching_Delete", SqlCommandOptEnum.Delete));
 		}

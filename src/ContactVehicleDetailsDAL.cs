@@ -27,8 +27,8 @@ namespace Services.DAL
             : base(IsAutonomy, trans, conn)
         {
             this.IsAutonomy = IsAutonomy;
-            transaction = trans;
-            connection = conn;
+            this.trans = trans;
+            this.conn = conn;
         }
         /// <summary>
         /// 重载的添加方法

@@ -8,7 +8,6 @@ using System;
 
     using DBUtility;
 
-    using Services.Models;
 
     /// <summary>
     /// Saves a waybill's surcharge rows through three stored procedures, one for each row
@@ -26,9 +25,9 @@ using System;
         public CsPortGoodsAdditiveChargeDAL(bool IsAutonomy, System.Data.SqlClient.SqlTransaction trans, System.Data.SqlClient.SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            this._AutonomyFlag = IsAutonomy;
-            this._SqlTransaction = trans;
-            this._Connection = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
 
         /// <summary>

@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Services.Public;
 using DBUtility;
 using System.Data.OleDb;
-using Services.Model;
 
 namespace Services.DAL
 {
@@ -22,9 +20,9 @@ namespace Services.DAL
         public CsPortGoodsServiceTransCommandDAL(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            this._IsAutonomy = IsAutonomy;
-            this._trans = trans;
-            this._conn = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
         #endregion
         #region AddCommandParam

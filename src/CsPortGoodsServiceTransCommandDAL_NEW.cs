@@ -13,8 +13,8 @@ namespace Services.DAL
         public CsPortGoodsServiceTransCommandDAL_NEW(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            base.isAutonomy = IsAutonomy;
-            base.tran = trans;
+            base.IsAutonomy = IsAutonomy;
+            base.trans = trans;
             base.conn = conn;
         }
         private static string SqlQuote(string value)
@@ -25,25 +25,25 @@ namespace Services.DAL
         {
             switch (optType)
             {
-                case SqlCommandOptEnum.Optype_Insert:
+                case SqlCommandOptEnum.Insert:
                     AddParameter_Insert(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.Optype_Update:
+                case SqlCommandOptEnum.Update:
                     AddParameter_Update(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.Optype_Delete:
+                case SqlCommandOptEnum.Delete:
                     AddParameter_Delete(objSqlCommand);
                     break;
             }
         }
         public bool UpdateGoodsServiceCommandCs(DataTable dt)
         {
-            return DALL.DBAdapterUpdate(dt, InitSqlSPCommand("P_WayBillCommand_ADD", SqlCommandOptEnum.Optype_Insert), InitSqlSPCommand("P_WayBillCommand_Update", SqlCommandOptEnum.Optype_Update), InitSqlSPCommand("P_WayBillCommand_Delete", SqlCommandOptEnum.Optype_Delete));
+            return DALL.DBAdapterUpdate(dt, InitSqlSPCommand("P_WayBillCommand_ADD", SqlCommandOptEnum.Insert), InitSqlSPCommand("P_WayBillCommand_Update", SqlCommandOptEnum.Update), InitSqlSPCommand("P_WayBillCommand_Delete", SqlCommandOptEnum.Delete));
         }
         public string CsPortGoodsServiceTransCommandAdd(DataTable dtTable)
         {
             string strResult = "";
-            if (DALL.DBAdapterUpdate(dtTable, InitSqlSPCommand("P_WayBillCommand_ADD", SqlCommandOptEnum.Optype_Insert), null, null))
+            if (DALL.DBAdapterUpdate(dtTable, InitSqlSPCommand("P_WayBillCommand_ADD", SqlCommandOptEnum.Insert), null, null))
             {
                 strResult = dtTable.Rows[0]["WayB_Code"].ToString() + "|" + dtTable.Rows[0]["WayB_ChildCode"].ToString();
             }

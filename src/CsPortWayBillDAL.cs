@@ -21,9 +21,9 @@ namespace Services.DAL
         public CsPortWayBillDAL(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            isAutonomy = IsAutonomy;
-            transaction = trans;
-            connection = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
         #endregion
         /// <summary>
@@ -35,13 +35,13 @@ namespace Services.DAL
         {
             switch (optType)
             {
-                case SqlCommandOptEnum.Add:
+                case SqlCommandOptEnum.Insert:
                     AddParameter_Insert(objSqlCommand);
                     break;
                 case SqlCommandOptEnum.Update:
                     AddParameter_Update(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.Del:
+                case SqlCommandOptEnum.Delete:
                     AddParameter_Delete(objSqlCommand);
                     break;
             }
@@ -57,9 +57,9 @@ namespace Services.DAL
             // holding a mix of new, edited and removed waybills. Rows left unchanged produce no
             // call. The result only reports whether the adapter succeeded.
             return DALL.DBAdapterUpdate(dt,
-                        InitSqlSPCommand("P_CsPortGoodsWayBill_ADD", SqlCommandOptEnum.Add),
+                        InitSqlSPCommand("P_CsPortGoodsWayBill_ADD", SqlCommandOptEnum.Insert),
                         InitSqlSPCommand("P_CsPortGoodsWayBill_Update", SqlCommandOptEnum.Update),
-                        InitSqlSPCommand("P_CsPortGoodsWayBill_Delete", SqlCommandOptEnum.Del));
+                        InitSqlSPCommand("P_CsPortGoodsWayBill_Delete", SqlCommandOptEnum.Delete));
         }
         /// <summary>
         /// 添加运单信息
@@ -71,7 +71,7 @@ namespace Services.DAL
             string strOut = "";
             // Only an insert command is built here. The table passed in is expected to hold new
             // rows only, because no update or delete command is supplied for other row states.
-            SqlCommand cmdInsert = InitSqlSPCommand("P_CsPortGoodsWayBill_ADD", SqlCommandOptEnum.Add);
+            SqlCommand cmdInsert = InitSqlSPCommand("P_CsPortGoodsWayBill_ADD", SqlCommandOptEnum.Insert);
 
             // After each insert, the code the procedure writes into @WayB_Code goes back into that
             // row's WayB_Code column, because the parameter is InputOutput and mapped to that

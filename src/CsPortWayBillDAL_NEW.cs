@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Services.Public;
 
 namespace Services.DAL
 {
@@ -25,9 +24,9 @@ namespace Services.DAL
         public CsPortWayBillDAL_NEW(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            this._isAutonomy = IsAutonomy;
-            this._trans = trans;
-            this._conn = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
 
         /// <summary>

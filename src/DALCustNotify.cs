@@ -43,9 +43,9 @@ namespace Services.DAL
 
         public  bool UpdateCustNotify(DataTable dt)
         {
-            return DALL.DBAdapterUpdate(dt,InitSqlSPCommand("P_CustNotify_ADD",DBUtility.SqlCommandOptEnum.insert),
-                InitSqlSPCommand("P_CustNotify_Update",DBUtility.SqlCommandOptEnum.update),
-                InitSqlSPCommand("P_CustNotify_Delete",DBUtility.SqlCommandOptEnum.delete)
+            return DALL.DBAdapterUpdate(dt,InitSqlSPCommand("P_CustNotify_ADD",DBUtility.SqlCommandOptEnum.Insert),
+                InitSqlSPCommand("P_CustNotify_Update",DBUtility.SqlCommandOptEnum.Update),
+                InitSqlSPCommand("P_CustNotify_Delete",DBUtility.SqlCommandOptEnum.Delete)
                 );
         }
 
@@ -53,13 +53,13 @@ namespace Services.DAL
         {
  	       switch(optType)
             {
-                case DBUtility.SqlCommandOptEnum.insert:
+                case DBUtility.SqlCommandOptEnum.Insert:
                     AddParameter_Insert(objSqlCommand);
                     break;
-                case DBUtility.SqlCommandOptEnum.update:
+                case DBUtility.SqlCommandOptEnum.Update:
                     AddParameter_Update(objSqlCommand);
                     break;
-                case DBUtility.SqlCommandOptEnum.delete:
+                case DBUtility.SqlCommandOptEnum.Delete:
                     AddParameter_Delete(objSqlCommand);
                     break;
             }

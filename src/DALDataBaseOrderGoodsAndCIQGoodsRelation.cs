@@ -150,22 +150,22 @@ namespace Services.DAL
         /// <returns></returns>
         public bool DCIQGoodsRelation(DataTable dt)
         {
-            return DALL.DBAdapterUpdate(dt, InitSqlSPCommand("P_baseCIQ_GoodsRelation_ADD", SqlCommandOptEnum.添加),
-                InitSqlSPCommand("P_baseCIQ_GoodsRelation_Update", SqlCommandOptEnum.更新)
-                , InitSqlSPCommand("P_baseCIQ_GoodsRelation_Delete", SqlCommandOptEnum.删除));
+            return DALL.DBAdapterUpdate(dt, InitSqlSPCommand("P_baseCIQ_GoodsRelation_ADD", SqlCommandOptEnum.Insert),
+                InitSqlSPCommand("P_baseCIQ_GoodsRelation_Update", SqlCommandOptEnum.Update)
+                , InitSqlSPCommand("P_baseCIQ_GoodsRelation_Delete", SqlCommandOptEnum.Delete));
         }
 
         public override void AddCommandParam(SqlCommand objSqlCommand, SqlCommandOptEnum optType)
         {
             switch (optType)
             {
-                case SqlCommandOptEnum.添加:
+                case SqlCommandOptEnum.Insert:
                     this.AddParameter_Insert(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.更新:
+                case SqlCommandOptEnum.Update:
                     this.AddParameter_Update(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.删除:
+                case SqlCommandOptEnum.Delete:
                     this.AddParameter_Delete(objSqlCommand);
                     break;
             }

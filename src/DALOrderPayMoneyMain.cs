@@ -21,9 +21,9 @@ namespace Services.DAL
             // Each row is sent to one of these three procedures by its row state: added rows to
             // insert, modified rows to update, deleted rows to delete. Unchanged rows are not
             // sent.
-            SqlCommand sqlInsert = InitSqlSPCommand("P_Order_PayMoneyMain_ADD", SqlCommandOptEnum.InsertCommand);
-            SqlCommand sqlUpdate = InitSqlSPCommand("P_Order_PayMoneyMain_Update", SqlCommandOptEnum.UpdateCommand);
-            SqlCommand sqlDelete = InitSqlSPCommand("P_OrderPayMoneyMain_Delete", SqlCommandOptEnum.DeleteCommand);
+            SqlCommand sqlInsert = InitSqlSPCommand("P_Order_PayMoneyMain_ADD", SqlCommandOptEnum.Insert);
+            SqlCommand sqlUpdate = InitSqlSPCommand("P_Order_PayMoneyMain_Update", SqlCommandOptEnum.Update);
+            SqlCommand sqlDelete = InitSqlSPCommand("P_OrderPayMoneyMain_Delete", SqlCommandOptEnum.Delete);
 
             // The three commands are passed in insert, update, delete order. Keep that order if
             // the helper's signature is ever changed.
@@ -41,14 +41,14 @@ namespace Services.DAL
             // listed here leaves its command with no parameters.
             switch (optType)
             {
-                case SqlCommandOptEnum.InsertCommand:
+                case SqlCommandOptEnum.Insert:
                     AddParameter_Insert(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.UpdateCommand:
+                case SqlCommandOptEnum.Update:
                     AddParameter_Update(objSqlCommand);
                     break;
                 // The delete command gets no parameters from this class.
-                case SqlCommandOptEnum.DeleteCommand:
+                case SqlCommandOptEnum.Delete:
                     break;
             }
         }

@@ -25,8 +25,8 @@ namespace Services.DAL
         public bool UpdatePayMoneyDetails(DataTable dt)
         {
             return DALL.DBAdapterUpdate(dt,
-                InitSqlSPCommand("P_MoneyDetails_ADD", SqlCommandOptEnum.Add),
-                InitSqlSPCommand("P_PayMoneyDetails_Update", SqlCommandOptEnum.Modify),
+                InitSqlSPCommand("P_MoneyDetails_ADD", SqlCommandOptEnum.Insert),
+                InitSqlSPCommand("P_PayMoneyDetails_Update", SqlCommandOptEnum.Update),
                 InitSqlSPCommand("P_PayMoneyDetails_Delete", SqlCommandOptEnum.Delete));
         }
 
@@ -38,12 +38,12 @@ namespace Services.DAL
         {
             switch (optType)
             {
-                case SqlCommandOptEnum.Add:
+                case SqlCommandOptEnum.Insert:
                     {
                         AddParameter_Insert(objSqlCommand);
                         break;
                     }
-                case SqlCommandOptEnum.Modify:
+                case SqlCommandOptEnum.Update:
                     {
                         AddParameter_Update(objSqlCommand);
                         break;

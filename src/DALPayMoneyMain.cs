@@ -10,7 +10,7 @@ namespace Services.DAL
 
 		public bool UpdatePayMoneyMain(DataTable dt)
 		{
-			return DALL.DBAdapterUpdate(dt,InitSqlSPCommand("P_attemperPayMoneyMain_ADD_CT",DBUtility.SqlCommandOptEnum.insert),InitSqlSPCommand("P_attemperPayMoneyMain_Update_CT",DBUtility.SqlCommandOptEnum.update),InitSqlSPCommand("P_attemperPayMoneyMain_Delete",DBUtility.SqlCommandOptEnum.delete));
+			return DALL.DBAdapterUpdate(dt,InitSqlSPCommand("P_attemperPayMoneyMain_ADD_CT",DBUtility.SqlCommandOptEnum.Insert),InitSqlSPCommand("P_attemperPayMoneyMain_Update_CT",DBUtility.SqlCommandOptEnum.Update),InitSqlSPCommand("P_attemperPayMoneyMain_Delete",DBUtility.SqlCommandOptEnum.Delete));
 			
 		}
 
@@ -18,13 +18,13 @@ namespace Services.DAL
 		{
 			switch ( optType )
 			{
-				case DBUtility.SqlCommandOptEnum.insert:
+				case DBUtility.SqlCommandOptEnum.Insert:
 					AddParameter_Insert( objSqlCommand );
 					break;
-				case DBUtility.SqlCommandOptEnum.update:
+				case DBUtility.SqlCommandOptEnum.Update:
 					AddParameter_Update( objSqlCommand );
 					break;
-				case DBUtility.SqlCommandOptEnum.delete: 
+				case DBUtility.SqlCommandOptEnum.Delete: 
 					break;
 			}
 		}

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using Services.Model;
 
 namespace Services.DAL
 {

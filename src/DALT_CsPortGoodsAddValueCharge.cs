@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using DBUtility;
-using Services.Framework;
 
 namespace Services.DAL
 {
@@ -26,8 +25,8 @@ namespace Services.DAL
             : base(IsAutonomy, trans, conn)
         {
             this.IsAutonomy = IsAutonomy;
-            this._Trans = trans;
-            this._Conn = conn;
+            this.trans = trans;
+            this.conn = conn;
         }
         /// <summary>
         ///修改T_CsPortGoodsAddValueCharge

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using Services.Framework;
 namespace Services.DAL
 {
     /// <summary>
@@ -23,8 +22,8 @@ namespace Services.DAL
             : base(IsAutonomy, trans, conn)
         {
             this.IsAutonomy = IsAutonomy;
-            this._Trans = trans;
-            this._Conn = conn;
+            this.trans = trans;
+            this.conn = conn;
         }
         #region 支持方法
         /// <summary>

@@ -14,7 +14,7 @@ namespace Services.DAL
 		public DALT_CsPortGoodsPODDetail(Boolean IsAutonomy, SqlTransaction trans, SqlConnection conn)
 			: base(IsAutonomy, trans, conn)
 		{
-			this.isAutonomy = IsAutonomy;
+			this.IsAutonomy = IsAutonomy;
 			this.trans = trans;
 			this.conn = conn;
 		}

@@ -33,8 +33,8 @@ namespace Services.DAL
         {
             return DALL.DBAdapterUpdate(dt
                                         , null
-                                        , InitSqlSPCommand("p_T_CsPortGoodsPODMain_update",SqlCommandOptEnum.update)
-                                        , InitSqlSPCommand("p_T_CsPortGoodsPODMain_delete", SqlCommandOptEnum.delete)
+                                        , InitSqlSPCommand("p_T_CsPortGoodsPODMain_update",SqlCommandOptEnum.Update)
+                                        , InitSqlSPCommand("p_T_CsPortGoodsPODMain_delete", SqlCommandOptEnum.Delete)
                                         );
         }
 
@@ -48,13 +48,13 @@ namespace Services.DAL
             #region 初始化参数集
             switch (optType)
             {
-                case SqlCommandOptEnum.add:
+                case SqlCommandOptEnum.Insert:
                     AddParameter_Insert(objSqlCommand); //添加 参数
                     break;
-                case SqlCommandOptEnum.update:
+                case SqlCommandOptEnum.Update:
                     AddParameter_Update(objSqlCommand);//修改 参数
                     break;
-                case SqlCommandOptEnum.delete:
+                case SqlCommandOptEnum.Delete:
                     AddParameter_Delete(objSqlCommand);//删除 参数
                     break;
             }
@@ -201,7 +201,7 @@ namespace Services.DAL
         {
             string strPODCode = "";
             bool result = DALL.DBAdapterUpdate(dt
-                                        , InitSqlSPCommand("p_T_CsPortGoodsPODMain_add",SqlCommandOptEnum.add)
+                                        , InitSqlSPCommand("p_T_CsPortGoodsPODMain_add",SqlCommandOptEnum.Insert)
                                         , null
                                         , null
                                         );

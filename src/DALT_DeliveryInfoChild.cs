@@ -4,7 +4,6 @@ using DBUtility;
 using System.Data.SqlClient;
 using Services.MODEL;
 using Services.PUBLIC;
-using Services.PUBLIC.Constant;
 
 namespace Services.DAL
 {

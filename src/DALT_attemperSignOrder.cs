@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Services.PUBLIC.PublicDB;
-using Services.PUBLIC.BaseInfo;
 
 namespace Services.DAL
 {
@@ -16,7 +14,7 @@ namespace Services.DAL
         public DALT_attemperSignOrder(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            this.isAutonomy = IsAutonomy;
+            this.IsAutonomy = IsAutonomy;
             this.trans = trans;
             this.conn = conn;
         }

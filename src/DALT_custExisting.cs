@@ -21,9 +21,9 @@ namespace Services.DAL
         public DALT_custExisting(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            _IsAutonomy = IsAutonomy;
-            _trans = trans;
-            _conn = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
 
 

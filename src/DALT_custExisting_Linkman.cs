@@ -18,15 +18,15 @@ namespace Services.DAL
             #region 初始化参数集
             switch (optType)
             {
-                case SqlCommandOptEnum.add:
+                case SqlCommandOptEnum.Insert:
                     AddParameter_Insert(objSqlCommand); //添加 参数
                     break;
 
-                case SqlCommandOptEnum.update:
+                case SqlCommandOptEnum.Update:
                     AddParameter_Update(objSqlCommand);//修改 参数
                     break;
 
-                case SqlCommandOptEnum.delete:
+                case SqlCommandOptEnum.Delete:
                     AddParameter_Delete(objSqlCommand);//删除 参数
                     break;
             }
@@ -44,9 +44,9 @@ namespace Services.DAL
         public bool UpdateT_custExisting_Linkma(DataTable dt)
         {
             return DALL.DBAdapterUpdate(dt
-                                         , InitSqlSPCommand("P_custExisting_Linkman_ADD_new", SqlCommandOptEnum.add)
-                                         , InitSqlSPCommand("P_custExisting_Linkman_Update_new", SqlCommandOptEnum.update)
-                                         , InitSqlSPCommand("P_custExisting_Linkman_Delete_new", SqlCommandOptEnum.delete)
+                                         , InitSqlSPCommand("P_custExisting_Linkman_ADD_new", SqlCommandOptEnum.Insert)
+                                         , InitSqlSPCommand("P_custExisting_Linkman_Update_new", SqlCommandOptEnum.Update)
+                                         , InitSqlSPCommand("P_custExisting_Linkman_Delete_new", SqlCommandOptEnum.Delete)
                                          );
         }
 

@@ -29,9 +29,9 @@ namespace Services.DAL
         public DALT_trafficRegisterChargeInfo(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            IS_AUTONOMY = IsAutonomy;
-            TRANS = trans;
-            CONN = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
 
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 
-using Services.Public;
 using DBUtility;
 
 namespace Services.DAL

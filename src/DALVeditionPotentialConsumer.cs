@@ -21,13 +21,13 @@ namespace Services.DAL
         {
             switch (optType)
             {
-                case SqlCommandOptEnum.INSERT:
+                case SqlCommandOptEnum.Insert:
                     this.AddParameter_Insert(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.UPDATE:
+                case SqlCommandOptEnum.Update:
                     this.AddParameter_Update(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.DELETE:
+                case SqlCommandOptEnum.Delete:
                     this.AddParameter_Delete(objSqlCommand);
                     break;
             }
@@ -36,9 +36,9 @@ namespace Services.DAL
         public bool UpdateVeditionPotentialConsumer(DataTable dt)
         {
             return DALL.DBAdapterUpdate(dt,
-                this.InitSqlSPCommand("P_Insert_baseSale_CustMan", SqlCommandOptEnum.INSERT),
-                this.InitSqlSPCommand("P_OperateCostOrder_Update", SqlCommandOptEnum.UPDATE),
-                this.InitSqlSPCommand("P_OperateCostOrder_Delete", SqlCommandOptEnum.DELETE)
+                this.InitSqlSPCommand("P_Insert_baseSale_CustMan", SqlCommandOptEnum.Insert),
+                this.InitSqlSPCommand("P_OperateCostOrder_Update", SqlCommandOptEnum.Update),
+                this.InitSqlSPCommand("P_OperateCostOrder_Delete", SqlCommandOptEnum.Delete)
                 );
         }
 

@@ -1,8 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using Services.PUBLIC;
-using Services.PUBLIC.BaseInfo;
-using Services.PUBLIC.PublicDB;
 using Services.MODEL;
 using DBUtility;
 

@@ -17,9 +17,9 @@ namespace Services.DAL
 
 		public DALWayBillCommandTPDC(bool IsAutonomy, SqlTransaction trans, SqlConnection conn):base(IsAutonomy,trans,conn)
 		{
-			this.IsAutonomyTrans = IsAutonomy;
-			this.sqlTrans = trans;
-			this.sqlConn = conn ;
+			this.IsAutonomy = IsAutonomy;
+			this.trans = trans;
+			this.conn = conn ;
 		}
 
 		public override void AddCommandParam(SqlCommand objSqlCommand, SqlCommandOptEnum optType)

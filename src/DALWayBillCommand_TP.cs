@@ -17,9 +17,9 @@ namespace Services.DAL
 
 		public DALWayBillCommand_TP(bool IsAutonomy, SqlTransaction trans, SqlConnection conn):base(IsAutonomy,trans,conn)
 		{
-			this.IsAutonomyTrans = IsAutonomy;
-			this.sqlTrans = trans;
-			this.sqlConn = conn ;
+			this.IsAutonomy = IsAutonomy;
+			this.trans = trans;
+			this.conn = conn ;
 		}
 
 		/// <summary>

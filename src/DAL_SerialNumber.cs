@@ -15,7 +15,7 @@ namespace Services.DAL
 
         public DAL_SerialNumber() { }
         public DAL_SerialNumber(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
-            : base(IsAutonomy, trans, conn) { a = IsAutonomy; b = trans; c = conn; }
+            : base(IsAutonomy, trans, conn) { this.IsAutonomy = IsAutonomy; this.trans = trans; this.conn = conn; }
 
         #region 添加查询参数
 
@@ -23,7 +23,7 @@ namespace Services.DAL
         {
             switch (optType)
             {
-                case SqlCommandOptEnum.Add:
+                case SqlCommandOptEnum.Insert:
                     AddParameter_Insert(objSqlCommand);
                     break;
             }
@@ -38,7 +38,7 @@ namespace Services.DAL
         /// <returns></returns>
         public bool Updatep_getSysDocNO(DataTable dstype)
         {
-            return DALL.DBAdapterUpdate(dstype, InitSqlSPCommand("p_getSysDocNO", SqlCommandOptEnum.Add), InitSqlSPCommand("p_getSysDocNO", SqlCommandOptEnum.Update), InitSqlSPCommand("p_getSysDocNO", SqlCommandOptEnum.Delete));
+            return DALL.DBAdapterUpdate(dstype, InitSqlSPCommand("p_getSysDocNO", SqlCommandOptEnum.Insert), InitSqlSPCommand("p_getSysDocNO", SqlCommandOptEnum.Update), InitSqlSPCommand("p_getSysDocNO", SqlCommandOptEnum.Delete));
         }
         #endregion
 

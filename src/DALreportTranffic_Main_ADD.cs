@@ -23,7 +23,7 @@ namespace Services.DAL
             {
                 // Instert is the enum member's actual spelling and must be written that way for
                 // this case to match.
-                case SqlCommandOptEnum.Instert://加入insert语句参数
+                case SqlCommandOptEnum.Insert://加入insert语句参数
                     AddParameter_Insert(objSqlCommand);
                     break;
                 case SqlCommandOptEnum.Update://加入update语句参数
@@ -52,7 +52,7 @@ namespace Services.DAL
             return DALL.DBAdapterUpdate
                 (
                     dt,
-                    InitSqlSPCommand(@"P_reportTranffic_Main_ADD_new", SqlCommandOptEnum.Instert),
+                    InitSqlSPCommand(@"P_reportTranffic_Main_ADD_new", SqlCommandOptEnum.Insert),
                     InitSqlSPCommand(@"P_reportTranffic_Main_Update", SqlCommandOptEnum.Update),
                     InitSqlSPCommand(@"P_reportTranffic_Main_Delete", SqlCommandOptEnum.Delete)
                  );

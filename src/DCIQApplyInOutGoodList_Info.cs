@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Services.PUBLIC;
-using Services.PUBLIC.PublicDB;
 using Services.MODEL.PublicControl;
 using DordaRiaServer.PublicControl;
-using Services.PUBLIC.BaseInfo;
 
 namespace Services.DAL
 {

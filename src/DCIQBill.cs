@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using DBUtility;
-using Services.Model;
 
 namespace Services.DAL
 {
@@ -19,9 +18,9 @@ namespace Services.DAL
 		}
 		public DCIQBill(bool IsAutonomy,SqlTransaction trans,SqlConnection conn):base( IsAutonomy, trans, conn)
 		{
-			_IsAutonomy = IsAutonomy;
-			_trans = trans;
-			_conn = conn;
+			this.IsAutonomy = IsAutonomy;
+			this.trans = trans;
+			this.conn = conn;
 		}
 	#endregion
 

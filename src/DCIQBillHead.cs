@@ -22,9 +22,9 @@ namespace Services.DAL
 		/// </summary>
 		public DCIQBillHead(bool IsAutonomy,System.Data.SqlClient.SqlTransaction trans,System.Data.SqlClient.SqlConnection conn):base(IsAutonomy, trans,conn)
 		{
-			isAutonomy=IsAutonomy;
-			sqlTrans=trans;
-			sqlConn=conn;
+			this.IsAutonomy=IsAutonomy;
+			this.trans=trans;
+			this.conn=conn;
 		}
 
 		#region 基础方法

@@ -1,6 +1,6 @@
 namespace Services.DAL
 {
-    public class DCIQBillList : DBUtility.CommonClass
+    public class DCIQBillList : Services.DAL.CommonClass
     {
         #region 构造函数 析构函数
         public DCIQBillList()
@@ -10,9 +10,9 @@ namespace Services.DAL
         public DCIQBillList(bool IsAutonomy, System.Data.SqlClient.SqlTransaction trans, System.Data.SqlClient.SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            this._IsAutonomy = IsAutonomy;
-            this._trans = trans;
-            this._conn = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
         #endregion
 
@@ -21,17 +21,17 @@ namespace Services.DAL
         {
             switch (optType)
             {
-                case DBUtility.SqlCommandOptEnum.INSERT:
+                case DBUtility.SqlCommandOptEnum.Insert:
                     {
                         AddParameter_Insert(objSqlCommand);
                         break;
                     }
-                case DBUtility.SqlCommandOptEnum.UPDATE:
+                case DBUtility.SqlCommandOptEnum.Update:
                     {
                         AddParameter_Update(objSqlCommand);
                         break;
                     }
-                case DBUtility.SqlCommandOptEnum.DELETE:
+                case DBUtility.SqlCommandOptEnum.Delete:
                     {
                         AddParameter_Delete(objSqlCommand);
                         break;
@@ -41,9 +41,9 @@ namespace Services.DAL
 
         public bool UpdateData(System.Data.DataTable dt)
         {
-            System.Data.SqlClient.SqlCommand commandInsert = InitSqlSPCommand("P_CIQBillList_ADD", DBUtility.SqlCommandOptEnum.INSERT);
-            System.Data.SqlClient.SqlCommand commandUpdate = InitSqlSPCommand("P_CIQBillList_Update", DBUtility.SqlCommandOptEnum.UPDATE);
-            System.Data.SqlClient.SqlCommand commandDelete = InitSqlSPCommand("P_CIQBillList_Delete", DBUtility.SqlCommandOptEnum.DELETE);
+            System.Data.SqlClient.SqlCommand commandInsert = InitSqlSPCommand("P_CIQBillList_ADD", DBUtility.SqlCommandOptEnum.Insert);
+            System.Data.SqlClient.SqlCommand commandUpdate = InitSqlSPCommand("P_CIQBillList_Update", DBUtility.SqlCommandOptEnum.Update);
+            System.Data.SqlClient.SqlCommand commandDelete = InitSqlSPCommand("P_CIQBillList_Delete", DBUtility.SqlCommandOptEnum.Delete);
             return DALL.DBAdapterUpdate(dt, commandInsert, commandUpdate, commandDelete);
            
         }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using Services.Model;
 using Services.PUBLIC;
 
 namespace Services.DAL
@@ -17,9 +16,9 @@ namespace Services.DAL
         public DCIQCollateBindItem(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            this._IsAutonomy = IsAutonomy;
-            this._trans = trans;
-            this._connection = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
 
         #region

@@ -19,7 +19,7 @@ namespace Services.DAL
             // One stored procedure is prepared for each kind of change: add, update and delete.
             // The table's edited rows are then passed with all three commands to DBUpdate, which
             // returns the bool result.
-            return DBUpdate(dt, InitSqlSPCommand("P_baseCIQ_GoodsInfo_ADD", SqlCommandOptEnum.oInsert), InitSqlSPCommand("P_baseCIQ_GoodsInfo_Update", SqlCommandOptEnum.oUpdate), InitSqlSPCommand("P_baseCIQ_GoodsInfo_Delete", SqlCommandOptEnum.oDelete));
+            return DBUpdate(dt, InitSqlSPCommand("P_baseCIQ_GoodsInfo_ADD", SqlCommandOptEnum.Insert), InitSqlSPCommand("P_baseCIQ_GoodsInfo_Update", SqlCommandOptEnum.Update), InitSqlSPCommand("P_baseCIQ_GoodsInfo_Delete", SqlCommandOptEnum.Delete));
         }
         #endregion
 
@@ -31,13 +31,13 @@ namespace Services.DAL
         /// </summary>
         public override void AddCommandParam(SqlCommand objSqlCommand, SqlCommandOptEnum optType) {
             switch (optType) {
-                case SqlCommandOptEnum.oInsert:
+                case SqlCommandOptEnum.Insert:
                     AddParameter_Insert(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.oUpdate:
+                case SqlCommandOptEnum.Update:
                     AddParameter_Update(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.oDelete:
+                case SqlCommandOptEnum.Delete:
                     AddParameter_Delete(objSqlCommand);
                     break;
             }

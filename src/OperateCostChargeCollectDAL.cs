@@ -11,7 +11,7 @@ namespace Services.DAL
 
         public OperateCostChargeCollectDAL(bool IsAutonomy, SqlTransaction trans, SqlConnection conn) : base(IsAutonomy, trans, conn)
         {
-            this.isAutonomy = IsAutonomy;
+            this.IsAutonomy = IsAutonomy;
             this.trans = trans;
             this.conn = conn;
         }
@@ -20,13 +20,13 @@ namespace Services.DAL
         {
             switch (optType)
             {
-                case SqlCommandOptEnum.添加:
+                case SqlCommandOptEnum.Insert:
                     this.AddParameter_Insert(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.更新:
+                case SqlCommandOptEnum.Update:
                     this.AddParameter_Update(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.删除:
+                case SqlCommandOptEnum.Delete:
                     this.AddParameter_Delete(objSqlCommand);
                     break;
                 default :
@@ -43,7 +43,7 @@ namespace Services.DAL
         /// <returns></returns>
         public bool UpdateT_OperateCostCharge(DataTable dt)
         {
-            return this.DALL.DBAdapterUpdate(dt, this.InitSqlSPCommand("P_OperateCostChargeCollect_ADD", SqlCommandOptEnum.添加), this.InitSqlSPCommand("P_OperateCostChargeCollect_Update", SqlCommandOptEnum.更新), this.InitSqlSPCommand("P_OperateCostChargeCollect_Delete", SqlCommandOptEnum.删除));
+            return this.DALL.DBAdapterUpdate(dt, this.InitSqlSPCommand("P_OperateCostChargeCollect_ADD", SqlCommandOptEnum.Insert), this.InitSqlSPCommand("P_OperateCostChargeCollect_Update", SqlCommandOptEnum.Update), this.InitSqlSPCommand("P_OperateCostChargeCollect_Delete", SqlCommandOptEnum.Delete));
         }
 
         /// <summary>

@@ -23,8 +23,8 @@ namespace Services.DAL
 		public OperateCostChargeHKDAL(bool IsAutonomy, SqlTransaction trans, SqlConnection conn): base(IsAutonomy,trans,conn)
 		{
 			base.IsAutonomy = IsAutonomy;
-			base.sqlRunTransaction = trans;
-			base.sqlRunConnection = conn;
+			base.trans = trans;
+			base.conn = conn;
 		}
 		#endregion
 

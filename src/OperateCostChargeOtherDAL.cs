@@ -24,9 +24,9 @@ namespace Services.DAL
            // ISAUTONOMY, TRANS and CONN are set on this instance as well as being passed to the
            // base constructor, so they hold the caller's arguments whatever the base constructor
            // does with them.
-           this.ISAUTONOMY = IsAutonomy;
-           this.TRANS = trans;
-           this.CONN = conn;
+           this.IsAutonomy = IsAutonomy;
+           this.trans = trans;
+           this.conn = conn;
        }
         /// <summary>
         /// 因为事务和连接不一样 不能用父类

@@ -23,8 +23,8 @@ namespace Services.DAL
             : base(IsAutonomy, trans, conn)
         {
             this.IsAutonomy = IsAutonomy;
-            transaction = trans;
-            connection = conn;
+            this.trans = trans;
+            this.conn = conn;
         }
 
 

@@ -18,9 +18,9 @@ namespace Services.DAL
 
         public OperateCostOrderNew(bool IsAutonomy,  SqlTransaction trans, SqlConnection conn):base(IsAutonomy, trans, conn)
         { 
-            this.isAutonomy = IsAutonomy;
-            this.transaction = trans;
-            this.connection = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
 
         #region 更新

@@ -4,7 +4,6 @@ namespace Services.DAL
     using System.Data;
     using System.Data.SqlClient;
     using DBUtility;
-    using Model;
     
     /// <summary>
     /// Writes the HK cost bill header through the P_OperateCostMainHK_ stored procedures. The
@@ -20,9 +19,9 @@ namespace Services.DAL
         /// </summary>
         public OperationCostHKDAL(Boolean IsAutonomy, SqlTransaction trans, SqlConnection conn) : base(IsAutonomy, trans, conn)
         { 
-            this._IsAutonomy = IsAutonomy;
-            this._trans = trans;
-            this._Conn = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
 
         #region "增删改"
@@ -34,13 +33,13 @@ namespace Services.DAL
         {
             switch (optType)
             {
-                case SqlCommandOptEnum.Type_Insert://增加
+                case SqlCommandOptEnum.Insert://增加
                     AddParameter_Insert(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.Type_Update://修改
+                case SqlCommandOptEnum.Update://修改
                     AddParameter_Update(objSqlCommand);
                     break;
-                case SqlCommandOptEnum.Type_Delete://删除
+                case SqlCommandOptEnum.Delete://删除
                     AddParameter_Delete(objSqlCommand);
                     break;
             }
@@ -56,9 +55,9 @@ namespace Services.DAL
         {
             // Each command is built with the option that matches it, so the ADD procedure gets the
             // insert parameters, Update gets the update parameters and Delete gets only the key.
-            Boolean b = DALL.DBAdapterUpdate(dt, this.InitSqlSPCommand("P_OperateCostMainHK_ADD", SqlCommandOptEnum.Type_Insert)
-                                       , this.InitSqlSPCommand("P_OperateCostMainHK_Update", SqlCommandOptEnum.Type_Update)
-                                       , this.InitSqlSPCommand("P_OperateCostMainHK_Delete", SqlCommandOptEnum.Type_Delete));
+            Boolean b = DALL.DBAdapterUpdate(dt, this.InitSqlSPCommand("P_OperateCostMainHK_ADD", SqlCommandOptEnum.Insert)
+                                       , this.InitSqlSPCommand("P_OperateCostMainHK_Update", SqlCommandOptEnum.Update)
+                                       , this.InitSqlSPCommand("P_OperateCostMainHK_Delete", SqlCommandOptEnum.Delete));
             return b;
         }
 

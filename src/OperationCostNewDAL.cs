@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
-using Services.Model;
 
 namespace Services.DAL
 {
@@ -25,7 +24,7 @@ namespace Services.DAL
 		public OperationCostNewDAL(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
 			: base(IsAutonomy, trans, conn)
 		{
-			this.isAutonomy = IsAutonomy;
+			this.IsAutonomy = IsAutonomy;
 			this.trans = trans;
 			this.conn = conn;
 		}
@@ -46,13 +45,13 @@ namespace Services.DAL
 			// with no parameters.
 			switch (optType)
 			{
-				case SqlCommandOptEnum.insert:
+				case SqlCommandOptEnum.Insert:
 					AddParameter_Insert(objSqlCommand);
 					break;
-				case SqlCommandOptEnum.update:
+				case SqlCommandOptEnum.Update:
 					AddParameter_Update(objSqlCommand);
 					break;
-				case SqlCommandOptEnum.delete:
+				case SqlCommandOptEnum.Delete:
 					AddParameter_Delete(objSqlCommand);
 					break;
 			}
@@ -74,9 +73,9 @@ namespace Services.DAL
             // _Delete procedures. Each parameter takes its value from the row column named in its
             // SourceColumn, so the table must carry every column listed below.
             return DALL.DBAdapterUpdate( dt,
-                                         this.InitSqlSPCommand( "P_OperateCostMain_ADD", SqlCommandOptEnum.insert ),
-                                         this.InitSqlSPCommand( "P_OperateCostMain_Update", SqlCommandOptEnum.update ),
-                                         this.InitSqlSPCommand( "P_OperateCostMain_Delete", SqlCommandOptEnum.delete ) );
+                                         this.InitSqlSPCommand( "P_OperateCostMain_ADD", SqlCommandOptEnum.Insert ),
+                                         this.InitSqlSPCommand( "P_OperateCostMain_Update", SqlCommandOptEnum.Update ),
+                                         this.InitSqlSPCommand( "P_OperateCostMain_Delete", SqlCommandOptEnum.Delete ) );
         }
 
 		#region 私有方法

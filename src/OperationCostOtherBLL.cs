@@ -4,7 +4,6 @@ namespace Services.DAL
     using System.Data;
     using System.Data.SqlClient;
     using DBUtility;
-    using Model;
 
     public class OperationCostOtherBLL
     {

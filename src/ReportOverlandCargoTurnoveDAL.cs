@@ -20,7 +20,7 @@ namespace Services.DAL
         {
             switch (optType)
             {
-                case SqlCommandOptEnum.Add:
+                case SqlCommandOptEnum.Insert:
                     AddParameter_Insert(objSqlCommand);
                     break;
                 case SqlCommandOptEnum.Update:
@@ -40,7 +40,7 @@ namespace Services.DAL
         /// <returns></returns>
         public bool UpdateReportOverlandCargoTurnove(DataTable dt)
         {
-            return DALL.DBAdapterUpdate(dt, InitSqlSPCommand("P_reportOverlandCargoTurnover_ADD", SqlCommandOptEnum.Add), InitSqlSPCommand("P_reportOverlandCargoTurnover_Update", SqlCommandOptEnum.Update), InitSqlSPCommand("P_reportOverlandCargoTurnover_Delete", SqlCommandOptEnum.Delete));
+            return DALL.DBAdapterUpdate(dt, InitSqlSPCommand("P_reportOverlandCargoTurnover_ADD", SqlCommandOptEnum.Insert), InitSqlSPCommand("P_reportOverlandCargoTurnover_Update", SqlCommandOptEnum.Update), InitSqlSPCommand("P_reportOverlandCargoTurnover_Delete", SqlCommandOptEnum.Delete));
         }
         #endregion
 

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using DBUtility;//所有操作数据库相关函数的类
 using DBUtility.Entity;
 using Services.PUBLIC;
-using Services.PUBLIC.Constant;
 using Services.MODEL;
 
 namespace Services.DAL

@@ -19,9 +19,9 @@ namespace Services.DAL
         public T_OperateCostInBillExpensesDAL(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            this._IsAutonomy = IsAutonomy;
-            this._trans = trans;
-            this._conn = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
 
         #region 重载AddCommandParam

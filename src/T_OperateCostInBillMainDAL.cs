@@ -12,9 +12,9 @@ namespace Services.DAL
         public T_OperateCostInBillMainDAL(Boolean IsAutonomy, SqlTransaction trans, SqlConnection conn)
             : base(IsAutonomy, trans, conn)
         {
-            IsAutonomy_V = IsAutonomy;
-            trans_V = trans;
-            conn_V = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
 
         public override void AddCommandParam(SqlCommand objSqlCommand, SqlCommandOptEnum optType)

@@ -38,12 +38,12 @@ namespace Services.DAL
 		{
 			switch (optType)
 			{
-				case DBUtility.SqlCommandOptEnum.Add:
+				case DBUtility.SqlCommandOptEnum.Insert:
 					{
 						AddParameter_Insert(objSqlCommand);
 						break;
 					}
-				case DBUtility.SqlCommandOptEnum.Modify:
+				case DBUtility.SqlCommandOptEnum.Update:
 					{
 						AddParameter_Update(objSqlCommand);
 						break;
@@ -63,8 +63,8 @@ namespace Services.DAL
 		public bool UpdateT_OperateCostInBillOrder(System.Data.DataTable dt)
 		{
 			return DALL.DBAdapterUpdate(dt,
-				InitSqlSPCommand("P_OperateCostInBillOrder_ADD", DBUtility.SqlCommandOptEnum.Add),
-				InitSqlSPCommand("P_OperateCostInBillOrder_Update", DBUtility.SqlCommandOptEnum.Modify),
+				InitSqlSPCommand("P_OperateCostInBillOrder_ADD", DBUtility.SqlCommandOptEnum.Insert),
+				InitSqlSPCommand("P_OperateCostInBillOrder_Update", DBUtility.SqlCommandOptEnum.Update),
 				InitSqlSPCommand("P_OperateCostInBillOrder_Delete", DBUtility.SqlCommandOptEnum.Delete));
 		}
 		#endregion

@@ -13,24 +13,24 @@ namespace Services.DAL
 
         public T_trafficRegisterOtherChargeInfoDAL(bool IsAutonomy, SqlTransaction trans, SqlConnection conn) : base(IsAutonomy, trans, conn)
         {
-            this.a = IsAutonomy;
-            this.b = trans;
-            this.c = conn;
+            this.IsAutonomy = IsAutonomy;
+            this.trans = trans;
+            this.conn = conn;
         }
 
         public override void AddCommandParam(SqlCommand objSqlCommand, SqlCommandOptEnum optType)
         {
             switch (optType)
             {
-                case SqlCommandOptEnum.InsertOption:
+                case SqlCommandOptEnum.Insert:
                     this.AddParameter_Insert(objSqlCommand);
                     return;
 
-                case SqlCommandOptEnum.UpdateOption:
+                case SqlCommandOptEnum.Update:
                     this.AddParameter_Update(objSqlCommand);
                     return;
 
-                case SqlCommandOptEnum.DeleteOption:
+                case SqlCommandOptEnum.Delete:
                     this.AddParameter_Delete(objSqlCommand);
                     return;
             }
@@ -109,7 +109,7 @@ namespace Services.DAL
 
         public bool UpdateT_trafficRegisterOtherChargeInfo(DataTable dt)
         {
-            return DALL.DBAdapterUpdate(dt, base.InitSqlSPCommand("P_trafficRegisterOtherChargeInfo_ADD", SqlCommandOptEnum.InsertOption), base.InitSqlSPCommand("P_trafficRegisterOtherChargeInfo_Update", SqlCommandOptEnum.UpdateOption), base.InitSqlSPCommand("P_trafficRegisterOtherChargeInfo_Delete", SqlCommandOptEnum.DeleteOption));
+            return DALL.DBAdapterUpdate(dt, base.InitSqlSPCommand("P_trafficRegisterOtherChargeInfo_ADD", SqlCommandOptEnum.Insert), base.InitSqlSPCommand("P_trafficRegisterOtherChargeInfo_Update", SqlCommandOptEnum.Update), base.InitSqlSPCommand("P_trafficRegisterOtherChargeInfo_Delete", SqlCommandOptEnum.Delete));
         }
     }
 }

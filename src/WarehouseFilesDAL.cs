@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
 using DBUtility;
-using Services.Model;
 
 
 namespace Services.DAL

@@ -1,7 +1,7 @@
 using System;
 using System.Data.SqlClient;
 
-namespace AttemperDAL
+namespace Services.DAL.AttemperDAL
 {
 	/// <summary>
 	/// p_PagerClass 的摘要说明。
