@@ -112,7 +112,7 @@ namespace DBUtility
             SqlDataAdapter adapter = new SqlDataAdapter(selectCommand);
             for (int i = 0; i < tableNames.Length; i++)
                 adapter.TableMappings.Add(i == 0 ? "Table" : "Table" + i, tableNames[i]);
-            Run((c, t) => adapter.Fill(ds));
+            Run((c, t) => { Bind(selectCommand, c, t); return adapter.Fill(ds); });
             return ds;
         }
 
