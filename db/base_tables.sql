@@ -851,7 +851,7 @@ CREATE TABLE T_OperateCostCharge (
     SuppCode varchar(200) NULL,
     SuppName varchar(200) NULL,
     Remk varchar(200) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_OperateCostCharge_2015 (
@@ -874,7 +874,7 @@ CREATE TABLE T_OperateCostCharge_2015 (
     SuppName varchar(200) NULL,
     Remk varchar(200) NULL,
     NeedReceive varchar(200) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_OperateCostCharge_HK (
@@ -904,7 +904,7 @@ CREATE TABLE T_OperateCostCharge_HK (
     SuppCode varchar(200) NULL,
     SuppName varchar(200) NULL,
     Remk varchar(200) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_OperateCostCharge_Other (
@@ -927,7 +927,7 @@ CREATE TABLE T_OperateCostCharge_Other (
     SuppName varchar(200) NULL,
     Remk varchar(200) NULL,
     NeedReceive varchar(200) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_OperateCostChargeCollect (
@@ -949,7 +949,7 @@ CREATE TABLE T_OperateCostChargeCollect (
     SuppCode varchar(200) NULL,
     SuppName varchar(200) NULL,
     Remk varchar(200) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_OperateCostChargeCollect_2015 (
@@ -972,11 +972,27 @@ CREATE TABLE T_OperateCostChargeCollect_2015 (
     SuppName varchar(200) NULL,
     Remk varchar(200) NULL,
     NeedReceive varchar(200) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
+)
+GO
+CREATE TABLE T_OperateCostCollectPayAbleInfo (
+    BillCode varchar(200) NOT NULL,
+    SuppCode varchar(200) NULL,
+    SuppName varchar(200) NULL,
+    PayAbleAmount decimal(18,4) NULL
+)
+GO
+CREATE TABLE T_OperateCostCollectRecAbleInfo (
+    BillCode varchar(200) NOT NULL,
+    RecItemCode varchar(200) NULL,
+    RecItmName varchar(200) NULL,
+    HappenSiteCode varchar(200) NULL,
+    HappenTime datetime NULL,
+    RecAbleAmount decimal(18,4) NULL
 )
 GO
 CREATE TABLE T_OperateCostInBillMain (
-    BillCode varchar(200) NULL,
+    BillCode varchar(200) NOT NULL PRIMARY KEY,
     SuppCode varchar(200) NULL,
     SuppName varchar(200) NULL,
     HappenSite varchar(200) NULL,
@@ -1005,8 +1021,8 @@ CREATE TABLE T_OperateCostInBillMain (
     Operation_Company_Code varchar(200) NULL,
     Sys_Company_Code varchar(200) NULL,
     PriceCurrency varchar(200) NULL,
-    Rate varchar(200) NULL,
-    PriceAccountRMB varchar(200) NULL,
+    Rate decimal(18,4) NULL,
+    PriceAccountRMB decimal(18,4) NULL,
     Type varchar(200) NULL,
     HappenSiteCode varchar(200) NULL,
     TradeModel varchar(200) NULL,
@@ -1031,12 +1047,12 @@ CREATE TABLE T_OperateCostInBillOrder (
     Plate decimal(18,4) NULL,
     IsMainCostOrder varchar(200) NULL,
     AttemperVehicleCode varchar(200) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_OperateCostOrder (
     BillCode varchar(200) NULL,
-    ID int NULL,
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DispatchingCode varchar(200) NULL,
     AttemperVehicleCode varchar(200) NULL,
     OrderCode varchar(200) NULL,
@@ -1055,7 +1071,7 @@ CREATE TABLE T_OperateCostOrder_2015 (
     ChildCode int NULL,
     DispatchingType varchar(200) NULL,
     InOutArea varchar(200) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_OperateCostOrder_Other (
@@ -1067,7 +1083,7 @@ CREATE TABLE T_OperateCostOrder_Other (
     ChildCode int NULL,
     DispatchingType varchar(200) NULL,
     InOutArea varchar(200) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_OperateCostOrderCollect (
@@ -1079,7 +1095,7 @@ CREATE TABLE T_OperateCostOrderCollect (
     ChildCode int NULL,
     DispatchingType varchar(200) NULL,
     InOutArea varchar(200) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_OperateCostOrderCollect_2015 (
@@ -1091,7 +1107,39 @@ CREATE TABLE T_OperateCostOrderCollect_2015 (
     ChildCode int NULL,
     DispatchingType varchar(200) NULL,
     InOutArea varchar(200) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
+)
+GO
+CREATE TABLE T_OperateCostOtherPayAbleInfo (
+    BillCode varchar(200) NOT NULL,
+    SuppCode varchar(200) NULL,
+    SuppName varchar(200) NULL,
+    PayAbleAmount decimal(18,4) NULL
+)
+GO
+CREATE TABLE T_OperateCostOtherRecAbleInfo (
+    BillCode varchar(200) NOT NULL,
+    RecItemCode varchar(200) NULL,
+    RecItmName varchar(200) NULL,
+    HappenSiteCode varchar(200) NULL,
+    HappenTime datetime NULL,
+    RecAbleAmount decimal(18,4) NULL
+)
+GO
+CREATE TABLE T_OperateCostPayAbleInfo (
+    BillCode varchar(200) NOT NULL,
+    SuppCode varchar(200) NULL,
+    SuppName varchar(200) NULL,
+    PayAbleAmount decimal(18,4) NULL
+)
+GO
+CREATE TABLE T_OperateCostRecAbleInfo (
+    BillCode varchar(200) NOT NULL,
+    RecItemCode varchar(200) NULL,
+    RecItmName varchar(200) NULL,
+    HappenSiteCode varchar(200) NULL,
+    HappenTime datetime NULL,
+    RecAbleAmount decimal(18,4) NULL
 )
 GO
 CREATE TABLE T_orderDetails (
@@ -2221,11 +2269,11 @@ CREATE TABLE T_OperateCostInBillExpenses (
     PriceCurrency varchar(200) NULL,
     PriceRMB decimal(18,4) NULL,
     Rate decimal(18,4) NULL,
-    ID int NULL
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_OperateCostMain (
-    BillCode varchar(200) NULL,
+    BillCode varchar(200) NOT NULL PRIMARY KEY,
     Type varchar(200) NULL,
     HappenSiteCode varchar(200) NULL,
     HappenSite varchar(200) NULL,
@@ -2250,7 +2298,7 @@ CREATE TABLE T_OperateCostMain (
 )
 GO
 CREATE TABLE T_OperateCostMain_2015 (
-    BillCode varchar(200) NULL,
+    BillCode varchar(200) NOT NULL PRIMARY KEY,
     Type varchar(200) NULL,
     HappenSiteCode varchar(200) NULL,
     HappenSite varchar(200) NULL,
@@ -2275,7 +2323,7 @@ CREATE TABLE T_OperateCostMain_2015 (
 )
 GO
 CREATE TABLE T_OperateCostMain_HK (
-    BillCode varchar(200) NULL,
+    BillCode varchar(200) NOT NULL PRIMARY KEY,
     Type varchar(200) NULL,
     HappenSiteCode varchar(200) NULL,
     HappenSite varchar(200) NULL,
@@ -2300,7 +2348,7 @@ CREATE TABLE T_OperateCostMain_HK (
 )
 GO
 CREATE TABLE T_OperateCostMain_Other (
-    BillCode varchar(200) NULL,
+    BillCode varchar(200) NOT NULL PRIMARY KEY,
     Type varchar(200) NULL,
     HappenSiteCode varchar(200) NULL,
     HappenSite varchar(200) NULL,
@@ -2325,7 +2373,7 @@ CREATE TABLE T_OperateCostMain_Other (
 )
 GO
 CREATE TABLE T_OperateCostMainCollect (
-    BillCode varchar(200) NULL,
+    BillCode varchar(200) NOT NULL PRIMARY KEY,
     Type varchar(200) NULL,
     HappenSiteCode varchar(200) NULL,
     HappenSite varchar(200) NULL,
@@ -2350,7 +2398,7 @@ CREATE TABLE T_OperateCostMainCollect (
 )
 GO
 CREATE TABLE T_OperateCostMainCollect_2015 (
-    BillCode varchar(200) NULL,
+    BillCode varchar(200) NOT NULL PRIMARY KEY,
     Type varchar(200) NULL,
     HappenSiteCode varchar(200) NULL,
     HappenSite varchar(200) NULL,
