@@ -66,10 +66,15 @@ CREATE TABLE T_attemperVehicleMain (
 )
 GO
 CREATE TABLE T_baseAttem_Area (
-    RowID varchar(200) NULL,
-    Area_Code varchar(200) NULL,
-    Area_Name varchar(200) NULL,
-    Parent_ID varchar(200) NULL
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Area_Code nvarchar(50) NULL,
+    Area_Name nvarchar(100) NULL,
+    Parent_ID int NULL
+)
+GO
+CREATE TABLE T_baseBalanceExchange_Rate (
+    Currency_Type_Name nvarchar(50) NULL,
+    Exchange_Rate decimal(18,6) NULL
 )
 GO
 CREATE TABLE T_baseBalanceSubject_Info (
@@ -112,6 +117,11 @@ CREATE TABLE T_baseCIQ_GoodsInfo (
     RowID decimal(18,4) NULL
 )
 GO
+CREATE TABLE T_baseSys_BussinArea (
+    Area_Code nvarchar(50) NULL,
+    Area_Name nvarchar(100) NULL
+)
+GO
 CREATE TABLE T_baseSys_OprationArea (
     Child_Company_Code varchar(200) NULL,
     AreaID varchar(200) NULL
@@ -141,6 +151,11 @@ CREATE TABLE T_BI_AttemperVehicle (
     StartPlaceCityID varchar(200) NULL,
     TransferPlaceCityID varchar(200) NULL,
     EndPlaceCityID varchar(200) NULL
+)
+GO
+CREATE TABLE T_BusinessArea (
+    Area_Code nvarchar(50) NULL,
+    Area_Name nvarchar(100) NULL
 )
 GO
 CREATE TABLE T_BusinessInfo (
@@ -783,6 +798,30 @@ CREATE TABLE T_DeliveryInfoChild (
     rowId int NULL
 )
 GO
+CREATE TABLE T_ExpressCustomBill (
+    CreateDate datetime NULL,
+    ServiceType varchar(50) NULL,
+    LoadingGoodsType varchar(50) NULL,
+    DeliveryGoodsType varchar(50) NULL,
+    LoadingGoodsAddress varchar(500) NULL,
+    LdContactPerson varchar(50) NULL,
+    LdContactInfo varchar(50) NULL,
+    DeliveryGoodsAddress varchar(500) NULL,
+    DevContactPerson varchar(50) NULL,
+    DevContactInfo varchar(50) NULL,
+    GoodsWeight varchar(50) NULL,
+    GoodsSize varchar(50) NULL,
+    GoodsUnits varchar(50) NULL,
+    GoodsName varchar(50) NULL
+)
+GO
+CREATE TABLE T_ExpressGoodsTrackInfo (
+    BusinessCode nvarchar(50) NOT NULL,
+    TrackNodeDate datetime NOT NULL,
+    TrackNode nvarchar(200) NULL,
+    PRIMARY KEY (BusinessCode, TrackNodeDate)
+)
+GO
 CREATE TABLE T_HandoverMain (
     RowId decimal(18,4) NULL,
     OrderCarType nvarchar(200) NULL,
@@ -829,7 +868,7 @@ CREATE TABLE T_HandoverMain (
 )
 GO
 CREATE TABLE T_logForTestTime (
-    Log varchar(200) NULL
+    Log nvarchar(4000) NULL
 )
 GO
 CREATE TABLE T_OperateCostCharge (
@@ -1164,7 +1203,13 @@ CREATE TABLE T_sysUserCompanyPower (
 GO
 CREATE TABLE T_sysUserManage (
     User_Name varchar(200) NULL,
-    Operation_Company_Code varchar(200) NULL
+    Operation_Company_Code varchar(200) NULL,
+    Employee_Code varchar(200) NULL,
+    Employee_Name varchar(200) NULL,
+    Employee_ByDept varchar(200) NULL,
+    Employee_Headshiop varchar(200) NULL,
+    User_State varchar(200) NULL,
+    UserDelState varchar(200) NULL
 )
 GO
 CREATE TABLE T_trafficInstructions (
@@ -1440,6 +1485,13 @@ CREATE TABLE T_WayBillDetail (
     Position_Code nvarchar(200) NULL,
     FatherOrderDetailsRowID decimal(18,4) NULL,
     PODCode nvarchar(200) NULL
+)
+GO
+CREATE TABLE TB_BaseAddressInfo (
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Area_Code nvarchar(50) NULL,
+    Area_Name nvarchar(100) NULL,
+    Parent_ID int NULL
 )
 GO
 CREATE TABLE TB_CustBookingDetail (
@@ -2579,11 +2631,11 @@ CREATE TABLE T_ShortTransShipDetails (
 )
 GO
 CREATE TABLE T_sysOperateLog (
-    Log_Content varchar(200) NULL,
-    Operate_User varchar(200) NULL,
+    Log_Content nvarchar(4000) NULL,
+    Operate_User nvarchar(50) NULL,
     Operate_Date datetime NULL,
-    Sys_Company_Code varchar(200) NULL,
-    Operation_Company_Code varchar(200) NULL
+    Sys_Company_Code nvarchar(50) NULL,
+    Operation_Company_Code nvarchar(50) NULL
 )
 GO
 CREATE TABLE T_trafficRegisterChargeInfo (

@@ -133,7 +133,7 @@ namespace Services.DAL
 			return DALL.ExecuteNonQuery(cmd);
 		}
 		//存储过程分页
-		public DataSet Page(out int pagenum,out int totalnum ,int PageNo,int pageSize,int TableName,int OrderColumns)
+		public DataSet Page(out int pagenum,out int totalnum ,int PageNo,int pageSize,string TableName,string OrderColumns)
 		{
 			SqlCommand  cmd=new SqlCommand();
 			cmd.CommandType=CommandType.StoredProcedure;
@@ -252,7 +252,10 @@ namespace Services.DAL
 			commandSelect.Parameters.AddWithValue("@TableName",pageclass.TableName);
 			commandSelect.Parameters.AddWithValue("@sqlwhere",pageclass.sqlwhere);
 			commandSelect.Parameters.AddWithValue("@OrderColumns",pageclass.OrderColumns);
-			return DBOperation.ConvertToDS(commandSelect);
+			DataSet ds = DBOperation.ConvertToDS(commandSelect);
+			pageclass.pagenum=(int)commandSelect.Parameters["@pagenum"].Value;
+			pageclass.totalnum=(int)commandSelect.Parameters["@totalnum"].Value;
+			return ds;
 		}
 
 

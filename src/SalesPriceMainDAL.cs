@@ -95,9 +95,9 @@ namespace Services.DAL
             paramet.Add(new SqlParameter("@Operate_Date", DbType.DateTime));
             paramet["@Operate_Date"].SourceColumn = "Operate_Date";
             paramet.Add(new SqlParameter("@Sys_Company_Code", DbType.AnsiString));
-            paramet["@Sys_Company_Code"].Value = "Sys_Company_Code";
+            paramet["@Sys_Company_Code"].SourceColumn = "Sys_Company_Code";
             paramet.Add(new SqlParameter("@Operation_Company_Code", DbType.AnsiString));
-            paramet["@Operation_Company_Code"].Value = "Operation_Company_Code";
+            paramet["@Operation_Company_Code"].SourceColumn = "Operation_Company_Code";
         }
     }
 }

@@ -545,7 +545,7 @@ sealed class Exec
             else ca.Value = Eval(a.Expr, sc);
             args.Add(ca);
         }
-        var status = Call(x.Proc, args);
+        var status = x.Proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) ? ExecuteSql(args) : Call(x.Proc, args);
         for (int i = 0; i < args.Count; i++) if (args[i].Output) Set(sc, x.Args[i].Expr[0].T, args[i].Value);
         if (x.RetVar != null) Set(sc, x.RetVar, status);
     }

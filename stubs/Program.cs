@@ -51,7 +51,8 @@
 //   EXEC/EXECUTE [@rc =] proc [@p =] value|@v [OUTPUT], ..; procedure bodies with
 //   DECLARE @v type [= expr], SET @v = | += expr, SELECT @v = expr [FROM ..], IF [NOT]
 //   EXISTS / IF cond .. ELSE .., WHILE / BREAK / CONTINUE, BEGIN .. END, RETURN [n];
-//   sp_executesql, sp_tablecollations_100 (what SqlBulkCopy asks: colid, name,
+//   sp_executesql (by RPC, and as EXEC sp_executesql @sql, N'@p type [OUTPUT], ..', @p = @v
+//   [OUTPUT], .. in batches and procedure bodies), sp_tablecollations_100 (what SqlBulkCopy asks: colid, name,
 //   tds_collation_100, collation_name, read from SQLite's table_info), insert bulk
 //   (identity values dropped unless KEEP_IDENTITY). Not supported, and answered with an
 //   error: BEGIN TRAN/TRY, dynamic EXEC (..), CTEs, PRINT, RAISERROR.
