@@ -90,10 +90,10 @@ CREATE TABLE T_baseBalanceSubject_Type (
 )
 GO
 CREATE TABLE T_baseCIQ_GoodsInfo (
-    CIQGoodsCode varchar(200) NULL,
+    CIQGoodsCode varchar(50) NOT NULL,
     CIQGoodsNumber varchar(200) NULL,
-    CIQGoodsName varchar(200) NULL,
-    CIQGoodsSpecs varchar(200) NULL,
+    CIQGoodsName nvarchar(200) NULL,
+    CIQGoodsSpecs nvarchar(200) NULL,
     CIQFirstUnit varchar(200) NULL,
     CIQSecondUnit varchar(200) NULL,
     CIQGoodsPrice decimal(18,4) NULL,
@@ -109,7 +109,7 @@ CREATE TABLE T_baseCIQ_GoodsInfo (
     MeasurementUnit varchar(200) NULL,
     SendState varchar(200) NULL,
     CustomsWarehouseCode varchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_baseSys_OprationArea (
@@ -1559,11 +1559,11 @@ CREATE TABLE T_baseCIQ_GoodsRelation (
     CIQGoodsNumber varchar(200) NULL,
     BooksNumeber varchar(200) NULL,
     Cust_Code varchar(200) NULL,
-    GoodsRowID decimal(18,4) NULL,
+    GoodsRowID decimal(18,0) NULL,
     FirstConvertQuotiety decimal(18,4) NULL,
     SecondConvertQuotiety decimal(18,4) NULL,
     DeclareUnit varchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_baseWare_GoodsInfo (
@@ -1640,8 +1640,9 @@ CREATE TABLE T_CIQApplyGoodsInfo (
     Carton decimal(18,4) NULL,
     NetWeight decimal(18,4) NULL,
     GrossWeight decimal(18,4) NULL,
-    RowID decimal(18,4) NULL,
-    GoodsNameAndType varchar(200) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL,
+    GoodsNameAndType varchar(200) NULL,
+    CollateBindNum decimal(18,4) NULL
 )
 GO
 CREATE TABLE T_CIQApplyPackingGoodsInfo (
@@ -1655,9 +1656,9 @@ CREATE TABLE T_CIQApplyPackingGoodsInfo (
 )
 GO
 CREATE TABLE T_CIQBill (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     DeliveryKeyID nvarchar(200) NULL,
-    BillNo nvarchar(200) NULL,
+    BillNo varchar(50) NULL,
     WareHouseCode nvarchar(200) NULL,
     EmsNo nvarchar(200) NULL,
     BillType nvarchar(200) NULL,
@@ -1692,11 +1693,11 @@ CREATE TABLE T_CIQBill (
     StandbyField4 nvarchar(200) NULL,
     StandbyField5 nvarchar(200) NULL,
     StandbyField6 nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQBillDetailList (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     BillListKeyID nvarchar(200) NULL,
     PartNo nvarchar(200) NULL,
     SubpoenaNo nvarchar(200) NULL,
@@ -1710,11 +1711,11 @@ CREATE TABLE T_CIQBillDetailList (
     ModifyDate datetime NULL,
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQBillList (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     BillKeyID nvarchar(200) NULL,
     TafName nvarchar(200) NULL,
     GNo nvarchar(200) NULL,
@@ -1757,14 +1758,14 @@ CREATE TABLE T_CIQBillList (
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
     IsBindInBill nvarchar(200) NULL,
-    RowID decimal(18,4) NULL,
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL,
     CollateBindNumCustoms decimal(18,4) NULL,
     CollateBindNumInBill decimal(18,4) NULL,
     CollateBindNum decimal(18,4) NULL
 )
 GO
 CREATE TABLE T_CIQBillState (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     BillKeyID nvarchar(200) NULL,
     StateCode nvarchar(200) NULL,
     StateName nvarchar(200) NULL,
@@ -1782,7 +1783,7 @@ CREATE TABLE T_CIQBillState (
 )
 GO
 CREATE TABLE T_CIQCollateBindDeclare (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     FormKeyID nvarchar(200) NULL,
     FormID nvarchar(200) NULL,
     TradeCode nvarchar(200) NULL,
@@ -1800,11 +1801,13 @@ CREATE TABLE T_CIQCollateBindDeclare (
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
     WareHouseCode nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    IsSend nvarchar(10) NULL,
+    IsAuditing nvarchar(10) NULL,
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQCollateBindDetail (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     CollateBindItemKeyID nvarchar(200) NULL,
     TradeCode nvarchar(200) NULL,
     FormKeyID nvarchar(200) NULL,
@@ -1818,11 +1821,11 @@ CREATE TABLE T_CIQCollateBindDetail (
     ModifyDate datetime NULL,
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQCollateBindItem (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     CollateBindDeclareKeyID nvarchar(200) NULL,
     CollateBindDetailsKeyID nvarchar(200) NULL,
     GNo nvarchar(200) NULL,
@@ -1832,11 +1835,11 @@ CREATE TABLE T_CIQCollateBindItem (
     ModifyDate datetime NULL,
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQCollateBindServiceInfo (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     CollateBindDeclareKeyID nvarchar(200) NULL,
     ServiceID nvarchar(200) NULL,
     RequestorDept nvarchar(200) NULL,
@@ -1852,15 +1855,15 @@ CREATE TABLE T_CIQCollateBindServiceInfo (
     ModifyDate datetime NULL,
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQDelivery (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     TradeCo nvarchar(200) NULL,
     OperType nvarchar(200) NULL,
     TransVehicleKeyID nvarchar(200) NULL,
-    DeliveryNo nvarchar(200) NULL,
+    DeliveryNo varchar(50) NULL,
     VehicleLicense nvarchar(200) NULL,
     CarrierCode nvarchar(200) NULL,
     CarrierName nvarchar(200) NULL,
@@ -1891,11 +1894,11 @@ CREATE TABLE T_CIQDelivery (
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
     IsNotice nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQServiceInfo (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     DeliveryKeyID nvarchar(200) NULL,
     ServiceID nvarchar(200) NULL,
     RequestorDept nvarchar(200) NULL,
@@ -1909,7 +1912,7 @@ CREATE TABLE T_CIQServiceInfo (
     RecordDate datetime NULL,
     Modifier nvarchar(200) NULL,
     ModifyDate datetime NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_ComGoodsAdditiveCharge (

@@ -10,7 +10,15 @@ namespace Services.MODEL
         public DataSetBaseCIQGoodsInfo()
         {
             DataSetName = "DataSetBaseCIQGoodsInfo";
-            Tables.Add("V_baseCIQ_GoodsRelation");
+            DataTable relation = Tables.Add("V_baseCIQ_GoodsRelation");
+            relation.Columns.Add("RowID", typeof(decimal));
+            relation.Columns.Add("CIQGoodsNumber", typeof(string));
+            relation.Columns.Add("BooksNumeber", typeof(string));
+            relation.Columns.Add("Cust_Code", typeof(string));
+            relation.Columns.Add("GoodsRowID", typeof(decimal));
+            relation.Columns.Add("FirstConvertQuotiety", typeof(decimal));
+            relation.Columns.Add("SecondConvertQuotiety", typeof(decimal));
+            relation.Columns.Add("DeclareUnit", typeof(string));
         }
 
         public DataTable V_baseCIQ_GoodsRelation
