@@ -369,6 +369,7 @@ namespace Services.DAL
 						else
 						{
 							dbTransaction.Rollback();
+							bResult=false;
 						}
 					}
 					else//判断是否有出库单

@@ -64,6 +64,7 @@ namespace Services.DAL
                         else
                         {
                             trans.Rollback();
+                            Return = false;
                         }
                     }
                     else//修改

@@ -12,7 +12,14 @@ namespace Services.DAL
     /// </summary>
     public class DALDataBaseOrderGoodsAndCIQGoodsRelation : CommonClass
     {
-        private SQLHelper DALL = new SQLHelper();
+        public DALDataBaseOrderGoodsAndCIQGoodsRelation()
+        {
+        }
+
+        public DALDataBaseOrderGoodsAndCIQGoodsRelation(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
+            : base(IsAutonomy, trans, conn)
+        {
+        }
 
         /// <summary>
         /// 获得海关对应关系信息
@@ -116,7 +123,7 @@ namespace Services.DAL
                 {
                     using (Trans)
                     {
-                        if (!DCIQGoodsRelation(dst.V_baseCIQ_GoodsRelation))
+                        if (!new DALDataBaseOrderGoodsAndCIQGoodsRelation(false, Trans, MyConnection).DCIQGoodsRelation(dst.V_baseCIQ_GoodsRelation))
                         {
                             throw new Exception("EX0_HT0021:更新操作失败！");
                         }

@@ -9,6 +9,14 @@ namespace Services.DAL
 	/// </summary>
 	public class DCIQGoodsInfo : CommonClass
 	{
+        public DCIQGoodsInfo()
+        {
+        }
+
+        public DCIQGoodsInfo(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
+            : base(IsAutonomy, trans, conn)
+        {
+        }
 
         #region  方法列表
         /// <summary>
@@ -17,9 +25,9 @@ namespace Services.DAL
         public bool UpdateGoodsInfo(DataTable dt)
         {
             // One stored procedure is prepared for each kind of change: add, update and delete.
-            // The table's edited rows are then passed with all three commands to DBUpdate, which
-            // returns the bool result.
-            return DBUpdate(dt, InitSqlSPCommand("P_baseCIQ_GoodsInfo_ADD", SqlCommandOptEnum.Insert), InitSqlSPCommand("P_baseCIQ_GoodsInfo_Update", SqlCommandOptEnum.Update), InitSqlSPCommand("P_baseCIQ_GoodsInfo_Delete", SqlCommandOptEnum.Delete));
+            // The table's edited rows are then passed with all three commands to DALL.DBAdapterUpdate,
+            // in the caller's transaction, which returns the bool result.
+            return DALL.DBAdapterUpdate(dt, InitSqlSPCommand("P_baseCIQ_GoodsInfo_ADD", SqlCommandOptEnum.Insert), InitSqlSPCommand("P_baseCIQ_GoodsInfo_Update", SqlCommandOptEnum.Update), InitSqlSPCommand("P_baseCIQ_GoodsInfo_Delete", SqlCommandOptEnum.Delete));
         }
         #endregion
 
