@@ -95,10 +95,10 @@ CREATE TABLE T_baseBalanceSubject_Type (
 )
 GO
 CREATE TABLE T_baseCIQ_GoodsInfo (
-    CIQGoodsCode varchar(200) NULL,
+    CIQGoodsCode varchar(50) NOT NULL,
     CIQGoodsNumber varchar(200) NULL,
-    CIQGoodsName varchar(200) NULL,
-    CIQGoodsSpecs varchar(200) NULL,
+    CIQGoodsName nvarchar(200) NULL,
+    CIQGoodsSpecs nvarchar(200) NULL,
     CIQFirstUnit varchar(200) NULL,
     CIQSecondUnit varchar(200) NULL,
     CIQGoodsPrice decimal(18,4) NULL,
@@ -114,7 +114,7 @@ CREATE TABLE T_baseCIQ_GoodsInfo (
     MeasurementUnit varchar(200) NULL,
     SendState varchar(200) NULL,
     CustomsWarehouseCode varchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_baseSys_BussinArea (
@@ -1659,11 +1659,11 @@ CREATE TABLE T_baseCIQ_GoodsRelation (
     CIQGoodsNumber varchar(200) NULL,
     BooksNumeber varchar(200) NULL,
     Cust_Code varchar(200) NULL,
-    GoodsRowID decimal(18,4) NULL,
+    GoodsRowID decimal(18,0) NULL,
     FirstConvertQuotiety decimal(18,4) NULL,
     SecondConvertQuotiety decimal(18,4) NULL,
     DeclareUnit varchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_baseWare_GoodsInfo (
@@ -1740,8 +1740,9 @@ CREATE TABLE T_CIQApplyGoodsInfo (
     Carton decimal(18,4) NULL,
     NetWeight decimal(18,4) NULL,
     GrossWeight decimal(18,4) NULL,
-    RowID decimal(18,4) NULL,
-    GoodsNameAndType varchar(200) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL,
+    GoodsNameAndType varchar(200) NULL,
+    CollateBindNum decimal(18,4) NULL
 )
 GO
 CREATE TABLE T_CIQApplyPackingGoodsInfo (
@@ -1755,9 +1756,9 @@ CREATE TABLE T_CIQApplyPackingGoodsInfo (
 )
 GO
 CREATE TABLE T_CIQBill (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     DeliveryKeyID nvarchar(200) NULL,
-    BillNo nvarchar(200) NULL,
+    BillNo varchar(50) NULL,
     WareHouseCode nvarchar(200) NULL,
     EmsNo nvarchar(200) NULL,
     BillType nvarchar(200) NULL,
@@ -1792,11 +1793,11 @@ CREATE TABLE T_CIQBill (
     StandbyField4 nvarchar(200) NULL,
     StandbyField5 nvarchar(200) NULL,
     StandbyField6 nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQBillDetailList (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     BillListKeyID nvarchar(200) NULL,
     PartNo nvarchar(200) NULL,
     SubpoenaNo nvarchar(200) NULL,
@@ -1810,11 +1811,11 @@ CREATE TABLE T_CIQBillDetailList (
     ModifyDate datetime NULL,
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQBillList (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     BillKeyID nvarchar(200) NULL,
     TafName nvarchar(200) NULL,
     GNo nvarchar(200) NULL,
@@ -1857,14 +1858,14 @@ CREATE TABLE T_CIQBillList (
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
     IsBindInBill nvarchar(200) NULL,
-    RowID decimal(18,4) NULL,
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL,
     CollateBindNumCustoms decimal(18,4) NULL,
     CollateBindNumInBill decimal(18,4) NULL,
     CollateBindNum decimal(18,4) NULL
 )
 GO
 CREATE TABLE T_CIQBillState (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     BillKeyID nvarchar(200) NULL,
     StateCode nvarchar(200) NULL,
     StateName nvarchar(200) NULL,
@@ -1882,7 +1883,7 @@ CREATE TABLE T_CIQBillState (
 )
 GO
 CREATE TABLE T_CIQCollateBindDeclare (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     FormKeyID nvarchar(200) NULL,
     FormID nvarchar(200) NULL,
     TradeCode nvarchar(200) NULL,
@@ -1900,11 +1901,13 @@ CREATE TABLE T_CIQCollateBindDeclare (
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
     WareHouseCode nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    IsSend nvarchar(10) NULL,
+    IsAuditing nvarchar(10) NULL,
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQCollateBindDetail (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     CollateBindItemKeyID nvarchar(200) NULL,
     TradeCode nvarchar(200) NULL,
     FormKeyID nvarchar(200) NULL,
@@ -1918,11 +1921,11 @@ CREATE TABLE T_CIQCollateBindDetail (
     ModifyDate datetime NULL,
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQCollateBindItem (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     CollateBindDeclareKeyID nvarchar(200) NULL,
     CollateBindDetailsKeyID nvarchar(200) NULL,
     GNo nvarchar(200) NULL,
@@ -1932,11 +1935,11 @@ CREATE TABLE T_CIQCollateBindItem (
     ModifyDate datetime NULL,
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQCollateBindServiceInfo (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     CollateBindDeclareKeyID nvarchar(200) NULL,
     ServiceID nvarchar(200) NULL,
     RequestorDept nvarchar(200) NULL,
@@ -1952,15 +1955,15 @@ CREATE TABLE T_CIQCollateBindServiceInfo (
     ModifyDate datetime NULL,
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQDelivery (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     TradeCo nvarchar(200) NULL,
     OperType nvarchar(200) NULL,
     TransVehicleKeyID nvarchar(200) NULL,
-    DeliveryNo nvarchar(200) NULL,
+    DeliveryNo varchar(50) NULL,
     VehicleLicense nvarchar(200) NULL,
     CarrierCode nvarchar(200) NULL,
     CarrierName nvarchar(200) NULL,
@@ -1991,11 +1994,11 @@ CREATE TABLE T_CIQDelivery (
     OwnerWarehouse nvarchar(200) NULL,
     OwnerCompanyCode nvarchar(200) NULL,
     IsNotice nvarchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_CIQServiceInfo (
-    KeyID nvarchar(200) NULL,
+    KeyID nvarchar(50) NOT NULL PRIMARY KEY,
     DeliveryKeyID nvarchar(200) NULL,
     ServiceID nvarchar(200) NULL,
     RequestorDept nvarchar(200) NULL,
@@ -2009,7 +2012,7 @@ CREATE TABLE T_CIQServiceInfo (
     RecordDate datetime NULL,
     Modifier nvarchar(200) NULL,
     ModifyDate datetime NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL
 )
 GO
 CREATE TABLE T_ComGoodsAdditiveCharge (
