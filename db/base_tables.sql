@@ -89,6 +89,11 @@ CREATE TABLE T_baseBalanceSubject_Type (
     Subject_Id varchar(200) NULL
 )
 GO
+CREATE TABLE T_baseCIQ_Country (
+    Country_Code varchar(20) NULL,
+    Country_Name nvarchar(100) NULL
+)
+GO
 CREATE TABLE T_baseCIQ_GoodsInfo (
     CIQGoodsCode varchar(200) NULL,
     CIQGoodsNumber varchar(200) NULL,
@@ -112,6 +117,11 @@ CREATE TABLE T_baseCIQ_GoodsInfo (
     RowID decimal(18,4) NULL
 )
 GO
+CREATE TABLE T_baseCIQ_SaleMode (
+    SaleMode_Code varchar(20) NULL,
+    SaleMode_Name nvarchar(100) NULL
+)
+GO
 CREATE TABLE T_baseSys_OprationArea (
     Child_Company_Code varchar(200) NULL,
     AreaID varchar(200) NULL
@@ -124,6 +134,11 @@ GO
 CREATE TABLE T_baseWare_GoodsPlace (
     Parent_Code varchar(200) NULL,
     Position_Name varchar(200) NULL
+)
+GO
+CREATE TABLE T_baseWare_PlaceType (
+    PlaceType_Code varchar(20) NULL,
+    PlaceType_Name nvarchar(100) NULL
 )
 GO
 CREATE TABLE T_BI_AttemperDoubleOrSinge (
@@ -374,7 +389,7 @@ CREATE TABLE T_ComGoodsServiceCommand (
 )
 GO
 CREATE TABLE T_ComGoodsWayBill (
-    WayB_Code nvarchar(200) NULL,
+    WayB_Code varchar(100) NOT NULL PRIMARY KEY,
     WayB_MailDate datetime NULL,
     WayB_PriceMode nvarchar(200) NULL,
     WayB_PriceType nvarchar(200) NULL,
@@ -508,7 +523,7 @@ CREATE TABLE T_CsPortGoodsPODDetail (
 )
 GO
 CREATE TABLE T_CsPortGoodsPODMain (
-    PODCode varchar(50) NULL,
+    PODCode varchar(50) NOT NULL PRIMARY KEY,
     BeginArea varchar(200) NULL,
     EndArea varchar(200) NULL,
     ShipperCode varchar(200) NULL,
@@ -629,15 +644,15 @@ CREATE TABLE T_CsPortGoodsServiceTransDetail (
     WayB_Weight decimal(18,4) NULL,
     WayB_NetWeight decimal(18,4) NULL,
     WayB_Value decimal(18,4) NULL,
-    WayB_ValueCurrency decimal(18,4) NULL,
+    WayB_ValueCurrency varchar(200) NULL,
     WayB_OrgCountry varchar(200) NULL,
     WayB_OptCompany_Code varchar(200) NULL,
     WayB_OptCompany_Name varchar(200) NULL,
     WayB_DestCountry varchar(200) NULL,
     WayB_Remk varchar(200) NULL,
     Wayb_StockID decimal(18,4) NULL,
-    WayB_Code_Old decimal(18,4) NULL,
-    WayB_OrderCode_Old decimal(18,4) NULL,
+    WayB_Code_Old varchar(200) NULL,
+    WayB_OrderCode_Old varchar(200) NULL,
     Wayb_GoodsRowID decimal(18,4) NULL,
     Brand nvarchar(200) NULL,
     Prices decimal(18,4) NULL,
@@ -1140,7 +1155,18 @@ CREATE TABLE T_ShortTransShipMain (
     Operation_Company_Code varchar(200) NULL,
     Sys_Company_Code varchar(200) NULL,
     LoadGoodsCharge float NULL,
-    Bill_Code varchar(200) NULL
+    Bill_Code varchar(200) NULL,
+    DC_DingCheFangShi varchar(200) NULL,
+    DC_KindName varchar(200) NULL,
+    DC_Model varchar(200) NULL,
+    DC_IsGoFreeway varchar(200) NULL,
+    DC_ComputeVehicleDate datetime NULL,
+    DC_ComputeFinishDate datetime NULL,
+    DC_Remark varchar(200) NULL,
+    DC_Recorder varchar(200) NULL,
+    DC_StartPlaceName varchar(200) NULL,
+    DC_TransferPlaceName varchar(200) NULL,
+    DC_EndPlaceName varchar(200) NULL
 )
 GO
 CREATE TABLE T_sysBalanceType (
@@ -1267,11 +1293,13 @@ CREATE TABLE T_warehouseStock (
     StorageCode varchar(200) NULL,
     ExtensionDate varchar(200) NULL,
     StockID varchar(200) NULL,
-    PO varchar(200) NULL
+    PO varchar(200) NULL,
+    Seq int NULL,
+    Piece decimal(18,4) NULL
 )
 GO
 CREATE TABLE T_WayBill (
-    WayB_Code nvarchar(200) NULL,
+    WayB_Code varchar(20) NOT NULL PRIMARY KEY,
     WayB_CustBill varchar(200) NULL,
     WayB_CustBillNum int NULL,
     WayB_MailDate datetime NULL,
@@ -1292,7 +1320,7 @@ CREATE TABLE T_WayBill (
     WayB_ShipperPerson varchar(200) NULL,
     WayB_ShipperTel varchar(200) NULL,
     WayB_PickUpAddress varchar(200) NULL,
-    WayB_PickUpTime varchar(200) NULL,
+    WayB_PickUpTime datetime NULL,
     WayB_PickUpPerson varchar(200) NULL,
     WayB_PickUpTel varchar(200) NULL,
     WayB_ConsigneeCode varchar(200) NULL,
@@ -1300,7 +1328,7 @@ CREATE TABLE T_WayBill (
     WayB_ConsigneePerson varchar(200) NULL,
     WayB_ConsigneeTel varchar(200) NULL,
     WayB_ConsigneeAddress varchar(200) NULL,
-    WayB_ConsigneeTime varchar(200) NULL,
+    WayB_ConsigneeTime datetime NULL,
     WayB_GoodsName varchar(200) NULL,
     WayB_TotalPlt decimal(18,4) NULL,
     WayB_TotalCarton decimal(18,4) NULL,
@@ -1420,15 +1448,15 @@ CREATE TABLE T_WayBillDetail (
     WayB_Weight decimal(18,4) NULL,
     WayB_NetWeight decimal(18,4) NULL,
     WayB_Value decimal(18,4) NULL,
-    WayB_ValueCurrency decimal(18,4) NULL,
+    WayB_ValueCurrency varchar(200) NULL,
     WayB_OrgCountry varchar(200) NULL,
     WayB_OptCompany_Code varchar(200) NULL,
     WayB_OptCompany_Name varchar(200) NULL,
     WayB_DestCountry varchar(200) NULL,
     WayB_Remk varchar(200) NULL,
     Wayb_StockID decimal(18,4) NULL,
-    WayB_Code_Old decimal(18,4) NULL,
-    WayB_OrderCode_Old decimal(18,4) NULL,
+    WayB_Code_Old varchar(200) NULL,
+    WayB_OrderCode_Old varchar(200) NULL,
     Wayb_GoodsRowID decimal(18,4) NULL,
     WayB_PackList nvarchar(200) NULL,
     WayB_ExpensesWeight decimal(18,4) NULL,
@@ -1444,14 +1472,23 @@ CREATE TABLE T_WayBillDetail (
 GO
 CREATE TABLE TB_CustBookingDetail (
     BK_NO varchar(200) NULL,
+    BK_LINENO int NULL,
     BK_OLD_NO varchar(200) NULL,
     BK_ITM_NO varchar(200) NULL,
     BK_ITM_NAME varchar(200) NULL,
     BK_PO_NO varchar(200) NULL,
     BK_INV_NO varchar(200) NULL,
+    BK_ITM_QTY decimal(18,4) NULL,
     BK_ITM_QTY_UNIT varchar(200) NULL,
+    BK_ITM_PRICE decimal(18,4) NULL,
+    BK_ITM_AMT decimal(18,4) NULL,
     BK_ITM_CcyCode varchar(200) NULL,
-    RowID varchar(200) NULL
+    BK_ITM_PLT decimal(18,4) NULL,
+    BK_ITM_CTN decimal(18,4) NULL,
+    BK_ITM_WT decimal(18,4) NULL,
+    BK_ITM_NT decimal(18,4) NULL,
+    BK_ITM_VOL decimal(18,4) NULL,
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE TB_CustBookingInfo (
@@ -1473,7 +1510,9 @@ CREATE TABLE TB_CustBookingInfo (
     BK_RTCODE_S varchar(200) NULL,
     BK_RTNAME_S varchar(200) NULL,
     BK_CHGUNIT_F varchar(200) NULL,
+    BK_CHGQTY_F decimal(18,4) NULL,
     BK_CHGUNIT_S varchar(200) NULL,
+    BK_CHGQTY_S decimal(18,4) NULL,
     BK_BROKER_SEL varchar(200) NULL,
     BK_BROKER_CutDateTime varchar(200) NULL,
     BK_BeginCity_Name varchar(200) NULL,
@@ -1502,7 +1541,18 @@ CREATE TABLE TB_CustBookingInfo (
     BK_Insurance_Flag varchar(200) NULL,
     BK_InvNo_List varchar(200) NULL,
     BK_SUM_ITM_NAME varchar(200) NULL,
+    BK_TOT_PCS decimal(18,4) NULL,
+    BK_TOT_PLT decimal(18,4) NULL,
+    BK_TOT_CTN decimal(18,4) NULL,
+    BK_TOT_QTY decimal(18,4) NULL,
     BK_TOT_QTY_UNIT varchar(200) NULL,
+    BK_ToT_VOL decimal(18,4) NULL,
+    BK_ToT_NT decimal(18,4) NULL,
+    BK_ToT_WT decimal(18,4) NULL,
+    BK_VOL_XISHU decimal(18,4) NULL,
+    BK_ToT_VOL_WT decimal(18,4) NULL,
+    BK_ToT_CHG_WT decimal(18,4) NULL,
+    BK_ToT_Value decimal(18,4) NULL,
     BK_Value_Ccy varchar(200) NULL,
     BK_Sales varchar(200) NULL,
     BK_Rmk varchar(200) NULL,
@@ -1512,14 +1562,20 @@ CREATE TABLE TB_CustBookingInfo (
     RecordDate varchar(200) NULL,
     Modifier varchar(200) NULL,
     ModifyDate varchar(200) NULL,
-    RowID varchar(200) NULL
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE TB_CustBookingPacking (
     BK_NO varchar(200) NULL,
+    BK_Line int NULL,
     BK_PK_TYPE varchar(200) NULL,
     BK_PLT_NO varchar(200) NULL,
-    RowID varchar(200) NULL
+    BK_PK_LH decimal(18,4) NULL,
+    BK_PK_WH decimal(18,4) NULL,
+    BK_PK_HH decimal(18,4) NULL,
+    BK_PK_QTY decimal(18,4) NULL,
+    BK_PK_VOL decimal(18,4) NULL,
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_attemperSign (
@@ -1943,7 +1999,7 @@ CREATE TABLE T_CsPortGoodsAdditiveCharge (
 )
 GO
 CREATE TABLE T_CsPortGoodsAddValueCharge (
-    WaybSeq bigint NULL,
+    WaybSeq int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     WayBMainCode varchar(200) NULL,
     WayBCode varchar(200) NULL,
     WayBOrder varchar(200) NULL,
@@ -1992,11 +2048,11 @@ CREATE TABLE T_CsPortGoodsAddValueSubOrder (
     WayB_SubCode varchar(200) NULL,
     WayB_ChildCode int NULL,
     WayB_OrderCode varchar(200) NULL,
-    RowID uniqueidentifier NULL
+    RowID uniqueidentifier NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_CsPortGoodsWayBill (
-    WayB_Code nvarchar(200) NULL,
+    WayB_Code varchar(100) NOT NULL PRIMARY KEY,
     WayB_BusinessType varchar(200) NULL,
     WayB_MailDate datetime NULL,
     WayB_PriceMode nvarchar(200) NULL,
@@ -2123,7 +2179,7 @@ CREATE TABLE T_CsPortGoodsWayBill (
 )
 GO
 CREATE TABLE T_CsPortGoodWayBillSubOrder (
-    Rowid decimal(18,4) NULL,
+    Rowid decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY,
     WayB_Code varchar(200) NULL,
     WayB_SubCode varchar(200) NULL,
     WayB_ChildCode int NULL
@@ -2689,7 +2745,7 @@ CREATE TABLE T_trafficRegisterVehicleInfoDetails (
 )
 GO
 CREATE TABLE T_WayBillCommand_TP (
-    ID int NULL,
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BillCode varchar(200) NULL,
     DispatchingCode varchar(200) NULL,
     WayB_Code varchar(200) NULL,
@@ -2717,20 +2773,5 @@ CREATE TABLE T_WayBillCommand_TP (
     TP_Remark varchar(200) NULL,
     Modifier varchar(200) NULL,
     ModifyDate datetime NULL
-)
-GO
-CREATE TABLE T_WayBillCommandTPDC (
-    BillCode varchar(200) NULL,
-    DC_DingCheFangShi varchar(200) NULL,
-    DC_KindName varchar(200) NULL,
-    DC_Model varchar(200) NULL,
-    DC_IsGoFreeway varchar(200) NULL,
-    DC_ComputeVehicleDate datetime NULL,
-    DC_ComputeFinishDate datetime NULL,
-    DC_Remark varchar(200) NULL,
-    DC_Recorder varchar(200) NULL,
-    DC_StartPlaceName varchar(200) NULL,
-    DC_TransferPlaceName varchar(200) NULL,
-    DC_EndPlaceName varchar(200) NULL
 )
 GO

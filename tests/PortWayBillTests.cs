@@ -1,0 +1,175 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using DBUtility;
+using Xunit;
+
+namespace Services.DAL.Tests
+{
+    /// <summary>
+    /// Jobs 29, 30, 31, 35 and 36: port waybills, common-goods waybills, value-added charges and POD sheets.
+    /// </summary>
+    [Collection("Database")]
+    public class PortWayBillTests
+    {
+        /// <summary>
+        /// An empty table with the columns (and column types) the database gives for table.
+        /// </summary>
+        internal static DataTable Empty(string table)
+        {
+            DataTable dt = Query("select * from " + table + " where 1=0");
+            dt.TableName = table;
+            return dt;
+        }
+
+        internal static DataTable Query(string sql)
+        {
+            DataTable dt = new DataTable();
+            using (SqlConnection conn = new SqlConnection(SQLHelper.SQLConnectionString))
+                new SqlDataAdapter(sql, conn).Fill(dt);
+            return dt;
+        }
+
+        /// <summary>
+        /// Adds a new row holding the given column/value pairs.
+        /// </summary>
+        internal static DataRow AddRow(DataTable dt, params object[] values)
+        {
+            DataRow row = dt.NewRow();
+            for (int i = 0; i < values.Length; i += 2)
+                row[(string)values[i]] = values[i + 1];
+            dt.Rows.Add(row);
+            return row;
+        }
+
+        internal static DataSet Set(params DataTable[] tables)
+        {
+            DataSet ds = new DataSet();
+            foreach (DataTable dt in tables)
+                ds.Tables.Add(dt);
+            return ds;
+        }
+
+        private static DataSet PortWayBill(string goods, decimal freeMoney)
+        {
+            DataTable wayBill = Empty("T_CsPortGoodsWayBill");
+            AddRow(wayBill, "WayB_GoodsName", goods, "WayB_TotalCout", 12m, "WayB_MailDate", new DateTime(2026, 3, 1));
+            DataTable additive = Empty("T_CsPortGoodsAdditiveCharge");
+            AddRow(additive, "WayB_FreeCode", "F1", "WayB_FreeMoney", freeMoney);
+            AddRow(additive, "WayB_FreeCode", "F2", "WayB_FreeMoney", 20m);
+            DataTable addValue = Empty("T_CsPortGoodsAddValueCharge");
+            AddRow(addValue, "FreeCode", "AV1", "FreeMoney", 5.5m);
+            DataTable subOrder = Empty("T_CsPortGoodWayBillSubOrder");
+            AddRow(subOrder, "WayB_SubCode", "S1", "WayB_ChildCode", 1);
+            AddRow(subOrder, "WayB_SubCode", "S2", "WayB_ChildCode", 2);
+            return Set(wayBill, additive, addValue, subOrder);
+        }
+
+        [Fact]
+        public void PortWayBillCodeReachesEveryChildRow()
+        {
+            string code = new CsPortWayBillBLL().AddCsPortWayBill_UpdateCsPortGoodsAdditiveChargeBill_UpdateT_CsPortGoodsAddValueCharge_UpdateCsPortGoodWayBillSubOrder(PortWayBill("J29-货物", 10m));
+
+            Assert.Matches("^CW[0-9]{6}$", code);
+            Assert.Equal("J29-货物", Query("select WayB_GoodsName from T_CsPortGoodsWayBill where WayB_Code='" + code + "'").Rows[0][0]);
+            DataTable additive = Query("select WayB_FreeCode, Wayb_Seq, WayB_FreeMoney from T_CsPortGoodsAdditiveCharge where WayB_Code='" + code + "' order by Wayb_Seq");
+            Assert.Equal(2, additive.Rows.Count);
+            Assert.Equal(new object[] { "F1", 1, 10m }, additive.Rows[0].ItemArray);
+            Assert.Equal(2, additive.Rows[1]["Wayb_Seq"]);
+            Assert.Equal("AV1", Query("select FreeCode from T_CsPortGoodsAddValueCharge where WayBMainCode='" + code + "'").Rows[0][0]);
+            Assert.Equal(2, Query("select * from T_CsPortGoodWayBillSubOrder where WayB_Code='" + code + "'").Rows.Count);
+        }
+
+        [Fact]
+        public void PortWayBillWithAFailingChargeLeavesNothing()
+        {
+            DataSet ds = PortWayBill("J29-回滚", 10m);
+            DataTable additive = ds.Tables["T_CsPortGoodsAdditiveCharge"];
+            additive.Columns.Remove("WayB_FreeMoney");
+            additive.Columns.Add("WayB_FreeMoney", typeof(string));
+            additive.Rows[1]["WayB_FreeMoney"] = "不是金额";
+
+            Assert.Throws<SqlException>(() => new CsPortWayBillBLL().AddCsPortWayBill_UpdateCsPortGoodsAdditiveChargeBill_UpdateT_CsPortGoodsAddValueCharge_UpdateCsPortGoodWayBillSubOrder(ds));
+            Assert.Equal(0, Query("select * from T_CsPortGoodsWayBill where WayB_GoodsName='J29-回滚'").Rows.Count);
+        }
+
+        [Fact]
+        public void NewSchemaWayBillCodeComesBack()
+        {
+            DataTable wayBill = Empty("T_WayBill");
+            AddRow(wayBill, "WayB_ShipperCompany", "J30-发货公司", "WayB_TotalCout", 4m, "WayB_PickUpTime", new DateTime(2026, 3, 2, 8, 0, 0));
+
+            string code = new CsPortWayBillBLL_NEW().AddT_WayBill(Set(wayBill));
+
+            Assert.Matches("^WB[0-9]{6}$", code);
+            DataRow saved = Query("select * from T_WayBill where WayB_Code='" + code + "'").Rows[0];
+            Assert.Equal("J30-发货公司", saved["WayB_ShipperCompany"]);
+            Assert.Equal(new DateTime(2026, 3, 2, 8, 0, 0), saved["WayB_PickUpTime"]);
+        }
+
+        [Fact]
+        public void ComGoodsWayBillIsAddedUpdatedAndPaged()
+        {
+            DataTable wayBill = Empty("T_ComGoodsWayBill");
+            AddRow(wayBill, "WayB_GoodsName", "J31P-甲", "WayB_TotalCout", 30m);
+            string first = new WayBillDAL().AddWayBill(wayBill);
+            wayBill = Empty("T_ComGoodsWayBill");
+            AddRow(wayBill, "WayB_GoodsName", "J31P-乙", "WayB_TotalCout", 8m);
+            string second = new WayBillDAL().AddWayBill(wayBill);
+            Assert.Matches("^CG[0-9]{6}$", first);
+            Assert.NotEqual(first, second);
+
+            ComGoodsWayBillDAL query = new ComGoodsWayBillDAL();
+            DataTable saved = query.SelectComGoodsWayBill(" and WayB_Code='" + first + "'").Tables["T_ComGoodsWayBill"];
+            saved.Rows[0]["WayB_GoodsName"] = "J31P-甲改";
+            Assert.True(new WayBillDAL().UpdateWayBill(saved));
+            Assert.Equal("J31P-甲改", query.SelectComGoodsWayBill(" and WayB_Code='" + first + "'").Tables[0].Rows[0]["WayB_GoodsName"]);
+            Assert.Equal(30m, new ComGoodsServiceCommandDAL().SelelctT_ComGoodsWayBillTallcount(first).Tables[0].Rows[0]["WayB_TotalCout"]);
+
+            Services.PUBLIC.SelectPaginationParameter page = new Services.PUBLIC.SelectPaginationParameter();
+            page.StrTableName = "select WayB_Code, WayB_GoodsName from T_ComGoodsWayBill";
+            page.StrDsTablename = "T_ComGoodsWayBill";
+            page.StrSqlSelectCondition = " and WayB_GoodsName like 'J31P-%'";
+            page.StrOrderField = "WayB_Code";
+            page.IntPageSize = 1;
+            page.IntPageIndex = 2;
+            DataTable paged = query.SelectComGoodsWayBillpage(page).Tables["T_ComGoodsWayBill"];
+            Assert.Equal(second, paged.Rows[0]["WayB_Code"]);
+            Assert.Equal("2", paged.Rows[0].RowError);
+        }
+
+        [Fact]
+        public void ComGoodsChildCommandsAreNumberedAndCharged()
+        {
+            DataTable wayBill = Empty("T_ComGoodsWayBill");
+            AddRow(wayBill, "WayB_GoodsName", "J31-分单", "WayB_TotalCout", 30m);
+            string code = new WayBillDAL().AddWayBill(wayBill);
+            ComGoodsServiceCommandDAL commands = new ComGoodsServiceCommandDAL();
+            foreach (decimal count in new[] { 10m, 15m })
+            {
+                int next = Convert.ToInt32(commands.SelectWayB_ChildCode(code).Tables[0].Rows[0]["WayB_ChildCode"]) + 1;
+                DataTable command = Empty("T_ComGoodsServiceCommand");
+                AddRow(command, "WayB_Code", code, "WayB_ChildCode", next, "WayB_ComType", "提", "WayB_BeginAreaName", "深圳",
+                    "WayB_EndAreaName", next == 1 ? "香港" : "澳门", "WayB_Cout", count);
+                Assert.True(commands.UpdateGoodsServiceCommand(command));
+            }
+            DataTable saved = commands.SelectComGoodsServiceCommand(code).Tables[0];
+            Assert.Equal(2, saved.Rows.Count);
+            Assert.Equal(2, commands.SelectWayB_ChildCode(code).Tables[0].Rows[0]["WayB_ChildCode"]);
+            Assert.Equal(10m, commands.Selecttallcount(code, "提", "深圳", "香港").Tables[0].Rows[0]["WayB_Cout"]);
+
+            DataTable charges = Empty("T_ComGoodsAdditiveCharge");
+            AddRow(charges, "WayB_Code", code, "WayB_FreeCode", "C1", "WayB_FreeMoney", 3m);
+            AddRow(charges, "WayB_Code", code, "WayB_FreeCode", "C2", "WayB_FreeMoney", 4m);
+            Assert.True(new ComGoodsAdditiveChargeDAL().UpdateComGoodsAdditiveChargeeBill(charges));
+            charges = Query("select * from T_ComGoodsAdditiveCharge where WayB_Code='" + code + "' order by Wayb_Seq");
+            Assert.Equal(new object[] { 1, 2 }, new[] { charges.Rows[0]["Wayb_Seq"], charges.Rows[1]["Wayb_Seq"] });
+            charges.Rows[0].Delete();
+            charges.Rows[1]["WayB_FreeMoney"] = 6m;
+            Assert.True(new ComGoodsAdditiveChargeDAL().UpdateComGoodsAdditiveChargeeBill(charges));
+            charges = Query("select WayB_FreeCode, WayB_FreeMoney from T_ComGoodsAdditiveCharge where WayB_Code='" + code + "'");
+            Assert.Equal(new object[] { "C2", 6m }, charges.Rows[0].ItemArray);
+            Assert.Equal(1, charges.Rows.Count);
+        }
+    }
+}
