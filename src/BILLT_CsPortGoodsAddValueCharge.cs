@@ -70,8 +70,9 @@ namespace Services.DAL
                                 objUser.UpdateT_CsPortGoodsAddValueCharge(ds.Tables["T_CsPortGoodsAddValueCharge"]);
                                 foreach (DataRow r in ds.Tables["T_CsPortGoodsAddValueSubOrder"].Rows)
                                 {
-                                    // The sub-orders take the charge's current WaybSeq before they
-                                    // are saved.
+                                    // New sub-orders take the charge's WaybSeq before they are
+                                    // saved; the others already carry it.
+                                    if (r.RowState != DataRowState.Added) continue;
                                     r["WaybSeq"] = ds.Tables["T_CsPortGoodsAddValueCharge"].Rows[0]["WaybSeq"];
                                 }
                                 objLineDal.UpdateT_CsPortGoodsAddValueSubOrder(ds.Tables["T_CsPortGoodsAddValueSubOrder"]);

@@ -80,6 +80,7 @@ namespace Services.DAL
                     else
                     {
                         tran.Rollback();
+                        AddReturnStr = "";
                     }
 
                 }
@@ -139,6 +140,9 @@ namespace Services.DAL
                         {
                             ds.Tables["T_CsPortGoodsPODDetail"].Rows[i]["Seq"] = i;
                             ds.Tables["T_CsPortGoodsPODDetail"].Rows[i]["PODCode"] = PODCodeStr;
+                            //明细已先全部删除，所有行按新增重新写入
+                            ds.Tables["T_CsPortGoodsPODDetail"].Rows[i].AcceptChanges();
+                            ds.Tables["T_CsPortGoodsPODDetail"].Rows[i].SetAdded();
                         }
 
                     }
@@ -163,6 +167,7 @@ namespace Services.DAL
                     else
                     {
                         tran.Rollback();
+                        tf = false;
                     }
                    
 

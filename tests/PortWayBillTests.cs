@@ -171,5 +171,117 @@ namespace Services.DAL.Tests
             Assert.Equal(new object[] { "C2", 6m }, charges.Rows[0].ItemArray);
             Assert.Equal(1, charges.Rows.Count);
         }
+
+        [Fact]
+        public void ValueAddedChargeSeqReachesItsSubOrders()
+        {
+            DataTable charge = Empty("T_CsPortGoodsAddValueCharge");
+            AddRow(charge, "WayBMainCode", "J35-主单", "FreeCode", "AV", "FreeMoney", 100m);
+            DataTable subOrders = Empty("T_CsPortGoodsAddValueSubOrder");
+            AddRow(subOrders, "WayB_Code", "J35-主单", "WayB_SubCode", "S1", "WayB_ChildCode", 1);
+            AddRow(subOrders, "WayB_Code", "J35-主单", "WayB_SubCode", "S2", "WayB_ChildCode", 2);
+            BILLT_CsPortGoodsAddValueCharge bll = new BILLT_CsPortGoodsAddValueCharge();
+
+            string seq = bll.updateT_CsPortGoodsAddValueChargeAndT_CsPortGoodsAddValueSubOrder(Set(charge, subOrders));
+
+            Assert.Equal("S1,S2", SubCodes(seq));
+
+            // Modified charge: the new sub-order joins, the removed one goes, the kept one stays.
+            DataSet ds = Set(Query("select * from T_CsPortGoodsAddValueCharge where WaybSeq=" + seq),
+                Query("select * from T_CsPortGoodsAddValueSubOrder where WaybSeq=" + seq + " order by WayB_SubCode"));
+            ds.Tables[0].TableName = "T_CsPortGoodsAddValueCharge";
+            ds.Tables[1].TableName = "T_CsPortGoodsAddValueSubOrder";
+            ds.Tables[0].Rows[0]["FreeMoney"] = 120m;
+            ds.Tables[1].Rows[0].Delete();
+            AddRow(ds.Tables[1], "WayB_Code", "J35-主单", "WayB_SubCode", "S3", "WayB_ChildCode", 3);
+
+            Assert.Equal("", bll.updateT_CsPortGoodsAddValueChargeAndT_CsPortGoodsAddValueSubOrder(ds));
+            Assert.Equal(120m, Query("select FreeMoney from T_CsPortGoodsAddValueCharge where WaybSeq=" + seq).Rows[0][0]);
+            Assert.Equal("S2,S3", SubCodes(seq));
+        }
+
+        private static string SubCodes(string seq)
+        {
+            DataTable dt = Query("select WayB_SubCode from T_CsPortGoodsAddValueSubOrder where WaybSeq=" + seq + " order by WayB_SubCode");
+            string codes = "";
+            foreach (DataRow row in dt.Rows)
+                codes += (codes == "" ? "" : ",") + row[0];
+            return codes;
+        }
+
+        private static DataSet Pod(string shipper, params string[] goods)
+        {
+            DataTable main = Empty("T_CsPortGoodsPODMain");
+            AddRow(main, "ShipperCompany", shipper, "Plt", 2m);
+            DataTable detail = Empty("T_CsPortGoodsPODDetail");
+            detail.Columns.Add("er_out", typeof(string));
+            foreach (string name in goods)
+                AddRow(detail, "GoodsName", name, "Count", 5m);
+            return Set(main, detail);
+        }
+
+        [Fact]
+        public void PodSheetIsAddedWithItsDetailsAndUpdated()
+        {
+            BLLT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail bll = new BLLT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail();
+            string msg = "";
+            string code = bll.AddT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail(Pod("J36-货主", "手机", "电脑"), ref msg);
+
+            Assert.Equal("", msg);
+            Assert.Matches("^POD[0-9]{6}$", code);
+            DALT_CsPortGoodsPODMain dal = new DALT_CsPortGoodsPODMain();
+            Assert.Equal("J36-货主", dal.GetT_CsPortGoodsPODMain(" and PODCode='" + code + "'").Tables[0].Rows[0]["ShipperCompany"]);
+            DataTable details = dal.GetV_T_CsPortGoodsPODDetail(" and PODCode='" + code + "' order by Seq").Tables["V_T_CsPortGoodsPODDetail"];
+            Assert.Equal(new object[] { "手机", 0, "J36-货主" }, new[] { details.Rows[0]["GoodsName"], details.Rows[0]["Seq"], details.Rows[0]["ShipperCompany"] });
+            Assert.Equal("电脑", details.Rows[1]["GoodsName"]);
+
+            // Update: one line changed, one line added; every line is kept.
+            DataSet ds = Set(dal.GetT_CsPortGoodsPODMain(" and PODCode='" + code + "'").Tables[0].Copy(),
+                dal.GetT_CsPortGoodsPODDetail(" and PODCode='" + code + "' order by Seq").Tables[0].Copy());
+            ds.Tables["T_CsPortGoodsPODDetail"].Columns.Add("er_out", typeof(string));
+            ds.Tables["T_CsPortGoodsPODMain"].Rows[0]["Plt"] = 3m;
+            ds.Tables["T_CsPortGoodsPODDetail"].Rows[1]["Count"] = 7m;
+            AddRow(ds.Tables["T_CsPortGoodsPODDetail"], "GoodsName", "相机", "Count", 1m);
+
+            Assert.True(bll.UpdateT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail(ds, ref msg));
+            Assert.Equal("", msg);
+            Assert.Equal(3m, dal.GetT_CsPortGoodsPODMain(" and PODCode='" + code + "'").Tables[0].Rows[0]["Plt"]);
+            details = dal.GetT_CsPortGoodsPODDetail(" and PODCode='" + code + "' order by Seq").Tables[0];
+            Assert.Equal(3, details.Rows.Count);
+            Assert.Equal(new object[] { "电脑", 7m }, new[] { details.Rows[1]["GoodsName"], details.Rows[1]["Count"] });
+            Assert.Equal("相机", details.Rows[2]["GoodsName"]);
+
+            Assert.Equal(1, dal.DeleteT_CsPortGoodsPODMain(code));
+            Assert.Equal(0, dal.GetT_CsPortGoodsPODMain(" and PODCode='" + code + "'").Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void PodLineMessageRollsTheSheetBack()
+        {
+            BLLT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail bll = new BLLT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail();
+            string msg = "";
+            string code = bll.AddT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail(Pod("J36-无品名", "手机", ""), ref msg);
+
+            Assert.Contains("GoodsName", msg);
+            Assert.Equal("", code);
+            Assert.Equal(0, Query("select * from T_CsPortGoodsPODMain where ShipperCompany='J36-无品名'").Rows.Count);
+
+            msg = "";
+            code = bll.AddT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail(Pod("J36-改错", "手机"), ref msg);
+            DataSet ds = Pod("J36-改错", "");
+            ds.Tables.Remove("T_CsPortGoodsPODMain");
+            ds.Tables.Add(new DALT_CsPortGoodsPODMain().GetT_CsPortGoodsPODMain(" and PODCode='" + code + "'").Tables[0].Copy());
+            Assert.False(bll.UpdateT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail(ds, ref msg));
+            Assert.Contains("GoodsName", msg);
+            Assert.Equal("手机", Query("select GoodsName from T_CsPortGoodsPODDetail where PODCode='" + code + "'").Rows[0][0]);
+
+            DataSet failing = Pod("J36-出错", "手机");
+            failing.Tables["T_CsPortGoodsPODDetail"].Columns.Remove("Count");
+            failing.Tables["T_CsPortGoodsPODDetail"].Columns.Add("Count", typeof(string)).DefaultValue = "x";
+            failing.Tables["T_CsPortGoodsPODDetail"].Rows[0]["Count"] = "五";
+            msg = "";
+            Assert.Throws<SqlException>(() => bll.AddT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail(failing, ref msg));
+            Assert.Equal(0, Query("select * from T_CsPortGoodsPODMain where ShipperCompany='J36-出错'").Rows.Count);
+        }
     }
 }
