@@ -62,7 +62,7 @@ namespace Services.DAL
     	public bool DetailADD(DataTable dtTable)
     	{
     		return this.DALL.DBAdapterUpdate(dtTable,
-    			this.InitSqlSPCommand("P_CsPortGoodsServiceTransDetail_Update", SqlCommandOptEnum.Update),null,null);
+    			this.InitSqlSPCommand("P_CsPortGoodsServiceTransDetail_ADD", SqlCommandOptEnum.Insert),null,null);
     	}
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace Services.DAL
     	public bool DetailDelete(DataTable dttable)
     	{
     		return this.DALL.DBAdapterUpdate(dttable,
-    			this.InitSqlSPCommand("P_CsPortGoodsServiceTransDetail_Delete", SqlCommandOptEnum.Delete),null,null);
+    			null,null,this.InitSqlSPCommand("P_CsPortGoodsServiceTransDetail_Delete", SqlCommandOptEnum.Delete));
     	}
 
          /// <summary>

@@ -218,12 +218,12 @@ namespace Services.DAL
 
         public bool DetailADD(DataTable dtTable)
         {
-            return base.DALL.DBAdapterUpdate(dtTable, this.InitSqlSPCommand("P_WayBillDetail_Update", SqlCommandOptEnum.Update), null, null);
+            return base.DALL.DBAdapterUpdate(dtTable, this.InitSqlSPCommand("P_WayBillDetail_ADD", SqlCommandOptEnum.Insert), null, null);
         }
 
         public bool DetailDelete(DataTable dttable)
         {
-            return base.DALL.DBAdapterUpdate(dttable, this.InitSqlSPCommand("P_WayBillDetail_Delete", SqlCommandOptEnum.Delete), null, null);
+            return base.DALL.DBAdapterUpdate(dttable, null, null, this.InitSqlSPCommand("P_WayBillDetail_Delete", SqlCommandOptEnum.Delete));
         }
 
         public DataSet SelectBooksNumeber(string strwhrere)
