@@ -69,6 +69,8 @@ namespace Services.DAL
 
 				using ( sqlTransaction )
 				{
+					// The writes below go through this DAL on the transaction opened above.
+					DALWayBillCommandTPDC tranDAL = new DALWayBillCommandTPDC(false, sqlTransaction, sqlConnection);
 					// Document type key handed to the number generator.
 					string DocName = "ST";
 					DALp_getSysDocNO udDalp_getSysDocNO=new DALp_getSysDocNO();
@@ -88,7 +90,7 @@ namespace Services.DAL
 					ds.Tables["T_ShortTransShipMain"].Rows[0].AcceptChanges();
 					ds.Tables["T_ShortTransShipMain"].Rows[0].SetAdded();
 					// Only the first main row is stamped and forced to Added.
-					bResult = this.UpdateWayBillCommandTPDC_ADD(ds.Tables["T_ShortTransShipMain"]);
+					bResult = tranDAL.UpdateWayBillCommandTPDC_ADD(ds.Tables["T_ShortTransShipMain"]);
 					if(!bResult)
 					{
 						sBillCode = "";
@@ -106,7 +108,7 @@ namespace Services.DAL
                         command.Parameters.AddWithValue("@ID", dr["ID"]);
                         command.Parameters.AddWithValue("@BillCode", dr["BillCode"]);
 
-                        int iResult = DALL.ExecuteNonQuery(command);
+                        int iResult = tranDAL.DALL.ExecuteNonQuery(command);
                         // ExecuteNonQuery returns the number of rows affected, or -1 when the
                         // procedure suppresses counts. Both zero and -1 are treated as failure
                         // here.

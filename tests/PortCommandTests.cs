@@ -85,5 +85,108 @@ namespace Services.DAL.Tests
             Assert.True(newDal.DetailDelete(lines));
             Assert.Equal(0, newDal.SelectCsPortGoodsServiceTransStockCiqCommandstrwhere("J33-WB3", "1").Tables[0].Rows.Count);
         }
+
+        [Fact]
+        public void NewSchemaCommandWritesItsPickAndDeliverRows()
+        {
+            DataTable wayBill = Empty("T_WayBill");
+            AddRow(wayBill, "WayB_PickUpAddress", "J33-提货地址", "WayB_PickUpTime", new DateTime(2026, 4, 1, 9, 0, 0),
+                "WayB_PickUpPerson", "", "WayB_ShipperPerson", "张三", "WayB_PickUpTel", "138");
+            string code = new CsPortWayBillBLL_NEW().AddT_WayBill(Set(wayBill));
+            CsPortGoodsServiceTransCommandDAL_NEW commands = new CsPortGoodsServiceTransCommandDAL_NEW();
+            int child = Convert.ToInt32(commands.SelectWayB_ChildCode(code).Tables[0].Rows[0][0]) + 1;
+            DataTable command = Empty("T_WayBillCommand");
+            AddRow(command, "WayB_Code", code, "WayB_ChildCode", child, "WayB_BalanceCust", "结算客户", "WayB_ChkAddress", "J33-送货地址",
+                "WayB_ChkTime", new DateTime(2026, 4, 2), "Wayb_ChkPerson", "李四", "WayB_ChkTel", "139", "BlbeginCity", "深圳");
+            DataTable lines = Empty("T_WayBillDetail");
+            AddRow(lines, "WayB_Code", code, "WayB_ChildCode", child, "WayB_Seq", 2, "WayB_GoodsName", "鞋");
+            AddRow(lines, "WayB_Code", code, "WayB_ChildCode", child, "WayB_Seq", 1, "WayB_GoodsName", "帽");
+            DataTable tp = Empty("T_WayBillCommand_TP");
+            AddRow(tp, "TP_Type", "提");
+            AddRow(tp, "TP_Type", "派");
+            CsPortGoodsServiceTransCommandBLL_NEW bll = new CsPortGoodsServiceTransCommandBLL_NEW();
+
+            Assert.True(bll.UpdateCsPortGoodsServiceTransCommandAndDetails(Set(lines, command, tp)));
+
+            DataTable saved = Query("select * from T_WayBillCommand_TP where WayB_Code='" + code + "' order by ID");
+            Assert.Equal(new object[] { "提", "J33-提货地址", new DateTime(2026, 4, 1, 9, 0, 0), "张三", "138", "待回写01", child, "结算客户" },
+                new[] { saved.Rows[0]["TP_Type"], saved.Rows[0]["TP_Address"], saved.Rows[0]["TP_Time"], saved.Rows[0]["TP_Person"],
+                    saved.Rows[0]["TP_Tel"], saved.Rows[0]["WayB_OrderCode"], saved.Rows[0]["WayB_ChildCode"], saved.Rows[0]["WayB_BalanceCust"] });
+            Assert.Equal(new object[] { "派", "J33-送货地址", "李四", "139" },
+                new[] { saved.Rows[1]["TP_Type"], saved.Rows[1]["TP_Address"], saved.Rows[1]["TP_Person"], saved.Rows[1]["TP_Tel"] });
+            DataTable savedLines = new CsPortGoodsServiceTransStockCiqCommandEidtDAL_NEW().SelectCsPortGoodsServiceTransStockCiqCommand(code, child.ToString()).Tables["T_WayBillDetail"];
+            Assert.Equal(new object[] { "帽", "鞋" }, new[] { savedLines.Rows[0]["WayB_GoodsName"], savedLines.Rows[1]["WayB_GoodsName"] });
+
+            // A command of an order: no pick/deliver rows; its balance path falls back on the order's cities.
+            execute("insert into T_orderMain (OrderCode, BlbeginCity, BltransferCity, Blendcity) values ('J33-O1', '广州', '香港', '东莞')");
+            command = Empty("T_WayBillCommand");
+            AddRow(command, "WayB_Code", code, "WayB_ChildCode", child + 1, "WayB_OrderCode", "J33-O1", "BlbeginCity", "深圳");
+            Assert.True(bll.UpdateCsPortGoodsServiceTransCommandAndDetails(Set(Empty("T_WayBillDetail"), command, Empty("T_WayBillCommand_TP"))));
+            Assert.Equal(2, Query("select * from T_WayBillCommand_TP where WayB_Code='" + code + "'").Rows.Count);
+            DataTable withOrder = commands.SelectCsPortGoodsServiceTransCommand(code).Tables["T_WayBillCommand"];
+            Assert.Equal("深圳->香港->东莞", withOrder.Rows[0]["BalancePath"]);
+        }
+
+        private static void execute(string sql)
+        {
+            using (SqlConnection conn = new SqlConnection(DBUtility.SQLHelper.SQLConnectionString))
+            {
+                conn.Open();
+                new SqlCommand(sql, conn).ExecuteNonQuery();
+            }
+        }
+
+        private static string NewTp(string wayBill, string type)
+        {
+            DataTable tp = Empty("T_WayBillCommand_TP");
+            AddRow(tp, "WayB_Code", wayBill, "TP_Type", type);
+            return new DALWayBillCommand_TP().UpdateWayBillCommand_TP_ADD(tp);
+        }
+
+        private static DataSet DispatchBill(string kind, string ids)
+        {
+            DataTable main = Empty("T_ShortTransShipMain");
+            AddRow(main, "DC_KindName", kind, "DC_StartPlaceName", "深圳");
+            DataTable tp = Query("select * from V_T_WayBillCommand_TP where ID in (" + ids + ")");
+            tp.TableName = "V_T_WayBillCommand_TP";
+            return Set(main, tp);
+        }
+
+        [Fact]
+        public void DispatchBillCodeReachesTheShortTransferAndTheCommands()
+        {
+            string first = NewTp("J34-WB", "提"), second = NewTp("J34-WB", "派");
+
+            string bill = new DALWayBillCommandTPDC().UpdateWayBillCommandTPDC(DispatchBill("J34-厢式车", first + "," + second));
+
+            Assert.Matches("^TP[0-9]{6}$", bill);
+            Assert.Equal("J34-厢式车", Query("select DC_KindName from T_ShortTransShipMain where BillCode='" + bill + "'").Rows[0][0]);
+            Assert.Equal(2, Query("select * from T_WayBillCommand_TP where BillCode='" + bill + "'").Rows.Count);
+
+            DataTable one = Query("select ID, BillCode from V_T_WayBillCommand_TP where ID=" + second);
+            one.Rows[0]["BillCode"] = "J34-手工";
+            Assert.True(new DALWayBillCommandTP_BillCode().UpdateWayBillCommandTP_BillCode(one));
+            DataTable rows = Query("select * from T_WayBillCommand_TP where ID in (" + first + "," + second + ") order by ID");
+            rows.Rows[0]["TP_Remark"] = "改";
+            rows.Rows[1].Delete();
+            Assert.True(new DALWayBillCommand_TP().UpdateWayBillCommand_TP(rows));
+            rows = Query("select BillCode, TP_Remark from T_WayBillCommand_TP where ID in (" + first + "," + second + ")");
+            Assert.Equal(new object[] { bill, "改" }, rows.Rows[0].ItemArray);
+            Assert.Equal(1, rows.Rows.Count);
+        }
+
+        [Fact]
+        public void DispatchBillForAMissingCommandLeavesNothing()
+        {
+            string id = NewTp("J34-WB2", "提");
+            DataSet ds = DispatchBill("J34-失败", id);
+            ds.Tables["V_T_WayBillCommand_TP"].ImportRow(ds.Tables["V_T_WayBillCommand_TP"].Rows[0]);
+            ds.Tables["V_T_WayBillCommand_TP"].Rows[1]["ID"] = -1;
+
+            Exception ex = Assert.ThrowsAny<Exception>(() => new DALWayBillCommandTPDC().UpdateWayBillCommandTPDC(ds));
+            Assert.Equal("保存失败。", ex.Message);
+            Assert.Equal(0, Query("select * from T_ShortTransShipMain where DC_KindName='J34-失败'").Rows.Count);
+            Assert.Equal(DBNull.Value, Query("select BillCode from T_WayBillCommand_TP where ID=" + id).Rows[0][0]);
+        }
     }
 }
