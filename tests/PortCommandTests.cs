@@ -188,5 +188,61 @@ namespace Services.DAL.Tests
             Assert.Equal(0, Query("select * from T_ShortTransShipMain where DC_KindName='J34-失败'").Rows.Count);
             Assert.Equal(DBNull.Value, Query("select BillCode from T_WayBillCommand_TP where ID=" + id).Rows[0][0]);
         }
+
+        /// <summary>
+        /// A one-row booking table (every number 0 unless given), as the booking DALs take it.
+        /// </summary>
+        private static DataSet Booking(string table, params object[] values)
+        {
+            DataTable dt = Empty(table);
+            DataRow row = AddRow(dt, values);
+            foreach (DataColumn column in dt.Columns)
+                if (row.IsNull(column) && column.DataType != typeof(string))
+                    row[column] = 0;
+            return Set(dt);
+        }
+
+        [Fact]
+        public void BookingIsSavedReadPagedAndDeleted()
+        {
+            DAL_TB_CustBookingInfo.Add(Booking("TB_CustBookingInfo", "BK_NO", "J37-B1", "BK_ShipperName", "甲公司", "BK_TOT_QTY", 5m));
+            DAL_TB_CustBookingInfo.AddByProc(Booking("TB_CustBookingInfo", "BK_NO", "J37-B2", "BK_ShipperName", "乙公司", "BK_TOT_QTY", 6m));
+            Assert.True(DAL_TB_CustBookingInfo.Exists("J37-B1"));
+            Assert.True(DAL_TB_CustBookingInfo.Update(Booking("TB_CustBookingInfo", "BK_NO", "J37-B1", "BK_ShipperName", "甲公司改", "BK_TOT_QTY", 7m)));
+            Assert.True(DAL_TB_CustBookingInfo.UpdateByProc(Booking("TB_CustBookingInfo", "BK_NO", "J37-B2", "BK_ShipperName", "乙公司改", "BK_TOT_QTY", 8m)));
+
+            DataRow first = DAL_TB_CustBookingInfo.GetList("BK_NO='J37-B1'").Tables["TB_CustBookingInfo"].Rows[0];
+            Assert.Equal(new object[] { "甲公司改", 7m }, new[] { first["BK_ShipperName"], first["BK_TOT_QTY"] });
+            DataTable page = DAL_TB_CustBookingInfo.GetListByPage(" and BK_NO like 'J37-B%'", "BK_NO", 2, 1, "BK_NO, BK_ShipperName").Tables[0];
+            Assert.Equal(new object[] { "J37-B2", "乙公司改" }, page.Rows[0].ItemArray);
+
+            Assert.True(DAL_TB_CustBookingInfo.Delete("J37-B1"));
+            Assert.True(DAL_TB_CustBookingInfo.DeleteByProc("J37-B2"));
+            Assert.False(DAL_TB_CustBookingInfo.Exists("J37-B2"));
+            Assert.False(DAL_TB_CustBookingInfo.Delete("J37-B2"));
+        }
+
+        [Fact]
+        public void BookingLineUpdateChangesOnlyThatLine()
+        {
+            DAL_TB_CustBookingDetail.Add(Booking("TB_CustBookingDetail", "BK_NO", "J37-D", "BK_LINENO", 1, "BK_ITM_NAME", "鞋", "BK_ITM_QTY", 1m));
+            DAL_TB_CustBookingDetail.AddByProc(Booking("TB_CustBookingDetail", "BK_NO", "J37-D", "BK_LINENO", 2, "BK_ITM_NAME", "帽", "BK_ITM_QTY", 2m));
+            Assert.True(DAL_TB_CustBookingDetail.Update(Booking("TB_CustBookingDetail", "BK_NO", "J37-D", "BK_LINENO", 2, "BK_ITM_NAME", "帽子", "BK_ITM_QTY", 3.5m)));
+            DataTable lines = DAL_TB_CustBookingDetail.GetListByPage(" and BK_NO='J37-D'", "BK_LINENO", 1, 10, "").Tables[0];
+            Assert.Equal(new object[] { "鞋", 1m, "帽子", 3.5m }, new[] { lines.Rows[0]["BK_ITM_NAME"], lines.Rows[0]["BK_ITM_QTY"], lines.Rows[1]["BK_ITM_NAME"], lines.Rows[1]["BK_ITM_QTY"] });
+            Assert.True(DAL_TB_CustBookingDetail.UpdateByProc(Booking("TB_CustBookingDetail", "BK_NO", "J37-D", "BK_LINENO", 1, "BK_ITM_NAME", "鞋子")));
+            Assert.Equal("帽子", DAL_TB_CustBookingDetail.GetList("BK_NO='J37-D' and BK_LINENO=2").Tables[0].Rows[0]["BK_ITM_NAME"]);
+
+            DAL_TB_CustBookingPacking.Add(Booking("TB_CustBookingPacking", "BK_NO", "J37-P", "BK_Line", 1, "BK_PK_TYPE", "木箱", "BK_PK_QTY", 1m));
+            DAL_TB_CustBookingPacking.AddByProc(Booking("TB_CustBookingPacking", "BK_NO", "J37-P", "BK_Line", 2, "BK_PK_TYPE", "纸箱", "BK_PK_QTY", 2m));
+            Assert.True(DAL_TB_CustBookingPacking.Update(Booking("TB_CustBookingPacking", "BK_NO", "J37-P", "BK_Line", 2, "BK_PK_TYPE", "托盘", "BK_PK_QTY", 4m)));
+            Assert.True(DAL_TB_CustBookingPacking.UpdateByProc(Booking("TB_CustBookingPacking", "BK_NO", "J37-P", "BK_Line", 1, "BK_PK_TYPE", "铁箱", "BK_PK_QTY", 1m)));
+            DataTable packing = DAL_TB_CustBookingPacking.GetList("BK_NO='J37-P' order by BK_Line").Tables[0];
+            Assert.Equal(new object[] { "铁箱", "托盘" }, new[] { packing.Rows[0]["BK_PK_TYPE"], packing.Rows[1]["BK_PK_TYPE"] });
+
+            Assert.True(DAL_TB_CustBookingDetail.DeleteByProc("J37-D"));
+            Assert.True(DAL_TB_CustBookingPacking.Delete("J37-P"));
+            Assert.False(DAL_TB_CustBookingDetail.Exists("J37-D") || DAL_TB_CustBookingPacking.Exists("J37-P"));
+        }
     }
 }

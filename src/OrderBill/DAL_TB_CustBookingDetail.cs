@@ -264,7 +264,7 @@ namespace Services.DAL.OrderBill
             builder.Append(" [BK_ITM_WT] =" + dr["BK_ITM_WT"] + ",");
             builder.Append(" [BK_ITM_NT] =" + dr["BK_ITM_NT"] + ",");
             builder.Append(" [BK_ITM_VOL] =" + dr["BK_ITM_VOL"]);
-            builder.Append(string.Format(" where BK_NO='{0}'", EscapeSql(dr["BK_NO"])));
+            builder.Append(string.Format(" where BK_NO='{0}' and BK_LINENO={1}", EscapeSql(dr["BK_NO"]), dr["BK_LINENO"]));
             return builder.ToString();
         }
     }

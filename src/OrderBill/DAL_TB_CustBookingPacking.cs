@@ -132,7 +132,7 @@ namespace Services.DAL.OrderBill
             strSql.Append(" [BK_PK_HH] =" + dr["BK_PK_HH"] + ",");
             strSql.Append(" [BK_PK_QTY] =" + dr["BK_PK_QTY"] + ",");
             strSql.Append(" [BK_PK_VOL] =" + dr["BK_PK_VOL"] + "");
-            strSql.Append(string.Format(" where BK_NO='{0}'", SqlText(dr["BK_NO"])));
+            strSql.Append(string.Format(" where BK_NO='{0}' and BK_Line={1}", SqlText(dr["BK_NO"]), dr["BK_Line"]));
             return strSql.ToString();
 		}
         /// <summary>
