@@ -118,22 +118,13 @@ namespace Services.DAL.Tests
             Assert.Equal(new object[] { "帽", "鞋" }, new[] { savedLines.Rows[0]["WayB_GoodsName"], savedLines.Rows[1]["WayB_GoodsName"] });
 
             // A command of an order: no pick/deliver rows; its balance path falls back on the order's cities.
-            execute("insert into T_orderMain (OrderCode, BlbeginCity, BltransferCity, Blendcity) values ('J33-O1', '广州', '香港', '东莞')");
+            Execute("insert into T_orderMain (OrderCode, BlbeginCity, BltransferCity, Blendcity) values ('J33-O1', '广州', '香港', '东莞')");
             command = Empty("T_WayBillCommand");
             AddRow(command, "WayB_Code", code, "WayB_ChildCode", child + 1, "WayB_OrderCode", "J33-O1", "BlbeginCity", "深圳");
             Assert.True(bll.UpdateCsPortGoodsServiceTransCommandAndDetails(Set(Empty("T_WayBillDetail"), command, Empty("T_WayBillCommand_TP"))));
             Assert.Equal(2, Query("select * from T_WayBillCommand_TP where WayB_Code='" + code + "'").Rows.Count);
             DataTable withOrder = commands.SelectCsPortGoodsServiceTransCommand(code).Tables["T_WayBillCommand"];
             Assert.Equal("深圳->香港->东莞", withOrder.Rows[0]["BalancePath"]);
-        }
-
-        private static void execute(string sql)
-        {
-            using (SqlConnection conn = new SqlConnection(DBUtility.SQLHelper.SQLConnectionString))
-            {
-                conn.Open();
-                new SqlCommand(sql, conn).ExecuteNonQuery();
-            }
         }
 
         private static string NewTp(string wayBill, string type)
@@ -243,6 +234,32 @@ namespace Services.DAL.Tests
             Assert.True(DAL_TB_CustBookingDetail.DeleteByProc("J37-D"));
             Assert.True(DAL_TB_CustBookingPacking.Delete("J37-P"));
             Assert.False(DAL_TB_CustBookingDetail.Exists("J37-D") || DAL_TB_CustBookingPacking.Exists("J37-P"));
+        }
+
+        [Fact]
+        public void PickersReadStockPlacesAndCiqCodes()
+        {
+            Execute("insert into T_warehouseStock (StockID, StorageCode, Locked, Seq, Piece) values ('J32-S1', 'J32-WI', 'N', 2, 5), ('J32-S2', 'J32-WI', 'Y', 1, 3), ('J32-S3', 'J32-WI', 'N', 3, 0);"
+                + "insert into T_warehouseInstructions (WarehouseInstructionsCode, OrderCode) values ('J32-WI', 'J32-O');"
+                + "insert into T_warehouseInstructionsState (WarehouseInstructionsCode) values ('J32-WI');"
+                + "insert into T_baseCIQ_GoodsInfo (CIQGoodsCode, CIQGoodsName, BooksNumeber) values ('J32-G', '螺丝', 'J32-B');"
+                + "insert into T_baseWare_GoodsPlace (Parent_Code, Position_Name) values ('0', 'J32-一号库'), ('J32-一号库', 'J32-A区')");
+            CsPortGoodsServiceTransCommandDAL oldDal = new CsPortGoodsServiceTransCommandDAL();
+            CsPortGoodsServiceTransCommandDAL_NEW newDal = new CsPortGoodsServiceTransCommandDAL_NEW();
+
+            Assert.Equal("J32-S1", oldDal.Selecthousedetial(" and StockID like 'J32-%'").Tables["T_housedetials"].Rows[0]["StockID"]);
+            Assert.Equal(1, newDal.Selecthousedetial(" and StockID like 'J32-%'").Tables[0].Rows.Count);
+            DataTable inTransit = oldDal.SelecthousedetialZaiTu(" and StockID like 'J32-%'").Tables[0];
+            Assert.Equal(new object[] { "J32-S2", "J32-S1" }, new[] { inTransit.Rows[0]["StockID"], inTransit.Rows[1]["StockID"] });
+            Assert.Equal(3, newDal.SelectT_warehouseStock(" and StorageCode='J32-WI'").Tables[0].Rows.Count);
+            Assert.Equal(1, oldDal.Selectordercode("J32-O").Tables["T_ordercoder"].Rows.Count);
+            Assert.Equal(3, newDal.Selelctouthosesate("J32-O").Tables["T_outhosestate"].Rows.Count);
+            Assert.Equal("J32-一号库", oldDal.Selelcthouse(" and Position_Name like 'J32-%'").Tables[0].Rows[0]["Position_Name"]);
+            Assert.Equal("螺丝", newDal.SelectT_baseCIQ_GoodsInfo("CIQGoodsCode='J32-G'").Tables[0].Rows[0]["CIQGoodsName"]);
+            Assert.Equal("J32-B", new CsPortGoodsServiceTransStockCiqCommandEidtDAL().SelectBooksNumeber(" and CIQGoodsCode='J32-G'").Tables[0].Rows[0]["BooksNumeber"]);
+            Assert.NotNull(oldDal.SelectbaseCIQ_Country(" and 1=1").Tables["T_baseCIQ_Country"]);
+            Assert.NotNull(newDal.SelectT_baseCIQ_SaleMode("").Tables["T_baseCIQ_SaleMode"]);
+            Assert.NotNull(new CsPortGoodsServiceTransStockCiqCommandEidtDAL_NEW().SelectT_baseWare_PlaceType("").Tables["T_baseWare_PlaceType"]);
         }
     }
 }

@@ -30,6 +30,15 @@ namespace Services.DAL.Tests
             return dt;
         }
 
+        internal static void Execute(string sql)
+        {
+            using (SqlConnection conn = new SqlConnection(SQLHelper.SQLConnectionString))
+            {
+                conn.Open();
+                new SqlCommand(sql, conn).ExecuteNonQuery();
+            }
+        }
+
         /// <summary>
         /// Adds a new row holding the given column/value pairs.
         /// </summary>
@@ -251,6 +260,11 @@ namespace Services.DAL.Tests
             Assert.Equal(new object[] { "电脑", 7m }, new[] { details.Rows[1]["GoodsName"], details.Rows[1]["Count"] });
             Assert.Equal("相机", details.Rows[2]["GoodsName"]);
 
+            Services.PUBLIC.SelectPaginationParameter page = new Services.PUBLIC.SelectPaginationParameter();
+            page.StrTableName = "select * from T_CsPortGoodsPODMain";
+            page.StrDsTablename = "T_CsPortGoodsPODMain";
+            page.StrSqlSelectCondition = " and PODCode='" + code + "'";
+            Assert.Equal("J36-货主", dal.GetT_CsPortGoodsPODMainByPage(page).Tables["T_CsPortGoodsPODMain"].Rows[0]["ShipperCompany"]);
             Assert.Equal(1, dal.DeleteT_CsPortGoodsPODMain(code));
             Assert.Equal(0, dal.GetT_CsPortGoodsPODMain(" and PODCode='" + code + "'").Tables[0].Rows.Count);
         }
@@ -282,6 +296,29 @@ namespace Services.DAL.Tests
             msg = "";
             Assert.Throws<SqlException>(() => bll.AddT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail(failing, ref msg));
             Assert.Equal(0, Query("select * from T_CsPortGoodsPODMain where ShipperCompany='J36-出错'").Rows.Count);
+        }
+
+        [Fact]
+        public void DispatchPrintDataFollowsTheDispatchingCode()
+        {
+            DataTable wayBill = Empty("T_WayBill");
+            AddRow(wayBill, "WayB_GoodsName", "J31-打印");
+            string code = new CsPortWayBillBLL_NEW().AddT_WayBill(Set(wayBill));
+            DataTable lines = Empty("T_WayBillDetail");
+            AddRow(lines, "WayB_Code", code, "WayB_ChildCode", 1, "WayB_Seq", 1, "WayB_GoodsName", "鞋");
+            new CsPortGoodsServiceTransStockCiqCommandEidtDAL_NEW().DetailADD(lines);
+            DataTable tp = Empty("T_WayBillCommand_TP");
+            AddRow(tp, "DispatchingCode", "J31-D1", "WayB_Code", code, "TP_Type", "派");
+            new DALWayBillCommand_TP().UpdateWayBillCommand_TP_ADD(tp);
+            Execute("insert into T_trafficRegisterVehicleInfo (DispatchingCode) values ('J31-D1')");
+
+            DataSet print = new ComGoodsWayBillDAL().SelectReportHandoverMain_Order("J31-D1");
+
+            Assert.Equal(1, print.Tables["Table1"].Rows.Count);
+            Assert.Equal(0, print.Tables["Table2"].Rows.Count);
+            Assert.Equal("派", print.Tables["Table3"].Rows[0]["TP_Type"]);
+            Assert.Equal("J31-打印", print.Tables["Table4"].Rows[0]["WayB_GoodsName"]);
+            Assert.Equal("鞋", print.Tables["Table5"].Rows[0]["WayB_GoodsName"]);
         }
     }
 }
