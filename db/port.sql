@@ -718,7 +718,8 @@ AS
 DELETE FROM T_CsPortGoodsServiceTransCommand WHERE WayB_Code = @WayB_Code AND WayB_ChildCode = @WayB_ChildCode
 GO
 
--- Job 33: the same on the new schema, with the pick/deliver (TP) commands; ID is the identity of T_WayBillCommand_TP.
+-- Job 33: the same on the new schema, with the pick/deliver (TP) commands;
+-- ID is the identity of T_WayBillCommand_TP.
 CREATE PROCEDURE P_WayBillDetail_ADD
     @WayB_Code varchar(200), @WayB_ChildCode int, @WayB_Seq int, @WayB_MaterialsIssue varchar(200),
     @WayB_HSCode varchar(200), @WayB_HSNo varchar(200), @WayB_HSGoodsName varchar(200),
@@ -952,7 +953,7 @@ AS
 DELETE FROM T_WayBillCommand_TP WHERE ID = @ID
 GO
 
--- Job 34: pick-up/delivery dispatch bill, written to the short-transfer main; its code goes back to the TP commands.
+-- Job 34: pick-up/delivery dispatch bill (TP + number, taken by the caller), written to the short-transfer main.
 CREATE PROCEDURE P_WayBillCommandTPDC_ADD
     @BillCode varchar(200), @DC_DingCheFangShi varchar(200), @DC_KindName varchar(200),
     @DC_Model varchar(200), @DC_IsGoFreeway varchar(200), @DC_ComputeVehicleDate datetime,
@@ -984,7 +985,8 @@ AS
 DELETE FROM T_CsPortGoodsAddValueSubOrder WHERE RowID = @RowID
 GO
 
--- Job 36: POD / transaction comparison sheet; p_T_CsPortGoodsPODMain_add numbers it POD + six digits (DocType POD).
+-- Job 36: POD / transaction comparison sheet; p_T_CsPortGoodsPODMain_add numbers it POD + six digits
+-- (DocType POD); p_T_CsPortGoodsPODDetail_add answers a line without goods name in @er_out and skips it.
 CREATE PROCEDURE p_T_CsPortGoodsPODMain_add
     @PODCode varchar(50) OUTPUT, @BeginArea varchar(200), @EndArea varchar(200), @ShipperCode varchar(200),
     @ShipperCompany varchar(200), @ConsigneeCode varchar(200), @ConsigneeCompany varchar(200),
@@ -1037,7 +1039,7 @@ CREATE PROCEDURE p_T_CsPortGoodsPODDetail_add
 AS
 IF ISNULL(@GoodsName, '') = ''
 BEGIN
-    SET @er_out = 'POD line ' + CAST(@Seq AS varchar(10)) + ': GoodsName is empty. '
+    SET @er_out = '第' + CAST(@Seq AS varchar(10)) + '行品名不能为空。'
     RETURN
 END
 SET @er_out = ''

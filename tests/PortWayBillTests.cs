@@ -276,7 +276,7 @@ namespace Services.DAL.Tests
             string msg = "";
             string code = bll.AddT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail(Pod("J36-无品名", "手机", ""), ref msg);
 
-            Assert.Contains("GoodsName", msg);
+            Assert.Contains("品名", msg);
             Assert.Equal("", code);
             Assert.Equal(0, Query("select * from T_CsPortGoodsPODMain where ShipperCompany='J36-无品名'").Rows.Count);
 
@@ -286,7 +286,7 @@ namespace Services.DAL.Tests
             ds.Tables.Remove("T_CsPortGoodsPODMain");
             ds.Tables.Add(new DALT_CsPortGoodsPODMain().GetT_CsPortGoodsPODMain(" and PODCode='" + code + "'").Tables[0].Copy());
             Assert.False(bll.UpdateT_CsPortGoodsPODMainAndT_CsPortGoodsPODDetail(ds, ref msg));
-            Assert.Contains("GoodsName", msg);
+            Assert.Contains("品名", msg);
             Assert.Equal("手机", Query("select GoodsName from T_CsPortGoodsPODDetail where PODCode='" + code + "'").Rows[0][0]);
 
             DataSet failing = Pod("J36-出错", "手机");
