@@ -65,6 +65,11 @@ CREATE TABLE T_attemperVehicleMain (
     AttemperVehicleCode varchar(200) NULL
 )
 GO
+CREATE TABLE T_base_Unit (
+    Unit_Code varchar(20) NOT NULL PRIMARY KEY,
+    Unit_Name nvarchar(50) NULL
+)
+GO
 CREATE TABLE T_baseAttem_Area (
     RowID varchar(200) NULL,
     Area_Code varchar(200) NULL,
@@ -1253,6 +1258,41 @@ CREATE TABLE T_transVehicle_Info (
     Landmass_Mark varchar(200) NULL
 )
 GO
+CREATE TABLE T_warehouseInStockDetails (
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WarehouseType varchar(50) NULL,
+    Goods_Code varchar(50) NULL,
+    BuyersPartNum varchar(50) NULL,
+    Goods_Name nvarchar(200) NULL,
+    PieceUnit nvarchar(20) NULL,
+    Carton decimal(18,4) NULL,
+    Piece decimal(18,4) NULL,
+    GrossWeight decimal(18,4) NULL,
+    NetWeight decimal(18,4) NULL,
+    Volume decimal(18,4) NULL,
+    Plate decimal(18,4) NULL,
+    GoodsValue decimal(18,4) NULL,
+    StorageIntime datetime NULL,
+    BusinessCode varchar(50) NULL,
+    OrderCode varchar(50) NULL,
+    ShipperName nvarchar(200) NULL,
+    ConsigneeName nvarchar(200) NULL,
+    ApplyCode varchar(50) NULL,
+    DeclarationName nvarchar(200) NULL,
+    HSCode varchar(50) NULL,
+    CIQGoodsNumber varchar(50) NULL,
+    CIQFirstUnit nvarchar(20) NULL,
+    OrderApplyCode varchar(50) NULL,
+    OrderCurrency_Type_Name nvarchar(50) NULL,
+    SaleModeName nvarchar(50) NULL,
+    InOrOut_Position_Name nvarchar(100) NULL,
+    PlateSpec nvarchar(100) NULL,
+    BooksNumeber varchar(50) NULL,
+    ExpensesWeight decimal(18,4) NULL,
+    OrderKind nvarchar(50) NULL,
+    KR_NO varchar(50) NULL
+)
+GO
 CREATE TABLE T_warehouseInstructions (
     WarehouseInstructionsCode varchar(200) NULL,
     OrderCode varchar(200) NULL
@@ -1262,11 +1302,36 @@ CREATE TABLE T_warehouseInstructionsState (
     WarehouseInstructionsCode varchar(200) NULL
 )
 GO
+CREATE TABLE T_warehouseOutStockDetails (
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InStockDetailsRowID int NOT NULL,
+    OutStockTime datetime NULL,
+    Carton decimal(18,4) NULL,
+    Piece decimal(18,4) NULL,
+    GrossWeight decimal(18,4) NULL,
+    NetWeight decimal(18,4) NULL,
+    Volume decimal(18,4) NULL,
+    Plate decimal(18,4) NULL,
+    GoodsValue decimal(18,4) NULL,
+    ExpensesWeight decimal(18,4) NULL,
+    BusinessCode varchar(50) NULL,
+    OrderCode varchar(50) NULL,
+    ShipperName nvarchar(200) NULL,
+    ConsigneeName nvarchar(200) NULL,
+    ApplyCode varchar(50) NULL,
+    OrderApplyCode varchar(50) NULL,
+    OrderCurrency_Type_Name nvarchar(50) NULL,
+    SaleModeName nvarchar(50) NULL,
+    InOrOut_Position_Name nvarchar(100) NULL,
+    OrderKind nvarchar(50) NULL
+)
+GO
 CREATE TABLE T_warehouseStock (
+    StockID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Locked varchar(200) NULL,
     StorageCode varchar(200) NULL,
-    ExtensionDate varchar(200) NULL,
-    StockID varchar(200) NULL,
+    Cust_Code varchar(200) NULL,
+    ExtensionDate datetime NULL,
     PO varchar(200) NULL
 )
 GO
@@ -1567,7 +1632,7 @@ CREATE TABLE T_baseCIQ_GoodsRelation (
 )
 GO
 CREATE TABLE T_baseWare_GoodsInfo (
-    RowID float NULL,
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Cust_Code varchar(200) NULL,
     Goods_Code varchar(200) NULL,
     Goods_Name varchar(200) NULL,
@@ -2415,7 +2480,7 @@ CREATE TABLE T_OrderPayMoneyMain (
 )
 GO
 CREATE TABLE T_reportOverlandCargoTurnover (
-    DispatchingCode varchar(200) NULL,
+    DispatchingCode varchar(50) NOT NULL PRIMARY KEY,
     TrafficCompanyCode varchar(200) NULL,
     TrafficCompanyName varchar(200) NULL,
     Comany_Address_CH varchar(200) NULL,
@@ -2456,7 +2521,7 @@ CREATE TABLE T_reportOverlandCargoTurnover_Details (
     Currency_Sign varchar(200) NULL,
     Currency_Type_Name varchar(200) NULL,
     Unit varchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_reportTranffic_Details (
@@ -2475,12 +2540,12 @@ CREATE TABLE T_reportTranffic_Details (
     TotalNetWeight varchar(200) NULL,
     TotalGrossWeight varchar(200) NULL,
     TotalGoodsValue varchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_reportTranffic_Main (
     BusinessCode varchar(200) NULL,
-    OrderCode varchar(200) NULL,
+    OrderCode varchar(50) NOT NULL PRIMARY KEY,
     OrderDate datetime NULL,
     ProductOrder varchar(200) NULL,
     ShipperCode varchar(200) NULL,
