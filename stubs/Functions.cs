@@ -52,6 +52,8 @@ static class Functions
             return a[0] is long ? (object)(long)r : (double)r;
         });
         F("tsql_convert", a => Convert(a));
+        F("tsql_fetch", a => a[0] != null && Conv.ToLong(a[0]) > 0 ? a[0]
+            : throw new SqlError(10744, "The number of rows provided for a FETCH clause must be greater then zero."));
         F("tsql_dateadd", a =>
         {
             if (a[1] == null || a[2] == null) return null;

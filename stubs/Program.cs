@@ -33,7 +33,8 @@
 // T-SQL: SELECT/INSERT/UPDATE/DELETE (DELETE and INSERT without FROM/INTO), several
 //   statements and result sets per batch, GO separators, dbo./db.. prefixes, [brackets],
 //   "quoted" names, N'..', 0x.. literals, TOP n / TOP (n), ORDER BY .. OFFSET n ROWS
-//   FETCH NEXT m ROWS ONLY, WITH (NOLOCK) and other table hints, T (NOLOCK) (dropped),
+//   FETCH NEXT m ROWS ONLY (m < 1 is error 10744), WITH (NOLOCK) and other table hints,
+//   T (NOLOCK) (dropped),
 //   UPDATE t SET c = u.x FROM u WHERE .. (the form SQLite shares; no alias as target),
 //   alias = expr in select lists, string + (concatenation or addition decided at run time,
 //   NULL gives NULL), ISNULL, GETDATE, LEN, LEFT, RIGHT, SUBSTRING, CHARINDEX, LTRIM,
@@ -57,7 +58,8 @@
 //   error: BEGIN TRAN/TRY, dynamic EXEC (..), CTEs, PRINT, RAISERROR.
 // Errors as SQL Server numbers them where known: 102 syntax, 137 undeclared variable,
 //   201 missing parameter, 207 column, 208 object, 515 NULL, 2627 duplicate key,
-//   2812 unknown procedure, 8144/8145 parameters; others 40000/50000 with the reason.
+//   2812 unknown procedure, 8144/8145 parameters, 10744 FETCH below 1 row; others 40000/50000
+//   with the reason.
 //
 // Transactions and concurrency: one SQLite connection serves every session and each
 // request runs under one lock. A session that begins a transaction owns the SQLite

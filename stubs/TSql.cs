@@ -594,7 +594,7 @@ sealed class Tr
                 {
                     j += 2; var f = new List<Node>();
                     while (j < s.Count && !IsKw(s[j], "ROWS") && !IsKw(s[j], "ROW")) f.Add(s[j++]);
-                    j += 2; fetch = Seq(f);
+                    j += 2; fetch = "tsql_fetch(" + Seq(f) + ")";
                 }
                 string o = Seq(off);
                 s.RemoveRange(i, Math.Min(j, s.Count) - i);

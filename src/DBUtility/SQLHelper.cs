@@ -148,7 +148,7 @@ namespace DBUtility
 
         /// <summary>
         /// 分页查询：表 StrTableName 按 StrOrderField（IntOrderType=1 降序）排序后取第 IntPageIndex 页（从1开始），
-        /// 结果表名为 StrDsTablename（为空时用 StrTableName），总行数放在 Rows[0].RowError；IsNotPagination 时取全部行
+        /// 结果表名为 StrDsTablename（为空时用 StrTableName），总行数放在 Rows[0].RowError；IsNotPagination 时取全部行；IntPageSize 为0时取空页
         /// </summary>
         public DataSet SelectPagination(SelectPaginationParameter parameter)
         {
@@ -167,11 +167,11 @@ namespace DBUtility
         {
             string tableName = string.IsNullOrEmpty(parameter.StrDsTablename) ? parameter.StrTableName : parameter.StrDsTablename;
             string where = " from " + from + " where 1=1 " + parameter.StrSqlSelectCondition;
-            string sql = "select " + parameter.StrSelectField + where;
+            string sql = "select " + (!parameter.IsNotPagination && parameter.IntPageSize <= 0 ? "top 0 " : "") + parameter.StrSelectField + where;
             if (!string.IsNullOrEmpty(parameter.StrOrderField))
                 sql += " order by " + parameter.StrOrderField + (parameter.IntOrderType == 1 ? " desc" : " asc");
             SqlCommand cmd = new SqlCommand("select count(*)" + where + "; " + sql);
-            if (!parameter.IsNotPagination)
+            if (!parameter.IsNotPagination && parameter.IntPageSize > 0)
             {
                 if (string.IsNullOrEmpty(parameter.StrOrderField))
                     cmd.CommandText += " order by (select null)";
