@@ -100,11 +100,11 @@ namespace Services.DAL
                             newrows["PlateSpec2"] = DSselect.Tables["T_reportTranffic_Details"].Rows[i]["PlateSpec"];
 
                         }
-                            if (i == 4)
+                            if (i == 3)
                             {
-                                // Runs only when a fifth row (index 4) exists, so four rows get no
-                                // marker. A DBNull MoreGoods concatenates as an empty string,
-                                // which makes the result "........".
+                                // Runs when a fourth row (index 3) exists, the first one not shown.
+                                // A DBNull MoreGoods concatenates as an empty string, which makes
+                                // the result "........".
                                 newrows["MoreGoods"] = newrows["MoreGoods"] + "........";
                             }
                         //商品件数的总数

@@ -70,7 +70,7 @@ namespace Services.DAL
                 myTran = myConnection.BeginTransaction();
                 try
                 {
-                    if (!UpdateGoodsInfo(ds.V_BaseGoodsInfo))
+                    if (!new DALT_WarehouseBaseGoods { DALL = new SQLHelper(false, myTran, myConnection) }.UpdateGoodsInfo(ds.V_BaseGoodsInfo))
                     {
                         throw new Exception("货物信息更新失败！");
                     }
@@ -271,65 +271,86 @@ namespace Services.DAL
             spcSqlParamscUpdateCollection["@Sys_Company_Code"].SourceColumn = "Sys_Company_Code";
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Goods_Style", DbType.AnsiString));
+            spcSqlParamscUpdateCollection["@Goods_Style"].SourceColumn = "Goods_Style";
             spcSqlParamscUpdateCollection["@Goods_Style"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Goods_Level", DbType.AnsiString));
+            spcSqlParamscUpdateCollection["@Goods_Level"].SourceColumn = "Goods_Level";
             spcSqlParamscUpdateCollection["@Goods_Level"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Goods_Load_Type", DbType.AnsiString));
+            spcSqlParamscUpdateCollection["@Goods_Load_Type"].SourceColumn = "Goods_Load_Type";
             spcSqlParamscUpdateCollection["@Goods_Load_Type"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Goods_Sign", DbType.AnsiString));
+            spcSqlParamscUpdateCollection["@Goods_Sign"].SourceColumn = "Goods_Sign";
             spcSqlParamscUpdateCollection["@Goods_Sign"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Eradio_Code", DbType.AnsiString));
+            spcSqlParamscUpdateCollection["@Eradio_Code"].SourceColumn = "Eradio_Code";
             spcSqlParamscUpdateCollection["@Eradio_Code"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Highest_Storage_Count", DbType.Double));
+            spcSqlParamscUpdateCollection["@Highest_Storage_Count"].SourceColumn = "Highest_Storage_Count";
             spcSqlParamscUpdateCollection["@Highest_Storage_Count"].SourceVersion = DataRowVersion.Original;
 
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Lowest_Storage_Count", DbType.Double));
+            spcSqlParamscUpdateCollection["@Lowest_Storage_Count"].SourceColumn = "Lowest_Storage_Count";
             spcSqlParamscUpdateCollection["@Lowest_Storage_Count"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Goods_Packtype", DbType.AnsiString));
+            spcSqlParamscUpdateCollection["@Goods_Packtype"].SourceColumn = "Goods_Packtype";
             spcSqlParamscUpdateCollection["@Goods_Packtype"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Goods_NetWeight", DbType.Double));
+            spcSqlParamscUpdateCollection["@Goods_NetWeight"].SourceColumn = "Goods_NetWeight";
             spcSqlParamscUpdateCollection["@Goods_NetWeight"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Goods_PackCount", DbType.Double));
+            spcSqlParamscUpdateCollection["@Goods_PackCount"].SourceColumn = "Goods_PackCount";
             spcSqlParamscUpdateCollection["@Goods_PackCount"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Goods_PlateCount", DbType.Double));
+            spcSqlParamscUpdateCollection["@Goods_PlateCount"].SourceColumn = "Goods_PlateCount";
             spcSqlParamscUpdateCollection["@Goods_PlateCount"].SourceVersion = DataRowVersion.Original;
 
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Pack_Weight", DbType.Double));
+            spcSqlParamscUpdateCollection["@Pack_Weight"].SourceColumn = "Pack_Weight";
             spcSqlParamscUpdateCollection["@Pack_Weight"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Pack_Volume", DbType.Double));
+            spcSqlParamscUpdateCollection["@Pack_Volume"].SourceColumn = "Pack_Volume";
             spcSqlParamscUpdateCollection["@Pack_Volume"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Plate_Weight", DbType.Double));
+            spcSqlParamscUpdateCollection["@Plate_Weight"].SourceColumn = "Plate_Weight";
             spcSqlParamscUpdateCollection["@Plate_Weight"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Plate_Volume", DbType.Double));
+            spcSqlParamscUpdateCollection["@Plate_Volume"].SourceColumn = "Plate_Volume";
             spcSqlParamscUpdateCollection["@Plate_Volume"].SourceVersion = DataRowVersion.Original;
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Pack_Unit", DbType.AnsiString));
+            spcSqlParamscUpdateCollection["@Pack_Unit"].SourceColumn = "Pack_Unit";
             spcSqlParamscUpdateCollection["@Pack_Unit"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@Plate_Unit", DbType.AnsiString));
+            spcSqlParamscUpdateCollection["@Plate_Unit"].SourceColumn = "Plate_Unit";
             spcSqlParamscUpdateCollection["@Plate_Unit"].SourceVersion = DataRowVersion.Original;
             //CIQ商品备案信息
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@CIQ_Declare_Unit", DbType.AnsiString));
+            spcSqlParamscUpdateCollection["@CIQ_Declare_Unit"].SourceColumn = "CIQ_Declare_Unit";
             spcSqlParamscUpdateCollection["@CIQ_Declare_Unit"].SourceVersion = DataRowVersion.Original;
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@RecordID", DbType.AnsiString));
+            spcSqlParamscUpdateCollection["@RecordID"].SourceColumn = "RecordID";
             spcSqlParamscUpdateCollection["@RecordID"].SourceVersion = DataRowVersion.Original;
 
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@MinPiece", DbType.Double));
+            spcSqlParamscUpdateCollection["@MinPiece"].SourceColumn = "MinPiece";
             spcSqlParamscUpdateCollection["@MinPiece"].SourceVersion = DataRowVersion.Original;
             spcSqlParamscUpdateCollection.Add(new SqlParameter("@MinUnit", DbType.AnsiString));
+            spcSqlParamscUpdateCollection["@MinUnit"].SourceColumn = "MinUnit";
             spcSqlParamscUpdateCollection["@MinUnit"].SourceVersion = DataRowVersion.Original;
         }
         public void AddParameter_Delete(SqlCommand sqlComandDelete)

@@ -14,7 +14,7 @@ namespace Services.DAL
         /// <param name="dd">字符串</param>
         public void UpdateExtensionDate(string dd)
         {
-            string[] ss = dd.Split(new char[] { '-' });
+            string[] ss = dd.Split(new char[] { '-' }, 2);
             DataSet ds = new DataSet();
             SqlCommand objSqlCommand = new SqlCommand();
             string strSql = "update T_warehouseStock SET ExtensionDate=@ExtensionDate WHERE StockID=@StockID";
