@@ -4,10 +4,7 @@
 -- RowID is an identity; bill and delivery numbers come from p_getSysDocNO (system.sql).
 
 -- Job 7: CIQ goods code <-> order goods relation (DALDataBaseOrderGoodsAndCIQGoodsRelation).
-CREATE VIEW V_baseCIQ_GoodsRelation AS
-SELECT * FROM T_baseCIQ_GoodsRelation
-GO
-
+-- V_baseCIQ_GoodsRelation is in warehouse.sql.
 CREATE PROCEDURE P_baseCIQ_GoodsRelation_ADD
     @CIQGoodsNumber varchar(200), @BooksNumeber varchar(200), @Cust_Code varchar(200),
     @GoodsRowID decimal(18,0), @FirstConvertQuotiety decimal(18,4),

@@ -239,7 +239,7 @@ namespace Services.DAL.Tests
         [Fact]
         public void PickersReadStockPlacesAndCiqCodes()
         {
-            Execute("insert into T_warehouseStock (StockID, StorageCode, Locked, Seq, Piece) values ('J32-S1', 'J32-WI', 'N', 2, 5), ('J32-S2', 'J32-WI', 'Y', 1, 3), ('J32-S3', 'J32-WI', 'N', 3, 0);"
+            Execute("insert into T_warehouseStock (StorageCode, Locked, Seq, Piece) values ('J32-WI', 'N', 2, 5), ('J32-WI', 'Y', 1, 3), ('J32-WI', 'N', 3, 0);"
                 + "insert into T_warehouseInstructions (WarehouseInstructionsCode, OrderCode) values ('J32-WI', 'J32-O');"
                 + "insert into T_warehouseInstructionsState (WarehouseInstructionsCode) values ('J32-WI');"
                 + "insert into T_baseCIQ_GoodsInfo (CIQGoodsCode, CIQGoodsName, BooksNumeber) values ('J32-G', '螺丝', 'J32-B');"
@@ -247,10 +247,10 @@ namespace Services.DAL.Tests
             CsPortGoodsServiceTransCommandDAL oldDal = new CsPortGoodsServiceTransCommandDAL();
             CsPortGoodsServiceTransCommandDAL_NEW newDal = new CsPortGoodsServiceTransCommandDAL_NEW();
 
-            Assert.Equal("J32-S1", oldDal.Selecthousedetial(" and StockID like 'J32-%'").Tables["T_housedetials"].Rows[0]["StockID"]);
-            Assert.Equal(1, newDal.Selecthousedetial(" and StockID like 'J32-%'").Tables[0].Rows.Count);
-            DataTable inTransit = oldDal.SelecthousedetialZaiTu(" and StockID like 'J32-%'").Tables[0];
-            Assert.Equal(new object[] { "J32-S2", "J32-S1" }, new[] { inTransit.Rows[0]["StockID"], inTransit.Rows[1]["StockID"] });
+            Assert.Equal(2, oldDal.Selecthousedetial(" and StorageCode='J32-WI'").Tables["T_housedetials"].Rows[0]["Seq"]);
+            Assert.Equal(1, newDal.Selecthousedetial(" and StorageCode='J32-WI'").Tables[0].Rows.Count);
+            DataTable inTransit = oldDal.SelecthousedetialZaiTu(" and StorageCode='J32-WI'").Tables[0];
+            Assert.Equal(new object[] { 1, 2 }, new[] { inTransit.Rows[0]["Seq"], inTransit.Rows[1]["Seq"] });
             Assert.Equal(3, newDal.SelectT_warehouseStock(" and StorageCode='J32-WI'").Tables[0].Rows.Count);
             Assert.Equal(1, oldDal.Selectordercode("J32-O").Tables["T_ordercoder"].Rows.Count);
             Assert.Equal(3, newDal.Selelctouthosesate("J32-O").Tables["T_outhosestate"].Rows.Count);
