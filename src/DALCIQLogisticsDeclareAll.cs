@@ -879,6 +879,11 @@ namespace Services.DAL
                                 DCIQApplyGoodsInfo mDaivg1 = new DCIQApplyGoodsInfo(false, ConflictModel.DontCheckConflict, myConn, myTrans, mDataSet.T_CIQApplyGoodsInfo, this.mSoapHead);
                                 if (mDaivg1.UpdateData())
                                 {
+                                    ds.T_CIQApplyGoodsInfo.AcceptChanges();
+                                    foreach (DataRow mDataRow in ds.T_CIQApplyGoodsInfo.Rows)
+                                    {
+                                        mDataRow.SetAdded();
+                                    }
                                     this.UpdateDetailsVirtualApplyCode(ds);
                                     if (mDaivg.UpdateData())
                                     {
@@ -1086,7 +1091,7 @@ namespace Services.DAL
                             if (mDal.UpdateData())                          //更新主表成功
                             {
                                 this.UpdateDetailsBillNum(ds);
-                                this.DeleteDetailsBillNum(ds);
+                                this.DeleteDetailsBillNum(ds, myTrans);
                                 if (mDaivg.UpdateData())
                                 {
 
@@ -1124,17 +1129,17 @@ namespace Services.DAL
                     mDataRow["BillNum"] = mBillNum;
             }
         }
-        private void DeleteDetailsBillNum(Services.MODEL.DSCIQApplyPackingGoodsInfo ds)
+        private void DeleteDetailsBillNum(Services.MODEL.DSCIQApplyPackingGoodsInfo ds, SqlTransaction myTrans)
         {
             string mBillNum = ds.T_CIQApplyPackingGoodsInfo.Rows[0]["BillNum"].ToString();
             SqlConnection myConn = null;
             try
             {
-                myConn = Connecter.GetConnection();
+                myConn = myTrans.Connection;
                 if (myConn.State != ConnectionState.Open)
                     myConn.Open();
                 string StrSql = "delete T_CIQApplyPackingGoodsInfo_Details where BillNum=@BillNum";
-                SqlCommand SqlCom = new SqlCommand(StrSql, myConn);
+                SqlCommand SqlCom = new SqlCommand(StrSql, myConn, myTrans);
                 SqlCom.Parameters.AddWithValue("@BillNum", mBillNum);
                 SqlCom.ExecuteNonQuery();
                 ds.T_CIQApplyPackingGoodsInfo_Details.AcceptChanges();
@@ -1146,10 +1151,6 @@ namespace Services.DAL
             catch (Exception ex)
             {
                 throw ex;
-            }
-            finally
-            {
-                myConn.Close();
             }
         }
         /// <summary>
@@ -1196,7 +1197,7 @@ namespace Services.DAL
                             if (mDal.UpdateData())                          //更新主表成功
                             {
                                 this.UpdateDetailsListNum(ds);
-                                this.DeleteDetailsListNum(ds);
+                                this.DeleteDetailsListNum(ds, myTrans);
                                 if (mDaivg.UpdateData())
                                 {
 
@@ -1234,17 +1235,17 @@ namespace Services.DAL
                     mDataRow["BillNum"] = mBillNum;
             }
         }
-        private void DeleteDetailsListNum(Services.MODEL.DSCIQApplyInOutGoodList ds)
+        private void DeleteDetailsListNum(Services.MODEL.DSCIQApplyInOutGoodList ds, SqlTransaction myTrans)
         {
             string mBillNum = ds.T_CIQApplyInOutGoodList.Rows[0]["BillNum"].ToString();
             SqlConnection myConn = null;
             try
             {
-                myConn = Connecter.GetConnection();
+                myConn = myTrans.Connection;
                 if (myConn.State != ConnectionState.Open)
                     myConn.Open();
                 string StrSql = "delete T_CIQApplyInOutGoodList_Info where BillNum=@BillNum";
-                SqlCommand SqlCom = new SqlCommand(StrSql, myConn);
+                SqlCommand SqlCom = new SqlCommand(StrSql, myConn, myTrans);
                 SqlCom.Parameters.AddWithValue("@BillNum", mBillNum);
                 SqlCom.ExecuteNonQuery();
                 ds.T_CIQApplyInOutGoodList_Info.AcceptChanges();
@@ -1256,10 +1257,6 @@ namespace Services.DAL
             catch (Exception)
             {
 
-            }
-            finally
-            {
-                myConn.Close();
             }
         }
         /// <summary>
@@ -1360,6 +1357,15 @@ namespace Services.DAL
             {
                 if (parameter != null)
                 {
+                    SqlCommand mSqlCommand1 = new SqlCommand("SELECT     dbo.T_sysUserCompanyPower.User_Name, dbo.T_baseSys_OprationArea.AreaID  FROM dbo.T_baseSys_OprationArea INNER JOIN  dbo.T_sysUserCompanyPower ON dbo.T_baseSys_OprationArea.Child_Company_Code = dbo.T_sysUserCompanyPower.Company_Code WHERE (dbo.T_sysUserCompanyPower.User_Name = @User_Name)");
+                    mSqlCommand1.Parameters.AddWithValue("@User_Name", (object)User_Name ?? DBNull.Value);
+                    mOderCompanyDataSet = SearchTempAreaIDDataAccess.SelectDataSet(mSqlCommand1, new string[1] { "TempAreaID" });
+                    string mStrSelect = "-1";
+                    foreach (DataRow dr in mOderCompanyDataSet.Tables["TempAreaID"].Rows)
+                    {
+                        mStrSelect += "," + dr["AreaID"].ToString();
+                    }
+                    parameter.StrSqlSelectCondition += " AND ((FirstBeginPlaceID in (" + mStrSelect + ") OR FirstTransferPlaceID in (" + mStrSelect + ") OR FirstEndPlaceID in (" + mStrSelect + "))  OR Operation_Company_Code in (" + Operation_Company_Code + "))";
                     if (parameter.IsNotPagination)
                     {
                         DataAccessBase mDataAccessBase = new DataAccessBase();
