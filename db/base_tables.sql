@@ -65,6 +65,11 @@ CREATE TABLE T_attemperVehicleMain (
     AttemperVehicleCode varchar(200) NULL
 )
 GO
+CREATE TABLE T_base_Unit (
+    Unit_Code varchar(20) NOT NULL PRIMARY KEY,
+    Unit_Name varchar(100) NULL
+)
+GO
 CREATE TABLE T_baseAttem_Area (
     RowID varchar(200) NULL,
     Area_Code varchar(200) NULL,
@@ -72,12 +77,17 @@ CREATE TABLE T_baseAttem_Area (
     Parent_ID varchar(200) NULL
 )
 GO
+CREATE TABLE T_baseBalance_CurrencyType (
+    Currency_Type_Code varchar(20) NOT NULL PRIMARY KEY,
+    Currency_Type_Name varchar(100) NULL
+)
+GO
 CREATE TABLE T_baseBalanceSubject_Info (
     Subject_Code varchar(200) NULL,
     Subject_Name varchar(200) NULL,
-    Subject_Id varchar(200) NULL,
+    Subject_Id int NULL,
     Subject_Type varchar(200) NULL,
-    Rank varchar(200) NULL,
+    Rank int NULL,
     Currency_Type_Name varchar(200) NULL,
     ToExcel varchar(200) NULL,
     Operation_Company_Code varchar(200) NULL,
@@ -86,7 +96,17 @@ CREATE TABLE T_baseBalanceSubject_Info (
 GO
 CREATE TABLE T_baseBalanceSubject_Type (
     SysBalanceType varchar(200) NULL,
-    Subject_Id varchar(200) NULL
+    Subject_Id int NULL
+)
+GO
+CREATE TABLE T_baseCIQ_BussinessCompany (
+    Company_Code varchar(20) NOT NULL PRIMARY KEY,
+    Company_Name varchar(100) NULL
+)
+GO
+CREATE TABLE T_baseCIQ_Country (
+    Country_Code varchar(20) NOT NULL PRIMARY KEY,
+    Country_Name varchar(100) NULL
 )
 GO
 CREATE TABLE T_baseCIQ_GoodsInfo (
@@ -112,9 +132,54 @@ CREATE TABLE T_baseCIQ_GoodsInfo (
     RowID decimal(18,4) NULL
 )
 GO
+CREATE TABLE T_baseCIQ_Haven (
+    Haven_Code varchar(20) NOT NULL PRIMARY KEY,
+    Haven_Name varchar(100) NULL
+)
+GO
+CREATE TABLE T_baseCIQ_ImposeType (
+    ImposeType_Code varchar(20) NOT NULL PRIMARY KEY,
+    ImposeType_Name varchar(100) NULL
+)
+GO
+CREATE TABLE T_baseCIQ_Port (
+    Port_Code varchar(20) NOT NULL PRIMARY KEY,
+    Port_Name varchar(100) NULL
+)
+GO
+CREATE TABLE T_baseCIQ_Purpose (
+    Purpose_Code varchar(20) NOT NULL PRIMARY KEY,
+    Purpose_Name varchar(100) NULL
+)
+GO
+CREATE TABLE T_baseCIQ_SaleMode (
+    SaleMode_Code varchar(20) NOT NULL PRIMARY KEY,
+    SaleMode_Name varchar(100) NULL
+)
+GO
+CREATE TABLE T_baseCIQ_SuperviseType (
+    SuperviseType_Code varchar(20) NOT NULL PRIMARY KEY,
+    SuperviseType_Name varchar(100) NULL
+)
+GO
+CREATE TABLE T_baseCIQ_TransType (
+    TranType_Code varchar(20) NOT NULL PRIMARY KEY,
+    TranType_Name varchar(100) NULL
+)
+GO
 CREATE TABLE T_baseSys_OprationArea (
     Child_Company_Code varchar(200) NULL,
-    AreaID varchar(200) NULL
+    AreaID int NULL
+)
+GO
+CREATE TABLE T_baseTrade_Term (
+    Trade_Term_Code varchar(20) NOT NULL PRIMARY KEY,
+    Trade_Term_Name varchar(100) NULL
+)
+GO
+CREATE TABLE T_baseTrans_Type (
+    Type_Code varchar(20) NOT NULL PRIMARY KEY,
+    Type_Name varchar(100) NULL
 )
 GO
 CREATE TABLE T_baseTrans_VehicleKind (
@@ -124,6 +189,11 @@ GO
 CREATE TABLE T_baseWare_GoodsPlace (
     Parent_Code varchar(200) NULL,
     Position_Name varchar(200) NULL
+)
+GO
+CREATE TABLE T_baseWare_PackType (
+    PackType_Code varchar(20) NOT NULL PRIMARY KEY,
+    PackType_Name varchar(100) NULL
 )
 GO
 CREATE TABLE T_BI_AttemperDoubleOrSinge (
@@ -174,7 +244,7 @@ CREATE TABLE T_CargoInfoChild (
 )
 GO
 CREATE TABLE T_CIQApplyInOutGoodList (
-    BillNum varchar(50) NULL,
+    BillNum varchar(50) NOT NULL PRIMARY KEY,
     OrderCode varchar(200) NULL,
     ListType varchar(200) NULL,
     BusinessCode varchar(200) NULL,
@@ -184,8 +254,8 @@ CREATE TABLE T_CIQApplyInOutGoodList (
 GO
 CREATE TABLE T_CIQApplyInOutGoodList_Info (
     RowNum decimal(18,4) NULL,
-    RowID decimal(18,4) NULL,
-    BillNum varchar(200) NULL,
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BillNum varchar(50) NOT NULL,
     ItemID varchar(200) NULL,
     GoodsCode varchar(200) NULL,
     GoodsName varchar(200) NULL,
@@ -209,7 +279,7 @@ CREATE TABLE T_CIQApplyInOutGoodList_Info (
 )
 GO
 CREATE TABLE T_CIQApplyMain_New (
-    VirtualApplyCode varchar(20) NULL,
+    VirtualApplyCode varchar(20) NOT NULL PRIMARY KEY,
     ApplyType varchar(200) NULL,
     ApplyCode varchar(200) NULL,
     ApplyMan varchar(200) NULL,
@@ -270,7 +340,7 @@ CREATE TABLE T_CIQApplyMain_New (
 )
 GO
 CREATE TABLE T_CIQApplyPackingGoodsInfo_Details (
-    BillNum varchar(200) NULL,
+    BillNum varchar(50) NOT NULL,
     ItemID varchar(200) NULL,
     GoodsCode varchar(200) NULL,
     GoodsName varchar(200) NULL,
@@ -293,13 +363,13 @@ CREATE TABLE T_CIQApplyPackingGoodsInfo_Details (
     OrderDetailRowIDs varchar(200) NULL,
     RowNum decimal(18,4) NULL,
     OrderCode varchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_CIQOrderRelation (
-    VirtualApplyCode varchar(200) NULL,
-    OrderCode varchar(200) NULL,
-    RowID decimal(18,4) NULL
+    VirtualApplyCode varchar(20) NOT NULL,
+    OrderCode varchar(200) NOT NULL,
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_ComGoodsSaleDiscountPower (
@@ -783,6 +853,11 @@ CREATE TABLE T_DeliveryInfoChild (
     rowId int NULL
 )
 GO
+CREATE TABLE T_EBooksInfo (
+    EbooksNumber varchar(50) NOT NULL PRIMARY KEY,
+    EbooksName varchar(100) NULL
+)
+GO
 CREATE TABLE T_HandoverMain (
     RowId decimal(18,4) NULL,
     OrderCarType nvarchar(200) NULL,
@@ -1095,6 +1170,7 @@ CREATE TABLE T_OperateCostOrderCollect_2015 (
 )
 GO
 CREATE TABLE T_orderDetails (
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     OrderCode varchar(200) NULL
 )
 GO
@@ -1111,7 +1187,11 @@ CREATE TABLE T_orderMain (
     Blendcity varchar(200) NULL,
     SlbeginCity varchar(200) NULL,
     SltransferCity varchar(200) NULL,
-    Slendcity varchar(200) NULL
+    Slendcity varchar(200) NULL,
+    FirstBeginPlaceID int NULL,
+    FirstTransferPlaceID int NULL,
+    FirstEndPlaceID int NULL,
+    Operation_Company_Code varchar(200) NULL
 )
 GO
 CREATE TABLE T_ShortTransShipMain (
@@ -1604,20 +1684,20 @@ CREATE TABLE T_baseWare_GoodsInfo (
 )
 GO
 CREATE TABLE T_CIQApplyFee (
-    RowID decimal(18,4) NULL,
-    VirtualApplyCode varchar(200) NULL,
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VirtualApplyCode varchar(20) NOT NULL,
     CIQFeeName varchar(200) NULL,
     CIQPrice decimal(18,4) NULL,
     Currency_Type_Name varchar(200) NULL,
     Remark varchar(200) NULL,
-    CheckState nvarchar(200) NULL,
+    CheckState nchar(1) NULL,
     Auditor varchar(200) NULL,
-    SubjectCode decimal(18,4) NULL
+    SubjectCode decimal(18,0) NULL
 )
 GO
 CREATE TABLE T_CIQApplyGoodsInfo (
-    VirtualApplyCode varchar(200) NULL,
-    ItemID decimal(18,4) NULL,
+    VirtualApplyCode varchar(20) NOT NULL,
+    ItemID varchar(50) NULL,
     GoodsCode varchar(200) NULL,
     CIQGoodsNumber varchar(200) NULL,
     GoodsName varchar(200) NULL,
@@ -1640,12 +1720,12 @@ CREATE TABLE T_CIQApplyGoodsInfo (
     Carton decimal(18,4) NULL,
     NetWeight decimal(18,4) NULL,
     GrossWeight decimal(18,4) NULL,
-    RowID decimal(18,4) NULL,
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY,
     GoodsNameAndType varchar(200) NULL
 )
 GO
 CREATE TABLE T_CIQApplyPackingGoodsInfo (
-    BillNum varchar(50) NULL,
+    BillNum varchar(50) NOT NULL PRIMARY KEY,
     ApplyCode varchar(200) NULL,
     OrderCode varchar(200) NULL,
     EbooksNumber varchar(200) NULL,
