@@ -92,7 +92,7 @@ namespace Services.DAL.Tests
         {
             Query("insert into T_BusinessArea (Area_Code, Area_Name) values ('J16-BA', '华南')");
             Query("insert into T_baseSys_BussinArea (Area_Code, Area_Name) values ('J16-BB', '华北')");
-            Query("insert into T_baseSys_OprationArea (Child_Company_Code, AreaID) values ('J16-C', '7')");
+            Query("insert into T_baseSys_OprationArea (Child_Company_Code, AreaID) values ('J16-C', 7)");
             Query("insert into TB_BaseAddressInfo (Area_Code, Area_Name) values ('J16-HK', '香港')");
             Query("insert into T_sysUseCompany_Child (Child_Company_Code, Parent_Company_Code) values ('J16-C', 'J16-P')");
             Query("insert into T_baseBalanceExchange_Rate (Currency_Type_Name, Exchange_Rate) values ('J16-HKD', 0.912345)");
@@ -104,7 +104,7 @@ namespace Services.DAL.Tests
             Assert.Equal(1, business.SelectT_baseSys_BussinAreaWhere(" and Area_Code='J16-BB'").Tables["dt_T_baseSys_BussinArea"].Rows.Count);
             Assert.True(Has(new FrmSystemBaseDatasDAL().SelectFrmcompanyFiles(), "dt_T_sysUseCompany_Child", "Child_Company_Code", "J16-C"));
             OperationFilesDAL operation = new OperationFilesDAL();
-            Assert.Equal("7", operation.SelectOperationFiles(" and Child_Company_Code='J16-C'").Tables["T_baseSys_OprationArea"].Rows[0]["AreaID"]);
+            Assert.Equal(7, operation.SelectOperationFiles(" and Child_Company_Code='J16-C'").Tables["T_baseSys_OprationArea"].Rows[0]["AreaID"]);
             Assert.Equal("香港", operation.SelectbaseAttem_Areastrwhere(" and Area_Code='J16-HK'").Tables["T_baseAttem_Area"].Rows[0]["Area_Name"]);
             Assert.True(Has(new ExchangerateFlieDAL().SelectExchangerateFlieDAL(), "T_baseBalanceExchange_Rate", "Exchange_Rate", 0.912345m));
             Assert.True(Has(new WarehouseFilesDAL().SelectWarehouseFilesDAL(), "dt_T_baseWare_GoodsPlace", "Parent_Code", "J16-W"));
