@@ -308,9 +308,29 @@ CREATE TABLE T_ComGoodsSaleDiscountPower (
 )
 GO
 CREATE TABLE T_ComGoodsSalePrice (
-    RP_NO varchar(200) NULL,
-    RP_Currency varchar(200) NULL,
-    RP_Cust_Code varchar(200) NULL
+    RP_NO varchar(50) NOT NULL PRIMARY KEY,
+    RP_Flag varchar(10) NULL,
+    RP_Finance_Flag varchar(10) NULL,
+    RP_Currency varchar(20) NULL,
+    RP_Name varchar(200) NULL,
+    RP_Cust_Code varchar(20) NULL,
+    RP_Cust_Name varchar(200) NULL,
+    RP_Start_Date datetime NULL,
+    RP_End_Date datetime NULL,
+    RP_Safety_Flag varchar(10) NULL,
+    RP_Safety_Rate decimal(18,4) NULL,
+    RP_Safety_Min decimal(18,2) NULL,
+    RP_TruckSafety_Flag varchar(10) NULL,
+    RP_TruckSafety_Person varchar(50) NULL,
+    RP_ReturnWayBill_Flag varchar(10) NULL,
+    RP_ReturnWayBill_Week varchar(50) NULL,
+    RP_ReturnWayBill_Way varchar(50) NULL,
+    RP_SafetyAddFree decimal(18,2) NULL,
+    RP_Oil_Add decimal(18,4) NULL,
+    RP_Remk varchar(500) NULL,
+    Recorder_Finance varchar(50) NULL,
+    RecordDate_Finance datetime NULL,
+    RecordDate datetime NULL
 )
 GO
 CREATE TABLE T_ComGoodsSalePriceDetail (
@@ -478,8 +498,12 @@ CREATE TABLE T_ComGoodsWayBill (
     WayB_PriceWay nvarchar(200) NULL
 )
 GO
+CREATE TABLE T_CsPortGoodsAddValueDetail (
+    RP_NO varchar(50) NULL
+)
+GO
 CREATE TABLE T_CsPortGoodsAddValuePrice (
-    RP_NO varchar(200) NULL
+    RP_NO varchar(50) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE T_CsPortGoodsPODDetail (
@@ -531,10 +555,29 @@ CREATE TABLE T_CsPortGoodsPODMain (
 )
 GO
 CREATE TABLE T_CsPortGoodsSalePrice (
-    RP_NO varchar(200) NULL,
-    RP_Currency varchar(200) NULL,
-    RP_BusinessType varchar(200) NULL,
-    RP_Cust_Code varchar(200) NULL
+    RP_NO varchar(50) NOT NULL PRIMARY KEY,
+    RP_Flag varchar(10) NULL,
+    RP_Finance_Flag varchar(10) NULL,
+    RP_Currency varchar(20) NULL,
+    RP_BusinessType varchar(50) NULL,
+    RP_Name varchar(200) NULL,
+    RP_Cust_Code varchar(20) NULL,
+    RP_Cust_Name varchar(200) NULL,
+    RP_Start_Date datetime NULL,
+    RP_End_Date datetime NULL,
+    RP_Safety_Flag varchar(10) NULL,
+    RP_Safety_Rate decimal(18,4) NULL,
+    RP_Safety_Min decimal(18,2) NULL,
+    RP_TruckSafety_Flag varchar(10) NULL,
+    RP_TruckSafety_Person varchar(50) NULL,
+    RP_ReturnWayBill_Flag varchar(10) NULL,
+    RP_ReturnWayBill_Week varchar(50) NULL,
+    RP_ReturnWayBill_Way varchar(50) NULL,
+    RP_Remark varchar(500) NULL,
+    Recorder_Finance varchar(50) NULL,
+    RecordDate_Finance datetime NULL,
+    RecordDate datetime NULL,
+    RP_SafetyAddFree decimal(18,2) NULL
 )
 GO
 CREATE TABLE T_CsPortGoodsSalePriceDetail (
@@ -542,7 +585,11 @@ CREATE TABLE T_CsPortGoodsSalePriceDetail (
 )
 GO
 CREATE TABLE T_CsPortGoodsSalePricePickUpDetail (
-    RP_NO varchar(200) NULL
+    RP_NO varchar(50) NULL,
+    RP_PickUpCityCode varchar(50) NULL,
+    RP_PickUpCityName varchar(200) NULL,
+    RP_PickUpEndCityCode varchar(50) NULL,
+    RP_PickUpEndCityName varchar(200) NULL
 )
 GO
 CREATE TABLE T_CsPortGoodsServiceTransCommand (
@@ -646,21 +693,21 @@ CREATE TABLE T_CsPortGoodsServiceTransDetail (
 )
 GO
 CREATE TABLE T_CustBusinessInfo (
+    RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Business_OperationType varchar(200) NULL,
-    Cust_Code varchar(200) NULL,
+    Cust_Code varchar(20) NULL,
     BusinessUserName varchar(200) NULL,
     Business_Name varchar(200) NULL,
     Business_Type varchar(200) NULL,
     OperationArea varchar(200) NULL,
     enddate datetime NULL,
     Startdate datetime NULL,
-    status int NULL,
-    RowID int NULL
+    status int NULL
 )
 GO
 CREATE TABLE T_custExisting (
-    IsDelete varchar(200) NULL,
-    Cust_Code varchar(200) NULL,
+    Cust_Code varchar(20) NOT NULL PRIMARY KEY,
+    IsDelete varchar(1) NOT NULL DEFAULT 'N',
     Cust_Type varchar(200) NULL,
     Cust_BalanceType varchar(200) NULL,
     Cust_Name varchar(200) NULL,
@@ -718,7 +765,8 @@ CREATE TABLE T_custExisting (
 )
 GO
 CREATE TABLE T_custExisting_Linkman (
-    Cust_Code varchar(200) NULL,
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Cust_Code varchar(20) NULL,
     Linkman_Name varchar(200) NULL,
     Linkman_Age decimal(18,4) NULL,
     Linkman_Gender varchar(200) NULL,
@@ -738,11 +786,11 @@ CREATE TABLE T_custExisting_Linkman (
     Recorder varchar(200) NULL,
     RecordDate datetime NULL,
     Modifier varchar(200) NULL,
-    ModifyDate datetime NULL,
-    RowID decimal(18,4) NULL
+    ModifyDate datetime NULL
 )
 GO
 CREATE TABLE T_CustNotify (
+    RowID uniqueidentifier NOT NULL PRIMARY KEY,
     Notify_Party varchar(200) NULL,
     Linkman_Name varchar(200) NULL,
     Notify_Fax varchar(200) NULL,
@@ -750,10 +798,9 @@ CREATE TABLE T_CustNotify (
     Operation_Company_Code varchar(200) NULL,
     Sys_Company_Code varchar(200) NULL,
     Recorder varchar(200) NULL,
-    RecordDate varchar(200) NULL,
+    RecordDate datetime NULL,
     Modifier varchar(200) NULL,
-    ModifyDate varchar(200) NULL,
-    RowID uniqueidentifier NULL
+    ModifyDate datetime NULL
 )
 GO
 CREATE TABLE T_custRelation (
@@ -1564,6 +1611,14 @@ CREATE TABLE T_baseCIQ_GoodsRelation (
     SecondConvertQuotiety decimal(18,4) NULL,
     DeclareUnit varchar(200) NULL,
     RowID decimal(18,4) NULL
+)
+GO
+CREATE TABLE T_baseSale_CustMan (
+    Cust_Code varchar(20) NOT NULL PRIMARY KEY,
+    Sale_Name varchar(200) NULL,
+    Operation_Company_Code varchar(200) NULL,
+    Sys_Company_Code varchar(200) NULL,
+    Recorder varchar(200) NULL
 )
 GO
 CREATE TABLE T_baseWare_GoodsInfo (
@@ -2414,6 +2469,23 @@ CREATE TABLE T_OrderPayMoneyMain (
     PriceOtherReason nvarchar(200) NULL
 )
 GO
+CREATE TABLE T_pactQuote (
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    QuoteType varchar(50) NULL,
+    Cust_Code varchar(20) NULL,
+    Cust_Name varchar(200) NULL
+)
+GO
+CREATE TABLE T_pactQuoteDetails (
+    RowID decimal(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PactRowID decimal(18,0) NOT NULL,
+    DetailKind varchar(50) NOT NULL,
+    BeginArea varchar(200) NULL,
+    EndArea varchar(200) NULL,
+    Price decimal(18,2) NULL,
+    Unit varchar(50) NULL
+)
+GO
 CREATE TABLE T_reportOverlandCargoTurnover (
     DispatchingCode varchar(200) NULL,
     TrafficCompanyCode varchar(200) NULL,
@@ -2556,7 +2628,7 @@ CREATE TABLE T_reportTranffic_Main (
 )
 GO
 CREATE TABLE T_ServerSupplier (
-    Code varchar(200) NULL,
+    Code varchar(50) NOT NULL PRIMARY KEY,
     Name varchar(200) NULL,
     Tel varchar(200) NULL,
     Address varchar(200) NULL,
