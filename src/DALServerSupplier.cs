@@ -40,7 +40,7 @@ namespace Services.DAL
                     AddParameter_Update(objSqlCommand);
                     break;
                 case SqlCommandOptEnum.Delete:
-                    // The delete procedure gets no row values from here.
+                    objSqlCommand.Parameters.Add(new SqlParameter("@Code", DbType.AnsiString)).SourceColumn = "Code";
                     break;
             }
         }

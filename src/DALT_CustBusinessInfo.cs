@@ -73,7 +73,7 @@ namespace Services.DAL
             SqlParameterCollection ParaCollect = commandUpdate.Parameters;
 
             ParaCollect.Add(new SqlParameter("@RowID", DbType.Int32));
-            ParaCollect["@RowID"].SourceColumn = "RowID ";
+            ParaCollect["@RowID"].SourceColumn = "RowID";
             ParaCollect.Add(new SqlParameter("@Cust_Code", DbType.AnsiString));
             ParaCollect["@Cust_Code"].SourceColumn = "Cust_Code";
             ParaCollect.Add(new SqlParameter("@BusinessUserName", DbType.AnsiString));
@@ -89,7 +89,7 @@ namespace Services.DAL
             ParaCollect.Add(new SqlParameter("@Startdate", DbType.DateTime));
             ParaCollect["@Startdate"].SourceColumn = "Startdate";
             ParaCollect.Add(new SqlParameter("@status ", DbType.Int32));
-            ParaCollect["@status "].SourceColumn = "status ";
+            ParaCollect["@status "].SourceColumn = "status";
         }
 
         public void AddParameter_Delete(SqlCommand commandDelete)
@@ -97,7 +97,7 @@ namespace Services.DAL
             SqlParameterCollection ParaCollect = commandDelete.Parameters;
 
             ParaCollect.Add(new SqlParameter("@RowID", DbType.Int32));
-            ParaCollect["@RowID"].SourceColumn = "RowID ";
+            ParaCollect["@RowID"].SourceColumn = "RowID";
         } 
         #endregion
     }

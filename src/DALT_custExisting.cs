@@ -69,9 +69,9 @@ namespace Services.DAL
             // @Cust_Code. A column added to one procedure needs the same line in the other method,
             // and a matching column in the table.
             SqlParameterCollection parameters = commandInsert.Parameters;
-			// @Cust_Code is output only, so no value is read from the row for inserts. It has no
-			// SourceColumn, so the code the procedure returns has no column to land in.
-			parameters.Add(new SqlParameter("@Cust_Code", System.Data.DbType.AnsiString));
+			// @Cust_Code is output only, so no value is read from the row for inserts. The code the
+			// procedure generates lands in the row's Cust_Code column.
+			parameters.Add(new SqlParameter("@Cust_Code", SqlDbType.VarChar, 20) { SourceColumn = "Cust_Code" });
 			parameters["@Cust_Code"].Direction=System.Data.ParameterDirection.Output;
 			// Every SourceColumn must name a column of the table being saved. If it doesn't, the
 			// adapter raises an error when it builds the parameter values for a row.

@@ -37,8 +37,8 @@ namespace Services.DAL
         {
             return DALL.DBAdapterUpdate(dt,
                 this.InitSqlSPCommand("P_Insert_baseSale_CustMan", SqlCommandOptEnum.Insert),
-                this.InitSqlSPCommand("P_OperateCostOrder_Update", SqlCommandOptEnum.Update),
-                this.InitSqlSPCommand("P_OperateCostOrder_Delete", SqlCommandOptEnum.Delete)
+                this.InitSqlSPCommand("P_Update_baseSale_CustMan", SqlCommandOptEnum.Update),
+                this.InitSqlSPCommand("P_Delete_baseSale_CustMan", SqlCommandOptEnum.Delete)
                 );
         }
 

@@ -14,9 +14,7 @@ namespace Services.DAL
             try
             {
                 Services.DAL.DALT_custExisting clsDALT_custExisting = new Services.DAL.DALT_custExisting();
-                // The bool result is dropped, so true means only that no exception was thrown.
-                clsDALT_custExisting.UpdateT_custExisting(dst.Tables["T_custExisting"]);
-                return true;
+                return clsDALT_custExisting.UpdateT_custExisting(dst.Tables["T_custExisting"]);
             }
             catch (Exception ex)
             {

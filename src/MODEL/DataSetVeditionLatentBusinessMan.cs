@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 
 namespace Services.MODEL
@@ -10,7 +11,16 @@ namespace Services.MODEL
         public DataSetVeditionLatentBusinessMan()
         {
             DataSetName = "DataSetVeditionLatentBusinessMan";
-            Tables.Add("V_LatentCustSaleManLevel");
+            DataTable table = Tables.Add("V_LatentCustSaleManLevel");
+            table.Columns.Add("RowID", typeof(int));
+            table.Columns.Add("Cust_Code", typeof(string));
+            table.Columns.Add("BusinessUserName", typeof(string));
+            table.Columns.Add("Business_Name", typeof(string));
+            table.Columns.Add("Business_Type", typeof(string));
+            table.Columns.Add("OperationArea", typeof(string));
+            table.Columns.Add("Startdate", typeof(DateTime));
+            table.Columns.Add("enddate", typeof(DateTime));
+            table.Columns.Add("status", typeof(int));
         }
     }
 }
