@@ -1,7 +1,7 @@
 -- Tables of the database, one definition each; the views, procedures and functions of each business area are in its own file.
 
 CREATE TABLE T_attemperPayMoneyDetails (
-    ID int NULL,
+    ID uniqueidentifier NULL,
     ExpenseType int NULL,
     SubjectCode int NULL,
     CostPriceName varchar(200) NULL,
@@ -9,11 +9,11 @@ CREATE TABLE T_attemperPayMoneyDetails (
     PriceCurrency varchar(200) NULL,
     Rate decimal(18,4) NULL,
     PriceRMB decimal(18,4) NULL,
-    RowID int NULL
+    RowID int IDENTITY(1,1) PRIMARY KEY
 )
 GO
 CREATE TABLE T_attemperPayMoneyMain (
-    ID uniqueidentifier NULL,
+    ID uniqueidentifier NOT NULL PRIMARY KEY,
     SuppCode varchar(200) NULL,
     DispatchingCode varchar(200) NULL,
     SuppName varchar(200) NULL,
@@ -44,7 +44,7 @@ CREATE TABLE T_attemperPayMoneyMain (
     ModifyDate datetime NULL,
     Operation_Company_Code varchar(200) NULL,
     Sys_Company_Code varchar(200) NULL,
-    RunCarPlace datetime NULL,
+    RunCarPlace varchar(200) NULL,
     CarType varchar(200) NULL,
     ExceptionType varchar(200) NULL,
     PriceAccount decimal(18,4) NULL,
@@ -62,7 +62,14 @@ GO
 CREATE TABLE T_attemperVehicleMain (
     DispatchingCode varchar(200) NULL,
     FirstCarNumber varchar(200) NULL,
-    AttemperVehicleCode varchar(200) NULL
+    AttemperVehicleCode varchar(200) NULL,
+    SecondCarNumber varchar(200) NULL,
+    TransportCompanyName varchar(200) NULL,
+    Trans_Model varchar(200) NULL,
+    RegTrans_Model varchar(200) NULL,
+    Driver varchar(200) NULL,
+    DriverTEL varchar(200) NULL,
+    AttemperRemark varchar(200) NULL
 )
 GO
 CREATE TABLE T_baseAttem_Area (
@@ -117,6 +124,11 @@ CREATE TABLE T_baseSys_OprationArea (
     AreaID varchar(200) NULL
 )
 GO
+CREATE TABLE T_baseTrans_RegisterVehicleType (
+    Type_Code varchar(20) NOT NULL PRIMARY KEY,
+    Type_Name nvarchar(50) NULL
+)
+GO
 CREATE TABLE T_baseTrans_VehicleKind (
     Kind_Name varchar(200) NULL
 )
@@ -129,7 +141,7 @@ GO
 CREATE TABLE T_BI_AttemperDoubleOrSinge (
     AttempervehicleCode varchar(200) NULL,
     DoubleOrSinge varchar(200) NULL,
-    ReturnRowID varchar(200) NULL
+    ReturnRowID int NULL
 )
 GO
 CREATE TABLE T_BI_AttemperVehicle (
@@ -140,7 +152,42 @@ CREATE TABLE T_BI_AttemperVehicle (
     EndPlaceID varchar(200) NULL,
     StartPlaceCityID varchar(200) NULL,
     TransferPlaceCityID varchar(200) NULL,
-    EndPlaceCityID varchar(200) NULL
+    EndPlaceCityID varchar(200) NULL,
+    DispatchingCode varchar(20) NULL,
+    AttemperType varchar(200) NULL,
+    Dingchefangshi varchar(200) NULL,
+    StartPlaceName varchar(200) NULL,
+    StartPlaceCityName varchar(200) NULL,
+    StartPlaceProvinceID varchar(200) NULL,
+    StartPlaceProvinceName varchar(200) NULL,
+    TransferPlaceName varchar(200) NULL,
+    TransferPlaceCityName varchar(200) NULL,
+    TransferPlaceProvinceID varchar(200) NULL,
+    TransferPlaceProvinceName varchar(200) NULL,
+    EndPlaceName varchar(200) NULL,
+    EndPlaceCityName varchar(200) NULL,
+    EndPlaceProvinceID varchar(200) NULL,
+    EndPlaceProvinceName varchar(200) NULL,
+    AttemperComputeVehicleDate datetime NULL,
+    FinishDate datetime NULL,
+    PickupAddress varchar(200) NULL,
+    TakeAddress varchar(200) NULL,
+    Plate decimal(18,4) NULL,
+    Carton decimal(18,4) NULL,
+    Piece decimal(18,4) NULL,
+    GrossWeight decimal(18,4) NULL,
+    NetWeight decimal(18,4) NULL,
+    Volume decimal(18,4) NULL,
+    TransportCompanyName varchar(200) NULL,
+    TransportCompanyCode varchar(200) NULL,
+    DriverMaster varchar(200) NULL,
+    Trans_Model varchar(200) NULL,
+    FirstCarNumber varchar(200) NULL,
+    SecondCarNumber varchar(200) NULL,
+    KindName varchar(200) NULL,
+    Driver varchar(200) NULL,
+    Operation_Company_Name varchar(200) NULL,
+    TransFee decimal(18,4) NULL
 )
 GO
 CREATE TABLE T_BusinessInfo (
@@ -170,7 +217,7 @@ CREATE TABLE T_CargoInfoChild (
     orderdetailsRowID int NULL,
     FeeRemark nvarchar(200) NULL,
     HK_FeeRemark nvarchar(200) NULL,
-    rowId int NULL
+    rowId int IDENTITY(1,1) PRIMARY KEY
 )
 GO
 CREATE TABLE T_CIQApplyInOutGoodList (
@@ -780,11 +827,11 @@ CREATE TABLE T_DeliveryInfoChild (
     InStockDate nvarchar(200) NULL,
     OutStockDate nvarchar(200) NULL,
     StockYear int NULL,
-    rowId int NULL
+    rowId int IDENTITY(1,1) PRIMARY KEY
 )
 GO
 CREATE TABLE T_HandoverMain (
-    RowId decimal(18,4) NULL,
+    RowId nvarchar(50) NOT NULL PRIMARY KEY,
     OrderCarType nvarchar(200) NULL,
     SendCarTime datetime NULL,
     MakeOrderTime datetime NULL,
@@ -1111,11 +1158,12 @@ CREATE TABLE T_orderMain (
     Blendcity varchar(200) NULL,
     SlbeginCity varchar(200) NULL,
     SltransferCity varchar(200) NULL,
-    Slendcity varchar(200) NULL
+    Slendcity varchar(200) NULL,
+    SignState varchar(1) NULL
 )
 GO
 CREATE TABLE T_ShortTransShipMain (
-    BillCode varchar(200) NULL,
+    BillCode varchar(20) NOT NULL PRIMARY KEY,
     IsOldCar varchar(200) NULL,
     SuppCode varchar(200) NULL,
     SuppName varchar(200) NULL,
@@ -1173,7 +1221,7 @@ CREATE TABLE T_trafficInstructions (
 )
 GO
 CREATE TABLE T_trafficRegisterVehicleInfo (
-    DispatchingCode varchar(20) NULL,
+    DispatchingCode varchar(20) NOT NULL PRIMARY KEY,
     RegisterDate datetime NULL,
     OperationType varchar(200) NULL,
     TransferPlaceID decimal(18,4) NULL,
@@ -1239,7 +1287,8 @@ CREATE TABLE T_trafficRegisterVehicleInfo (
     FreeMark varchar(200) NULL,
     IsBookType nvarchar(200) NULL,
     BalanceCustCode varchar(200) NULL,
-    BalanceCustName varchar(200) NULL
+    BalanceCustName varchar(200) NULL,
+    dayBal varchar(1) NULL
 )
 GO
 CREATE TABLE T_transCompany_Info (
@@ -1524,7 +1573,7 @@ CREATE TABLE TB_CustBookingPacking (
 GO
 CREATE TABLE T_attemperSign (
     DispatchingCode varchar(200) NULL,
-    SignNo uniqueidentifier NULL,
+    SignNo varchar(20) NOT NULL PRIMARY KEY,
     SignTime datetime NULL,
     SignMan varchar(200) NULL,
     TakeOverTime datetime NULL,
@@ -1543,12 +1592,12 @@ CREATE TABLE T_attemperSign (
 )
 GO
 CREATE TABLE T_attemperSign_Details (
-    SignNo decimal(18,4) NULL,
+    SignNo varchar(20) NOT NULL,
     CustBillType varchar(200) NULL
 )
 GO
 CREATE TABLE T_attemperSignOrder (
-    SignNo varchar(200) NULL,
+    SignNo varchar(20) NOT NULL,
     OrderCode varchar(200) NULL,
     DispatchingCode varchar(200) NULL,
     BusinessCode varchar(200) NULL,
@@ -2130,7 +2179,7 @@ CREATE TABLE T_CsPortGoodWayBillSubOrder (
 )
 GO
 CREATE TABLE T_HandoverMain_Ticket (
-    HandoverCode varchar(200) NULL,
+    HandoverCode varchar(20) NOT NULL PRIMARY KEY,
     OperationType varchar(200) NULL,
     CreateDate datetime NULL,
     DispatchingCode varchar(200) NULL,
@@ -2147,7 +2196,7 @@ CREATE TABLE T_HandoverMain_Ticket (
 )
 GO
 CREATE TABLE T_HandoverMain_TicketDetails (
-    RowID decimal(18,4) NULL,
+    RowID decimal(18,0) IDENTITY(1,1) PRIMARY KEY,
     HandoverCode varchar(200) NULL,
     OrderCode varchar(200) NULL,
     BusinessCode varchar(200) NULL,
@@ -2375,7 +2424,7 @@ CREATE TABLE T_OperateCostMainCollect_2015 (
 )
 GO
 CREATE TABLE T_OrderPayMoneyDetails (
-    ID int NULL,
+    ID uniqueidentifier NULL,
     ExpenseType int NULL,
     SubjectCode int NULL,
     CostPriceName varchar(200) NULL,
@@ -2383,11 +2432,11 @@ CREATE TABLE T_OrderPayMoneyDetails (
     PriceCurrency varchar(200) NULL,
     Rate decimal(18,4) NULL,
     PriceRMB decimal(18,4) NULL,
-    RowID int NULL
+    RowID int IDENTITY(1,1) PRIMARY KEY
 )
 GO
 CREATE TABLE T_OrderPayMoneyMain (
-    ID uniqueidentifier NULL,
+    ID uniqueidentifier NOT NULL PRIMARY KEY,
     SuppCode varchar(200) NULL,
     SuppName varchar(200) NULL,
     OrderCode varchar(200) NULL,
@@ -2587,9 +2636,9 @@ CREATE TABLE T_sysOperateLog (
 )
 GO
 CREATE TABLE T_trafficRegisterChargeInfo (
-    FatherDispatchingCode varchar(200) NULL,
-    DispatchingCode varchar(200) NULL,
-    Seq int NULL,
+    FatherDispatchingCode varchar(20) NOT NULL,
+    DispatchingCode varchar(20) NOT NULL,
+    Seq int NOT NULL,
     OrderCode varchar(200) NULL,
     BusinessCode varchar(200) NULL,
     ChildCode int NULL,
@@ -2635,7 +2684,8 @@ CREATE TABLE T_trafficRegisterChargeInfo (
     S_OilAddCharge decimal(18,4) NULL,
     CN_ShortTrans varchar(200) NULL,
     HK_Manifest decimal(18,4) NULL,
-    HK_ManifestDel decimal(18,4) NULL
+    HK_ManifestDel decimal(18,4) NULL,
+    PRIMARY KEY (FatherDispatchingCode, DispatchingCode, Seq)
 )
 GO
 CREATE TABLE T_trafficRegisterOtherChargeInfo (
@@ -2652,17 +2702,17 @@ CREATE TABLE T_trafficRegisterOtherChargeInfo (
     RecordDate datetime NULL,
     WayB_OptCompany_Code varchar(200) NULL,
     Remk nvarchar(200) NULL,
-    Seq int NULL
+    Seq int IDENTITY(1,1) PRIMARY KEY
 )
 GO
 CREATE TABLE T_trafficRegisterRelation (
     DispatchingCode varchar(200) NULL,
     FatherDispatchingCode varchar(200) NULL,
-    RowID decimal(18,4) NULL
+    RowID decimal(18,0) IDENTITY(1,1) PRIMARY KEY
 )
 GO
 CREATE TABLE T_trafficRegisterVehicleInfoDetails (
-    RowID decimal(18,4) NULL,
+    RowID decimal(18,0) IDENTITY(1,1) PRIMARY KEY,
     TrafficInstructionsCode varchar(200) NULL,
     DispatchingCode varchar(200) NULL,
     OrderDetailsRowID decimal(18,4) NULL,

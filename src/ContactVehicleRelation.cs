@@ -42,7 +42,6 @@ namespace Services.DAL
             }
         }
 
-        DBUtility.SQLHelper DALL = new DBUtility.SQLHelper();
         /// <summary>
         /// 更新车辆调度关联表
         /// </summary>

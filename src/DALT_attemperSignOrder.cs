@@ -50,7 +50,7 @@ namespace Services.DAL
         {
             return this.DALL.DBAdapterUpdate(dt,
                 this.InitSqlSPCommand("rp_InT_attemperSignOrder", DBUtility.SqlCommandOptEnum.Insert),
-                this.InitSqlSPCommand("P_SetBusinessSignState", DBUtility.SqlCommandOptEnum.Update),
+                this.InitSqlSPCommand("rp_upT_attemperSignOrder", DBUtility.SqlCommandOptEnum.Update),
                 this.InitSqlSPCommand("rp_upT_attemperSignOrder", DBUtility.SqlCommandOptEnum.Delete));
         }
 

@@ -62,7 +62,7 @@ namespace Services.DAL
 
             SqlCommand objSqlCommand = new SqlCommand();
             //设置存储过程
-            objSqlCommand.CommandText = "P_T_attemperSignOrder_Delete";
+            objSqlCommand.CommandText = "P_attemperSign_Details_Delete";
             objSqlCommand.CommandType = CommandType.StoredProcedure;
             objSqlCommand.Parameters.AddWithValue("@SignNo", rowID);
 

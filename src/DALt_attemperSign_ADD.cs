@@ -53,7 +53,6 @@ namespace Services.DAL
 
 
         }
-        DBUtility.SQLHelper DALL = new DBUtility.SQLHelper();
         public bool updateAttemperSign(DataTable dt)
         {
             return DALL.DBAdapterUpdate(dt, this.InitSqlSPCommand("P_attemperSign_ADD", DBUtility.SqlCommandOptEnum.Insert),

@@ -15,6 +15,16 @@ namespace Services.MODEL
             DataTable details = Tables.Add("V_traffic_TranshipDetails");
             Relations.Add("V_traffic_Tranship_V_traffic_TranshipDetails",
                 tranship.Columns.Add("TranshipRowID", typeof(int)), details.Columns.Add("FatherRowID", typeof(int)), false);
+            // 转运单行号自动编号，明细的 FatherRowID 取自它；其余列由 BTrafficContractVehicleManage 逐行写入
+            tranship.Columns["TranshipRowID"].AutoIncrement = true;
+            tranship.Columns.Add("RowID", typeof(int));
+            tranship.Columns.Add("ArrivedTime", typeof(System.DateTime));
+            foreach (string name in new string[] { "TranshipDispatchingCode", "OperationType", "ApplyUnit", "PickupAddress",
+                "TakeAddress", "RegisterMan", "CustomServiceRemark", "AttemperRemark", "SpecialRequest", "StartPlaceName",
+                "TransferPlaceName", "EndPlaceName", "HarborCode", "InternalCode", "TrafficCompanyName", "FirstCarNumber",
+                "Trans_Model", "RegTrans_Model", "FirstDriver", "FirstDriverTEL", "SecondTrafficCompanyName", "SecondCarNumber",
+                "SecondCarNumber_Land", "SecondTrans_Model", "RegSecondTrans_Model", "SecondDriver", "SecondDriverTEL", "CarryInfo" })
+                tranship.Columns.Add(name, typeof(string));
         }
 
         public DataTable V_Attemper_PlantVehicleMain
