@@ -64,6 +64,7 @@ namespace Services.DAL
                     conn.Open();
                 }
                 sqlTran = conn.BeginTransaction();
+                this.DALL = new SQLHelper(false, sqlTran, conn);
                 using (sqlTran)
                 {
                     //修改短拨操作主信息
@@ -91,6 +92,7 @@ namespace Services.DAL
             }
             finally
             {
+                this.DALL = new SQLHelper();
                 //如果连接没有关闭，则关闭连接
                 if (conn != null && conn.State != ConnectionState.Closed)
                 {

@@ -22,6 +22,7 @@ namespace Services.DAL
                     conn.Open();
                 }
                 trans = conn.BeginTransaction();
+                DALL = new SQLHelper(false, trans, conn);
                 using (SqlTransaction tran = trans)
                 {
                     
@@ -41,6 +42,7 @@ namespace Services.DAL
             }
             finally
             {
+                DALL = new SQLHelper();
                 if (conn != null && conn.State != ConnectionState.Closed)
                 {
                     conn.Close();
