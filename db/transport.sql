@@ -1076,8 +1076,7 @@ INNER JOIN T_attemperVehicleMain a ON a.DispatchingCode = v.DispatchingCode
 GO
 
 -- Job 45: dispatch payment (派车付款), keyed by the caller's ID; its cost lines take RowID from
--- the IDENTITY and are deleted one by one (RowID) or all of a payment (ID). The DataAdapter's
--- delete slot for the payment sends no parameter: @ID is then NULL and nothing is deleted.
+-- the IDENTITY and are deleted one by one (RowID) or all of a payment (ID).
 
 CREATE PROCEDURE P_attemperPayMoneyMain_ADD_CT
     @ID uniqueidentifier, @SuppCode varchar(200), @DispatchingCode varchar(200), @SuppName varchar(200),
@@ -1150,7 +1149,7 @@ WHERE ID = @ID
 GO
 
 CREATE PROCEDURE P_attemperPayMoneyMain_Delete
-    @ID uniqueidentifier = NULL
+    @ID uniqueidentifier
 AS
 DELETE FROM T_attemperPayMoneyMain WHERE ID = @ID
 GO
@@ -1234,7 +1233,7 @@ WHERE ID = @ID
 GO
 
 CREATE PROCEDURE P_OrderPayMoneyMain_Delete
-    @ID uniqueidentifier = NULL
+    @ID uniqueidentifier
 AS
 DELETE FROM T_OrderPayMoneyMain WHERE ID = @ID
 GO

@@ -169,8 +169,7 @@ AS
 DELETE FROM T_baseWare_GoodsInfo WHERE RowID = @RowID
 GO
 
--- Job 56: consignment note (托运单) face, one per order, and its goods lines. The main row's
--- delete is sent without parameters (DALreportTranffic_Main_ADD), so no delete procedure is kept for it.
+-- Job 56: consignment note (托运单) face, one per order, and its goods lines.
 CREATE PROCEDURE P_reportTranffic_Main_ADD_new
     @BusinessCode varchar(200), @OrderCode varchar(50), @OrderDate datetime, @ProductOrder varchar(200),
     @ShipperCode varchar(200), @ShipperName varchar(200), @ShipperLinkman varchar(200), @ShipperPhone varchar(200),
@@ -265,6 +264,12 @@ UPDATE T_reportTranffic_Main SET
     PayTaxesShipper = @PayTaxesShipper, PayTaxesConsignee = @PayTaxesConsignee, PayTaxesThird = @PayTaxesThird,
     PayTaxesCash = @PayTaxesCash, TradeTermsDisplayName = @TradeTermsDisplayName
 WHERE OrderCode = @OrderCode
+GO
+
+CREATE PROCEDURE P_reportTranffic_Main_Delete
+    @OrderCode varchar(50)
+AS
+DELETE FROM T_reportTranffic_Main WHERE OrderCode = @OrderCode
 GO
 
 CREATE PROCEDURE P_reportTranffic_Details_ADD

@@ -47,8 +47,8 @@ namespace Services.DAL
                 case SqlCommandOptEnum.Update:
                     AddParameter_Update(objSqlCommand);
                     break;
-                // The delete command gets no parameters from this class.
                 case SqlCommandOptEnum.Delete:
+                    objSqlCommand.Parameters.Add(new SqlParameter("@ID", DbType.Guid)).SourceColumn = "ID";
                     break;
             }
         }

@@ -25,6 +25,7 @@ namespace Services.DAL
 					AddParameter_Update( objSqlCommand );
 					break;
 				case DBUtility.SqlCommandOptEnum.Delete: 
+					objSqlCommand.Parameters.Add(new SqlParameter("@ID", DbType.Guid)).SourceColumn = "ID";
 					break;
 			}
 		}

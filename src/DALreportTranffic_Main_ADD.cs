@@ -13,9 +13,8 @@ namespace Services.DAL
     public class DALreportTranffic_Main_ADD : CommonClass
     {
         /// <summary>
-        /// Called once for each command kind when it is built. Only insert and update get
-        /// parameters here; the delete case adds none, and any kind not listed falls through with
-        /// no parameters.
+        /// Called once for each command kind when it is built. Delete gets only the key OrderCode;
+        /// any kind not listed falls through with no parameters.
         /// </summary>
         public override void AddCommandParam(SqlCommand objSqlCommand, SqlCommandOptEnum optType)
         {
@@ -29,9 +28,8 @@ namespace Services.DAL
                 case SqlCommandOptEnum.Update://加入update语句参数
                     AddParameter_Update(objSqlCommand);
                     break;
-                // No parameters are added for delete, so P_reportTranffic_Main_Delete runs with
-                // whatever the command already holds.
                 case SqlCommandOptEnum.Delete:
+                    objSqlCommand.Parameters.Add(new SqlParameter("@OrderCode", DbType.AnsiString)).SourceColumn = "OrderCode";
                     break;
             }
         }

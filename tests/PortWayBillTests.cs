@@ -87,6 +87,16 @@ namespace Services.DAL.Tests
             Assert.Equal(2, additive.Rows[1]["Wayb_Seq"]);
             Assert.Equal("AV1", Query("select FreeCode from T_CsPortGoodsAddValueCharge where WayBMainCode='" + code + "'").Rows[0][0]);
             Assert.Equal(2, Query("select * from T_CsPortGoodWayBillSubOrder where WayB_Code='" + code + "'").Rows.Count);
+
+            string where = "select * from T_CsPortGoodsWayBill where WayB_Code='" + code + "'";
+            DataTable saved = Query(where);
+            saved.Rows[0]["WayB_GoodsName"] = "J29-改";
+            Assert.True(new CsPortWayBillDAL().UpdateCsPortWayBill(saved));
+            Assert.Equal("J29-改", Query(where).Rows[0]["WayB_GoodsName"]);
+            Assert.Equal(12m, Query(where).Rows[0]["WayB_TotalCout"]);
+            saved.Rows[0].Delete();
+            Assert.True(new CsPortWayBillDAL().UpdateCsPortWayBill(saved));
+            Assert.Equal(0, Query(where).Rows.Count);
         }
 
         [Fact]
@@ -114,6 +124,14 @@ namespace Services.DAL.Tests
             DataRow saved = Query("select * from T_WayBill where WayB_Code='" + code + "'").Rows[0];
             Assert.Equal("J30-发货公司", saved["WayB_ShipperCompany"]);
             Assert.Equal(new DateTime(2026, 3, 2, 8, 0, 0), saved["WayB_PickUpTime"]);
+
+            DataTable rows = saved.Table;
+            saved["WayB_ShipperCompany"] = "J30-改";
+            Assert.True(new CsPortWayBillDAL_NEW().UpdateWayBill_ADD(rows));
+            Assert.Equal("J30-改", Query("select WayB_ShipperCompany from T_WayBill where WayB_Code='" + code + "'").Rows[0][0]);
+            saved.Delete();
+            Assert.True(new CsPortWayBillDAL_NEW().UpdateWayBill_ADD(rows));
+            Assert.Equal(0, Query("select * from T_WayBill where WayB_Code='" + code + "'").Rows.Count);
         }
 
         [Fact]

@@ -145,6 +145,9 @@ namespace Services.DAL.Tests
             main.Rows[0]["PriceAccount"] = 350m;
             Assert.True(new DALPayMoneyMain().UpdatePayMoneyMain(main));
             Assert.Equal(350m, details.SelectPayMoneyMainALL("J45-V1").Tables[0].Rows[0]["PriceAccount"]);
+            main.Rows[0].Delete();
+            Assert.True(new DALPayMoneyMain().UpdatePayMoneyMain(main));
+            Assert.Empty(Query("select * from T_attemperPayMoneyMain where ID=@p0", id).Rows);
 
             DataTable lines = Schema("T_attemperPayMoneyDetails", "T_attemperPayMoneyDetails");
             Add(lines, "ID", id, "CostPriceName", "过路费", "Price", 100m);
@@ -177,6 +180,9 @@ namespace Services.DAL.Tests
             main.Rows[0]["PriceAccount"] = 70m;
             Assert.True(dal.UpdateOrderPayMoneyMain(main));
             Assert.Equal(70m, Scalar("select PriceAccount from T_OrderPayMoneyMain where ID=@p0", id));
+            main.Rows[0].Delete();
+            Assert.True(dal.UpdateOrderPayMoneyMain(main));
+            Assert.Empty(Query("select * from T_OrderPayMoneyMain where ID=@p0", id).Rows);
 
             DataTable lines = Schema("T_OrderPayMoneyDetails", "T_OrderPayMoneyDetails");
             Add(lines, "ID", id, "CostPriceName", "装卸费", "Price", 40m);

@@ -286,6 +286,9 @@ namespace Services.DAL.Tests
             Assert.Equal("钢钉", report.Rows[0]["Goods_Name"]);
             Assert.Equal("垫片", report.Rows[1]["Goods_Name"]);
             Assert.Equal("己公司", new DALReporTranffic_Details().SelectBusinessTraffic("J56-O4").V_report_businessTraffic_BO.Rows[0]["ShipperName"]);
+            main.Rows[0].Delete();
+            Assert.True(new DALreportTranffic_Main_ADD().UpdatereportTranffic_Main_ADD(main));
+            Assert.Empty(Table("SELECT * FROM T_reportTranffic_Main WHERE OrderCode = 'J56-O4'").Rows);
         }
 
         [Fact]
