@@ -7,6 +7,7 @@ using Services.MODEL;
 using Services.MODEL.PublicControl;
 using Services.PUBLIC;
 using Xunit;
+using static Services.DAL.Tests.Db;
 
 namespace Services.DAL.Tests
 {
@@ -18,18 +19,6 @@ namespace Services.DAL.Tests
     public class CiqApplyTests
     {
         private readonly DALCIQLogisticsDeclareAll dal = new DALCIQLogisticsDeclareAll();
-
-        private static void Exec(string sql, params object[] values)
-        {
-            using (SqlConnection conn = new SqlConnection(SQLHelper.SQLConnectionString))
-            {
-                conn.Open();
-                SqlCommand cmd = new SqlCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                cmd.ExecuteNonQuery();
-            }
-        }
 
         private static SelectPaginationParameter Where(string condition)
         {

@@ -6,6 +6,7 @@ using DBUtility.Entity;
 using Services.MODEL;
 using Services.PUBLIC;
 using Xunit;
+using static Services.DAL.Tests.Db;
 
 namespace Services.DAL.Tests
 {
@@ -16,23 +17,6 @@ namespace Services.DAL.Tests
     [Collection("Database")]
     public class CustomerTests
     {
-        private static object Scalar(string sql)
-        {
-            using (SqlConnection conn = new SqlConnection(SQLHelper.SQLConnectionString))
-            {
-                conn.Open();
-                return new SqlCommand(sql, conn).ExecuteScalar();
-            }
-        }
-
-        private static void Exec(string sql)
-        {
-            using (SqlConnection conn = new SqlConnection(SQLHelper.SQLConnectionString))
-            {
-                conn.Open();
-                new SqlCommand(sql, conn).ExecuteNonQuery();
-            }
-        }
 
         private static DataRow One(DataTable table)
         {

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Services.DAL.OrderBill;
 using Xunit;
+using static Services.DAL.Tests.Db;
 using static Services.DAL.Tests.PortWayBillTests;
 
 namespace Services.DAL.Tests
@@ -118,7 +119,7 @@ namespace Services.DAL.Tests
             Assert.Equal(new object[] { "帽", "鞋" }, new[] { savedLines.Rows[0]["WayB_GoodsName"], savedLines.Rows[1]["WayB_GoodsName"] });
 
             // A command of an order: no pick/deliver rows; its balance path falls back on the order's cities.
-            Execute("insert into T_orderMain (OrderCode, BlbeginCity, BltransferCity, Blendcity) values ('J33-O1', '广州', '香港', '东莞')");
+            Exec("insert into T_orderMain (OrderCode, BlbeginCity, BltransferCity, Blendcity) values ('J33-O1', '广州', '香港', '东莞')");
             command = Empty("T_WayBillCommand");
             AddRow(command, "WayB_Code", code, "WayB_ChildCode", child + 1, "WayB_OrderCode", "J33-O1", "BlbeginCity", "深圳");
             Assert.True(bll.UpdateCsPortGoodsServiceTransCommandAndDetails(Set(Empty("T_WayBillDetail"), command, Empty("T_WayBillCommand_TP"))));
@@ -239,7 +240,7 @@ namespace Services.DAL.Tests
         [Fact]
         public void PickersReadStockPlacesAndCiqCodes()
         {
-            Execute("insert into T_warehouseStock (StorageCode, Locked, Seq, Piece) values ('J32-WI', 'N', 2, 5), ('J32-WI', 'Y', 1, 3), ('J32-WI', 'N', 3, 0);"
+            Exec("insert into T_warehouseStock (StorageCode, Locked, Seq, Piece) values ('J32-WI', 'N', 2, 5), ('J32-WI', 'Y', 1, 3), ('J32-WI', 'N', 3, 0);"
                 + "insert into T_warehouseInstructions (WarehouseInstructionsCode, OrderCode) values ('J32-WI', 'J32-O');"
                 + "insert into T_warehouseInstructionsState (WarehouseInstructionsCode) values ('J32-WI');"
                 + "insert into T_baseCIQ_GoodsInfo (CIQGoodsCode, CIQGoodsName, BooksNumeber) values ('J32-G', '螺丝', 'J32-B');"

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
 using Xunit;
+using static Services.DAL.Tests.Db;
 
 namespace Services.DAL.Tests
 {
@@ -20,23 +21,6 @@ namespace Services.DAL.Tests
             DataTable dt = Query("select * from " + table + " where 1=0");
             dt.TableName = table;
             return dt;
-        }
-
-        internal static DataTable Query(string sql)
-        {
-            DataTable dt = new DataTable();
-            using (SqlConnection conn = new SqlConnection(SQLHelper.SQLConnectionString))
-                new SqlDataAdapter(sql, conn).Fill(dt);
-            return dt;
-        }
-
-        internal static void Execute(string sql)
-        {
-            using (SqlConnection conn = new SqlConnection(SQLHelper.SQLConnectionString))
-            {
-                conn.Open();
-                new SqlCommand(sql, conn).ExecuteNonQuery();
-            }
         }
 
         /// <summary>
@@ -328,7 +312,7 @@ namespace Services.DAL.Tests
             DataTable tp = Empty("T_WayBillCommand_TP");
             AddRow(tp, "DispatchingCode", "J31-D1", "WayB_Code", code, "TP_Type", "派");
             new DALWayBillCommand_TP().UpdateWayBillCommand_TP_ADD(tp);
-            Execute("insert into T_trafficRegisterVehicleInfo (DispatchingCode) values ('J31-D1')");
+            Exec("insert into T_trafficRegisterVehicleInfo (DispatchingCode) values ('J31-D1')");
 
             DataSet print = new ComGoodsWayBillDAL().SelectReportHandoverMain_Order("J31-D1");
 

@@ -10,6 +10,7 @@ using DordaRiaServer.SystemManage;
 using Services.DAL.AttemperDAL;
 using Services.MODEL;
 using Xunit;
+using static Services.DAL.Tests.Db;
 
 namespace Services.DAL.Tests
 {
@@ -20,18 +21,6 @@ namespace Services.DAL.Tests
     [Collection("Database")]
     public class SharedTests
     {
-        private static DataTable Query(string sql, params object[] values)
-        {
-            using (SqlConnection conn = new SqlConnection(SQLHelper.SQLConnectionString))
-            {
-                SqlCommand cmd = new SqlCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                DataTable dt = new DataTable();
-                new SqlDataAdapter(cmd).Fill(dt);
-                return dt;
-            }
-        }
 
         private static bool Has(DataSet ds, string table, string column, object value)
         {

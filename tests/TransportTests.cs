@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using DBUtility;
 using Xunit;
+using static Services.DAL.Tests.Db;
 
 namespace Services.DAL.Tests
 {
@@ -15,30 +16,6 @@ namespace Services.DAL.Tests
         /// <summary>
         /// Runs sql with args bound as @p0, @p1, ... and returns its first result set.
         /// </summary>
-        internal static DataTable Query(string sql, params object[] args)
-        {
-            SqlCommand cmd = new SqlCommand(sql);
-            for (int i = 0; i < args.Length; i++)
-                cmd.Parameters.AddWithValue("@p" + i, args[i] ?? DBNull.Value);
-            DataSet ds = new SQLHelper().SelectDataSet(cmd, "t");
-            DataTable t = ds.Tables["t"];
-            ds.Tables.Remove(t);
-            return t;
-        }
-
-        internal static object Scalar(string sql, params object[] args)
-        {
-            DataTable t = Query(sql, args);
-            return t.Rows.Count == 0 ? null : t.Rows[0][0];
-        }
-
-        internal static void Exec(string sql, params object[] args)
-        {
-            SqlCommand cmd = new SqlCommand(sql);
-            for (int i = 0; i < args.Length; i++)
-                cmd.Parameters.AddWithValue("@p" + i, args[i] ?? DBNull.Value);
-            new SQLHelper().ExecuteNonQuery(cmd);
-        }
 
         /// <summary>
         /// An empty table with the columns of a database table, as a caller fills it before adding rows.

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using Services.PUBLIC;
 using Xunit;
+using static Services.DAL.Tests.Db;
 
 namespace Services.DAL.Tests
 {

@@ -5,6 +5,7 @@ using DBUtility;
 using Services.MODEL;
 using Services.PUBLIC;
 using Xunit;
+using static Services.DAL.Tests.Db;
 
 namespace Services.DAL.Tests
 {
@@ -15,17 +16,6 @@ namespace Services.DAL.Tests
     [Collection("Database")]
     public class WarehouseTests
     {
-        private static object Scalar(string sql, params object[] values)
-        {
-            using (SqlConnection conn = new SqlConnection(SQLHelper.SQLConnectionString))
-            {
-                conn.Open();
-                SqlCommand cmd = new SqlCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
 
         private static DataTable Table(string sql)
         {
