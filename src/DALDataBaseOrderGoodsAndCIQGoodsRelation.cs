@@ -12,14 +12,7 @@ namespace Services.DAL
     /// </summary>
     public class DALDataBaseOrderGoodsAndCIQGoodsRelation : CommonClass
     {
-        public DALDataBaseOrderGoodsAndCIQGoodsRelation()
-        {
-        }
-
-        public DALDataBaseOrderGoodsAndCIQGoodsRelation(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
-            : base(IsAutonomy, trans, conn)
-        {
-        }
+        private SQLHelper DALL = new SQLHelper();
 
         /// <summary>
         /// 获得海关对应关系信息
@@ -123,7 +116,7 @@ namespace Services.DAL
                 {
                     using (Trans)
                     {
-                        if (!new DALDataBaseOrderGoodsAndCIQGoodsRelation(false, Trans, MyConnection).DCIQGoodsRelation(dst.V_baseCIQ_GoodsRelation))
+                        if (!new DALDataBaseOrderGoodsAndCIQGoodsRelation { DALL = new SQLHelper(false, Trans, MyConnection) }.DCIQGoodsRelation(dst.V_baseCIQ_GoodsRelation))
                         {
                             throw new Exception("EX0_HT0021:更新操作失败！");
                         }

@@ -64,11 +64,10 @@ namespace Services.DAL
                     conn.Open();
                 }
                 sqlTran = conn.BeginTransaction();
-                this.DALL = new SQLHelper(false, sqlTran, conn);
                 using (sqlTran)
                 {
                     //修改短拨操作主信息
-                    if (!this.UpdateInfoMain(ds.Tables["T_ShortTransShipMain"]))
+                    if (!new DALShortTransShip { DALL = new SQLHelper(false, sqlTran, conn) }.UpdateInfoMain(ds.Tables["T_ShortTransShipMain"]))
                     {
                         throw new Exception("短拨操作主信息更新失败！");
                     }
@@ -92,7 +91,6 @@ namespace Services.DAL
             }
             finally
             {
-                this.DALL = new SQLHelper();
                 //如果连接没有关闭，则关闭连接
                 if (conn != null && conn.State != ConnectionState.Closed)
                 {

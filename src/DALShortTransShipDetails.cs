@@ -22,12 +22,11 @@ namespace Services.DAL
                     conn.Open();
                 }
                 trans = conn.BeginTransaction();
-                DALL = new SQLHelper(false, trans, conn);
                 using (SqlTransaction tran = trans)
                 {
                     
         
-                    if (!UpdateInfoDetails(ds.Tables["T_OperateCostOrder"]))
+                    if (!new DALShortTransShipDetails { DALL = new SQLHelper(false, trans, conn) }.UpdateInfoDetails(ds.Tables["T_OperateCostOrder"]))
                     {
                         throw new Exception("短拨操作子信息更新失败！");
                     }
@@ -42,7 +41,6 @@ namespace Services.DAL
             }
             finally
             {
-                DALL = new SQLHelper();
                 if (conn != null && conn.State != ConnectionState.Closed)
                 {
                     conn.Close();

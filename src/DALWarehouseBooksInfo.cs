@@ -214,7 +214,7 @@ namespace Services.DAL
             {
                 using (tran)
                 {
-                    Services.DAL.DCIQGoodsInfo objGoodsInfoDAL = new Services.DAL.DCIQGoodsInfo(false, tran, conn);
+                    Services.DAL.DCIQGoodsInfo objGoodsInfoDAL = new Services.DAL.DCIQGoodsInfo { DALL = new SQLHelper(false, tran, conn) };
 
 
                     if (dst.T_baseCIQ_GoodsInfo.Rows.Count > 0)

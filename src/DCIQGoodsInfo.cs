@@ -9,14 +9,6 @@ namespace Services.DAL
 	/// </summary>
 	public class DCIQGoodsInfo : CommonClass
 	{
-        public DCIQGoodsInfo()
-        {
-        }
-
-        public DCIQGoodsInfo(bool IsAutonomy, SqlTransaction trans, SqlConnection conn)
-            : base(IsAutonomy, trans, conn)
-        {
-        }
 
         #region  方法列表
         /// <summary>

@@ -253,7 +253,7 @@ interface IOut
     void Done(bool inProc, bool more, ushort curCmd, long? count);
 }
 
-enum Flow { Next, Return, Break, Continue }
+enum Flow { Next, Return }
 
 sealed class Exec
 {
@@ -295,16 +295,8 @@ sealed class Exec
                 }
                 return Flow.Next;
             case SetVarStmt v:
-                {
-                    var expr = v.Expr;
-                    if (v.Op != "=")
-                    {
-                        expr = new List<Tok> { new() { K = TK.Var, T = v.Name }, new() { K = TK.Op, T = v.Op[..1] }, new() { K = TK.LP, T = "(" } };
-                        expr.AddRange(v.Expr); expr.Add(new Tok { K = TK.RP, T = ")" });
-                    }
-                    Set(sc, v.Name, Eval(expr, sc));
-                    return Flow.Next;
-                }
+                Set(sc, v.Name, Eval(v.Expr, sc));
+                return Flow.Next;
             case SetOptStmt o:
                 if (o.Option == "NOCOUNT") c.NoCount = o.On;
                 else if (o.Option == "FMTONLY") c.FmtOnly = o.On;
@@ -313,18 +305,9 @@ sealed class Exec
             case IfStmt f:
                 if (Cond(f.Cond, sc)) return Run(f.Then, sc);
                 return f.Else != null ? Run(f.Else, sc) : Flow.Next;
-            case WhileStmt wl:
-                while (Cond(wl.Cond, sc))
-                {
-                    var fl = Run(wl.Body, sc);
-                    if (fl == Flow.Break) break;
-                    if (fl == Flow.Return) return fl;
-                }
-                return Flow.Next;
             case BlockStmt b:
                 foreach (var x in b.Body) { var fl = Run(x, sc); if (fl != Flow.Next) return fl; }
                 return Flow.Next;
-            case BreakStmt br: return br.Continue ? Flow.Continue : Flow.Break;
             case ReturnStmt r:
                 sc.Return = r.Expr == null ? 0L : Conv.Store(Eval(r.Expr, sc), SqlType.Parse("int"));
                 return Flow.Return;
@@ -389,7 +372,6 @@ sealed class Exec
             case SetVarStmt v: Expr(v.Expr); break;
             case ReturnStmt r: Expr(r.Expr); break;
             case IfStmt f: Expr(new List<Tok> { new() { K = TK.Ident, T = "CASE" }, new() { K = TK.Ident, T = "WHEN" } }.Concat(f.Cond).Concat(Lexer.Lex("THEN 1 END")).ToList()); Check(f.Then); if (f.Else != null) Check(f.Else); break;
-            case WhileStmt wl: Check(wl.Body); break;
             case BlockStmt b: foreach (var x in b.Body) Check(x); break;
             case ExecStmt x: foreach (var a in x.Args) if (!a.Output && !(a.Expr.Count == 1 && a.Expr[0].Is("DEFAULT"))) Expr(a.Expr); break;
         }

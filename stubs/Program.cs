@@ -37,11 +37,9 @@
 //   T (NOLOCK) (dropped),
 //   UPDATE t SET c = u.x FROM u WHERE .. (the form SQLite shares; no alias as target),
 //   alias = expr in select lists, string + (concatenation or addition decided at run time,
-//   NULL gives NULL), ISNULL, GETDATE, LEN, LEFT, RIGHT, SUBSTRING, CHARINDEX, LTRIM,
-//   RTRIM, REPLACE, UPPER, LOWER, NEWID, ROUND, CEILING, FLOOR, YEAR, MONTH, DAY, DATEADD,
-//   DATEDIFF, DATEPART, CAST, CONVERT(type, x[, style 120/121/126/23/112/111/102/108/101/103]),
-//   ROW_NUMBER() OVER, COLLATE (CI -> NOCASE), @@ROWCOUNT, @@IDENTITY, SCOPE_IDENTITY(),
-//   @@TRANCOUNT, @@ERROR (always 0: errors end the batch), TRUNCATE TABLE,
+//   NULL gives NULL), ISNULL, GETDATE, LEFT, RIGHT, SUBSTRING, CHARINDEX, REPLACE, UPPER,
+//   NEWID, CAST, ROW_NUMBER() OVER, COLLATE (CI -> NOCASE), @@ROWCOUNT, @@IDENTITY,
+//   SCOPE_IDENTITY(), @@TRANCOUNT, @@ERROR (always 0: errors end the batch),
 //   SET NOCOUNT ON/OFF (a procedure's own setting ends with it), SET FMTONLY ON/OFF, other
 //   SET options ignored (IMPLICIT_TRANSACTIONS ON refused), procedure bodies checked for
 //   syntax at CREATE time (names resolved when they run, as SQL Server defers them),
@@ -50,8 +48,8 @@
 //   CREATE VIEW, CREATE PROCEDURE (parameters with defaults and OUTPUT), CREATE FUNCTION
 //   f(@p type) RETURNS TABLE AS RETURN (SELECT ...) used as FROM f(x),
 //   EXEC/EXECUTE [@rc =] proc [@p =] value|@v [OUTPUT], ..; procedure bodies with
-//   DECLARE @v type [= expr], SET @v = | += expr, SELECT @v = expr [FROM ..], IF [NOT]
-//   EXISTS / IF cond .. ELSE .., WHILE / BREAK / CONTINUE, BEGIN .. END, RETURN [n];
+//   DECLARE @v type [= expr], SET @v = expr, SELECT @v = expr [FROM ..], IF [NOT]
+//   EXISTS / IF cond .. ELSE .., BEGIN .. END, RETURN [n];
 //   sp_executesql (by RPC, and as EXEC sp_executesql @sql, N'@p type [OUTPUT], ..', @p = @v
 //   [OUTPUT], .. in batches and procedure bodies), sp_tablecollations_100 (what SqlBulkCopy asks: colid, name,
 //   tds_collation_100, collation_name, read from SQLite's table_info), insert bulk

@@ -125,13 +125,11 @@ abstract class Stmt { public int Line; }
 sealed class SqlStmt : Stmt { public string Verb; public List<Tok> Toks; }
 sealed class AssignSelect : Stmt { public List<string> Vars; public List<Tok> Toks; }
 sealed class DeclareStmt : Stmt { public List<(string Name, SqlType Type, List<Tok> Init)> Vars = new(); }
-sealed class SetVarStmt : Stmt { public string Name, Op; public List<Tok> Expr; }
+sealed class SetVarStmt : Stmt { public string Name; public List<Tok> Expr; }
 sealed class SetOptStmt : Stmt { public string Option; public bool On; }
 sealed class IfStmt : Stmt { public List<Tok> Cond; public Stmt Then, Else; }
-sealed class WhileStmt : Stmt { public List<Tok> Cond; public Stmt Body; }
 sealed class BlockStmt : Stmt { public List<Stmt> Body = new(); }
 sealed class ReturnStmt : Stmt { public List<Tok> Expr; }
-sealed class BreakStmt : Stmt { public bool Continue; }
 sealed class ExecStmt : Stmt { public string Proc, RetVar; public List<Arg> Args = new(); }
 sealed class Arg { public string Name; public List<Tok> Expr; public bool Output; }
 sealed class CreateTable : Stmt { public string Name; public List<Tok> Body; }
@@ -145,8 +143,8 @@ sealed class Func { public string Name; public List<Param> Params = new(); publi
 sealed class Parser
 {
     static readonly HashSet<string> StmtStart = new(StringComparer.OrdinalIgnoreCase)
-    { "SELECT", "INSERT", "UPDATE", "DELETE", "DECLARE", "SET", "IF", "ELSE", "WHILE", "BEGIN", "END", "RETURN",
-      "EXEC", "EXECUTE", "CREATE", "PRINT", "BREAK", "CONTINUE", "TRUNCATE", "DROP", "ALTER", "RAISERROR",
+    { "SELECT", "INSERT", "UPDATE", "DELETE", "DECLARE", "SET", "IF", "ELSE", "BEGIN", "END", "RETURN",
+      "EXEC", "EXECUTE", "CREATE", "PRINT", "DROP", "ALTER", "RAISERROR",
       "COMMIT", "ROLLBACK", "SAVE", "GO" };
     readonly List<Tok> t; int p; readonly int lineBase;
 
@@ -233,11 +231,6 @@ sealed class Parser
                 }
             case "INSERT": case "UPDATE": case "DELETE":
                 return new SqlStmt { Verb = k.T.ToUpperInvariant(), Toks = Take(ScanEnd(p, k.T.ToUpperInvariant())) };
-            case "TRUNCATE":
-                {
-                    p++; Expect("TABLE"); var name = Name();
-                    return new SqlStmt { Verb = "DELETE", Toks = Lexer.Lex("DELETE FROM [" + name.Replace("]", "]]") + "]") };
-                }
             case "DECLARE":
                 {
                     p++; var d = new DeclareStmt();
@@ -259,8 +252,8 @@ sealed class Parser
                     p++; var v = Next();
                     if (v.K == TK.Var)
                     {
-                        var op = Next(); if (op.K != TK.Op || !(op.T is "=" or "+=" or "-=" or "*=" or "/=")) throw Syntax();
-                        return new SetVarStmt { Name = v.T, Op = op.T, Expr = Take(ScanEnd(p, "EXPR")) };
+                        if (!Next().IsOp("=")) throw Syntax();
+                        return new SetVarStmt { Name = v.T, Expr = Take(ScanEnd(p, "EXPR")) };
                     }
                     if (!v.IsName) throw Syntax();
                     var opt = new SetOptStmt { Option = v.T.ToUpperInvariant() };
@@ -276,12 +269,6 @@ sealed class Parser
                     s.Then = Statement();
                     while (Peek()?.K == TK.Semi) p++;
                     if (PeekIs("ELSE")) { p++; s.Else = Statement(); }
-                    return s;
-                }
-            case "WHILE":
-                {
-                    p++; var s = new WhileStmt { Cond = Take(ScanEnd(p, "IF")) };
-                    s.Body = Statement();
                     return s;
                 }
             case "BEGIN":
@@ -307,8 +294,6 @@ sealed class Parser
                         r.Expr = Take(ScanEnd(p, "EXPR"));
                     return r;
                 }
-            case "BREAK": p++; return new BreakStmt();
-            case "CONTINUE": p++; return new BreakStmt { Continue = true };
             case "EXEC": case "EXECUTE": p++; return ExecCall();
             case "CREATE": p++; return Create();
             default: throw Syntax();
@@ -502,10 +487,9 @@ sealed class Tr
       "PAGLOCK", "XLOCK", "INDEX", "FORCESEEK", "SERIALIZABLE", "REPEATABLEREAD", "READCOMMITTED" };
     static readonly Dictionary<string, string> FuncMap = new(StringComparer.OrdinalIgnoreCase)
     {
-        ["isnull"] = "ifnull", ["getdate"] = "tsql_getdate", ["sysdatetime"] = "tsql_getdate", ["len"] = "tsql_len",
+        ["isnull"] = "ifnull", ["getdate"] = "tsql_getdate", ["sysdatetime"] = "tsql_getdate",
         ["left"] = "tsql_left", ["right"] = "tsql_right", ["substring"] = "substr", ["charindex"] = "tsql_charindex",
-        ["newid"] = "tsql_newid", ["year"] = "tsql_year", ["month"] = "tsql_month", ["day"] = "tsql_day",
-        ["ceiling"] = "tsql_ceiling", ["floor"] = "tsql_floor", ["round"] = "tsql_round",
+        ["newid"] = "tsql_newid",
     };
 
     readonly Engine eng;
@@ -696,12 +680,11 @@ sealed class Tr
             switch (f.T.T.ToLowerInvariant())
             {
                 case "cast": { int k = args.Items.FindIndex(n => IsKw(n, "AS")); return k < 0 ? null : SqlType.Parse(TypeText(args.Items, k + 1)); }
-                case "convert": return a0.Count > 0 ? SqlType.Parse(TypeText(a0[0], 0)) : null;
-                case "sum": case "min": case "max": case "avg": case "isnull": case "coalesce": case "abs": case "round": case "ceiling": case "floor":
+                case "sum": case "min": case "max": case "avg": case "isnull": case "coalesce":
                     return a0.Count > 0 ? Infer(a0[0].Count > 1 && IsKw(a0[0][0], "DISTINCT") ? a0[0].GetRange(1, a0[0].Count - 1) : a0[0]) : null;
-                case "count": case "len": case "charindex": case "datediff": case "datepart": case "year": case "month": case "day": return SqlType.Parse("int");
+                case "count": case "charindex": return SqlType.Parse("int");
                 case "row_number": case "rank": case "dense_rank": return SqlType.Parse("bigint");
-                case "getdate": case "dateadd": return SqlType.Parse("datetime");
+                case "getdate": return SqlType.Parse("datetime");
                 case "newid": return SqlType.Parse("uniqueidentifier");
                 case "scope_identity": return SqlType.Parse("decimal(38,0)");
                 case "left": case "right": case "substring": case "upper": case "lower": case "ltrim": case "rtrim": case "replace": return SqlType.Parse("nvarchar");
@@ -878,18 +861,6 @@ sealed class Tr
                     int k = args.FindIndex(x => IsKw(x, "AS"));
                     if (k < 0) throw new SqlError(102, "Incorrect syntax near 'CAST'.");
                     return "tsql_convert('" + TypeText(args, k + 1) + "', " + A(args.GetRange(0, k)) + ")";
-                }
-            case "convert":
-                {
-                    var a = Args(args);
-                    if (a.Count < 2) throw new SqlError(102, "Incorrect syntax near 'CONVERT'.");
-                    return "tsql_convert('" + TypeText(a[0], 0) + "', " + A(a[1]) + (a.Count > 2 ? ", " + A(a[2]) : "") + ")";
-                }
-            case "dateadd": case "datediff": case "datepart":
-                {
-                    var a = Args(args);
-                    if (a.Count < 2 || a[0].Count != 1 || a[0][0] is not TokNode part) throw new SqlError(102, "Incorrect syntax near '" + t.T + "'.");
-                    return "tsql_" + name + "('" + part.T.T.ToLowerInvariant() + "'" + string.Concat(a.Skip(1).Select(x => ", " + A(x))) + ")";
                 }
             case "scope_identity": return "@__identity";
         }
