@@ -527,9 +527,8 @@ sealed class Exec
             else ca.Value = Eval(a.Expr, sc);
             args.Add(ca);
         }
-        var status = x.Proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) ? ExecuteSql(args) : Call(x.Proc, args);
+        if (x.Proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase)) ExecuteSql(args); else Call(x.Proc, args);
         for (int i = 0; i < args.Count; i++) if (args[i].Output) Set(sc, x.Args[i].Expr[0].T, args[i].Value);
-        if (x.RetVar != null) Set(sc, x.RetVar, status);
     }
 
     public long Call(string name, List<CallArg> args)

@@ -47,7 +47,7 @@
 //   NOT NULL; string columns COLLATE NOCASE as SQL Server's default CI collation),
 //   CREATE VIEW, CREATE PROCEDURE (parameters with defaults and OUTPUT), CREATE FUNCTION
 //   f(@p type) RETURNS TABLE AS RETURN (SELECT ...) used as FROM f(x),
-//   EXEC/EXECUTE [@rc =] proc [@p =] value|@v [OUTPUT], ..; procedure bodies with
+//   EXEC/EXECUTE proc [@p =] value|@v [OUTPUT], ..; procedure bodies with
 //   DECLARE @v type [= expr], SET @v = expr, SELECT @v = expr [FROM ..], IF [NOT]
 //   EXISTS / IF cond .. ELSE .., BEGIN .. END, RETURN [n];
 //   sp_executesql (by RPC, and as EXEC sp_executesql @sql, N'@p type [OUTPUT], ..', @p = @v

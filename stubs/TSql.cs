@@ -130,7 +130,7 @@ sealed class SetOptStmt : Stmt { public string Option; public bool On; }
 sealed class IfStmt : Stmt { public List<Tok> Cond; public Stmt Then, Else; }
 sealed class BlockStmt : Stmt { public List<Stmt> Body = new(); }
 sealed class ReturnStmt : Stmt { public List<Tok> Expr; }
-sealed class ExecStmt : Stmt { public string Proc, RetVar; public List<Arg> Args = new(); }
+sealed class ExecStmt : Stmt { public string Proc; public List<Arg> Args = new(); }
 sealed class Arg { public string Name; public List<Tok> Expr; public bool Output; }
 sealed class CreateTable : Stmt { public string Name; public List<Tok> Body; }
 sealed class CreateView : Stmt { public string Name; public List<Tok> Select; }
@@ -338,7 +338,6 @@ sealed class Parser
     {
         var e = new ExecStmt();
         if (Peek()?.K == TK.LP) throw new SqlError(40000, "The SQL Server stand-in does not run dynamic SQL (EXEC (...)).");
-        if (Peek()?.K == TK.Var && Peek(1)?.IsOp("=") == true) { e.RetVar = Next().T; p++; }
         while (Peek()?.K == TK.Dot) p++;   // exec ..sp_name
         e.Proc = Name();
         int end = ScanEnd(p, "EXEC");
