@@ -1538,6 +1538,11 @@ CREATE TABLE T_transVehicle_Info (
     Landmass_Mark varchar(200) NULL
 )
 GO
+CREATE TABLE T_WarehouseCode (
+    WarehouseCode varchar(200) NOT NULL PRIMARY KEY,
+    WarehouseName nvarchar(200) NULL
+)
+GO
 CREATE TABLE T_warehouseInStockDetails (
     RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     WarehouseType varchar(50) NULL,

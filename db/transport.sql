@@ -727,6 +727,12 @@ UPDATE T_attemperSignOrder SET
 WHERE SignNo = @SignNo AND OrderCode = @OrderCode AND ChildCode = @ChildCode
 GO
 
+CREATE PROCEDURE rp_deT_attemperSignOrder
+    @SignNo varchar(20), @OrderCode varchar(200), @ChildCode int
+AS
+DELETE FROM T_attemperSignOrder WHERE SignNo = @SignNo AND OrderCode = @OrderCode AND ChildCode = @ChildCode
+GO
+
 -- Marks the orders signed for a dispatch; called without a dispatch (the DataAdapter's delete
 -- slot sends no parameter) it does nothing.
 CREATE PROCEDURE P_SetBusinessSignState

@@ -38,6 +38,11 @@ namespace Services.DAL
                         AddParameter_Update(objSqlCommand);
                         break;
                     }
+                case DBUtility.SqlCommandOptEnum.Delete:
+                    {
+                        AddParameter_Delete(objSqlCommand);
+                        break;
+                    }
             }
         }
 
@@ -51,7 +56,7 @@ namespace Services.DAL
             return this.DALL.DBAdapterUpdate(dt,
                 this.InitSqlSPCommand("rp_InT_attemperSignOrder", DBUtility.SqlCommandOptEnum.Insert),
                 this.InitSqlSPCommand("rp_upT_attemperSignOrder", DBUtility.SqlCommandOptEnum.Update),
-                this.InitSqlSPCommand("rp_upT_attemperSignOrder", DBUtility.SqlCommandOptEnum.Delete));
+                this.InitSqlSPCommand("rp_deT_attemperSignOrder", DBUtility.SqlCommandOptEnum.Delete));
         }
 
         public void AddParameter_Insert(SqlCommand command)
@@ -74,6 +79,13 @@ namespace Services.DAL
             sp.Add(new SqlParameter("@BusinessCode", DbType.AnsiString)); sp["@BusinessCode"].SourceColumn = "BusinessCode";
             sp.Add(new SqlParameter("@ChildCode", DbType.Int32)); sp["@ChildCode"].SourceColumn = "ChildCode";
 
+        }
+        public void AddParameter_Delete(SqlCommand command)
+        {
+            SqlParameterCollection sp = command.Parameters;
+            sp.Add(new SqlParameter("@SignNo", DbType.AnsiString)); sp["@SignNo"].SourceColumn = "SignNo";
+            sp.Add(new SqlParameter("@OrderCode", DbType.AnsiString)); sp["@OrderCode"].SourceColumn = "OrderCode";
+            sp.Add(new SqlParameter("@ChildCode", DbType.Int32)); sp["@ChildCode"].SourceColumn = "ChildCode";
         }
 
     }

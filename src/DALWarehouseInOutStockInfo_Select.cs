@@ -44,6 +44,8 @@ namespace Services.DAL
             int s3 = s1;
             int ice = 0;//入库条数
             int oce = 0;//出库条数
+            int si = 0;//前几页已显示的入库条数
+            int so = 0;//前几页已显示的出库条数
             try
             {
                 if (str[2] == null)
@@ -68,16 +70,18 @@ namespace Services.DAL
                     }
                     ds_out = _SelectSql(cs);//获取出库条数
                     oce = Convert.ToInt32(ds_out.Tables[0].Rows[0][0].ToString());
+                    int k = (parameter.IntPageIndex - 1) * s1;
+                    si = Math.Min(ice, Math.Max(k, 2 * k - oce));
+                    so = Math.Min(oce, Math.Max(k, 2 * k - ice));
 
-
-                    if (ice - (parameter.IntPageIndex - 1) * s1 < s1)
+                    if (ice - si < s1)
                     {
-                        s2 = ice - (parameter.IntPageIndex - 1) * s1;
+                        s2 = ice - si;
                         if (s2 < 0) s2 = 0;
                     }
-                    if (oce - (parameter.IntPageIndex - 1) * s1 < s1)
+                    if (oce - so < s1)
                     {
-                        s3 = oce - (parameter.IntPageIndex - 1) * s1;
+                        s3 = oce - so;
                         if (s3 < 0) s3 = 0;
                     }
                     if (s2 < s1 && s3 == s1)
@@ -103,13 +107,14 @@ CIQFirstUnit,InStockDetailsRowID,OrderApplyCode,OrderCurrency_Type_Name,SaleMode
                         pa.StrSqlSelectCondition += " and StorageIntime >= '" + Convert.ToDateTime(str[0].ToString()).ToString("yyyy-MM-dd") + "'";
                         pa.StrSqlSelectCondition += " and StorageIntime < '" + Convert.ToDateTime(str[1].ToString()).AddDays(1).ToString("yyyy-MM-dd") + "'";
                     }
-                    pa.IntPageIndex = parameter.IntPageIndex;
-                    pa.IntPageSize = s2;
+                    pa.IntPageIndex = str[2] == null ? 1 : parameter.IntPageIndex;
+                    pa.IntPageSize = si + s2;
                     pa.StrOrderField = "Goods_Code";
                     pa.IntOrderType = 0;
                     pa.StrTableName = "V_warehouseInStockDetails";
                     pa.StrDsTablename = "V_warehouseInStockDetails";
                     ds_in.Merge(DALL.SelectPagination(pa));
+                    for (int i = 0; i < si; i++) ds_in.Tables["V_warehouseInStockDetails"].Rows.RemoveAt(0);
                     ds_result.V_OrderDetails_WarehouseStock.Merge(ds_in.Tables["V_warehouseInStockDetails"]);
 
                     for (int i = 0; i < ds_result.V_OrderDetails_WarehouseStock.Rows.Count; i++)
@@ -134,13 +139,14 @@ CIQFirstUnit,InStockDetailsRowID,OrderApplyCode,OrderCurrency_Type_Name,SaleMode
                         pa.StrSqlSelectCondition += " and OutStockTime >= '" + Convert.ToDateTime(str[0].ToString()).ToString("yyyy-MM-dd") + "'";
                         pa.StrSqlSelectCondition += " and OutStockTime < '" + Convert.ToDateTime(str[1].ToString()).AddDays(1).ToString("yyyy-MM-dd") + "'";
                     }
-                    pa.IntPageIndex = parameter.IntPageIndex;
-                    pa.IntPageSize = s3;
+                    pa.IntPageIndex = str[2] == null ? 1 : parameter.IntPageIndex;
+                    pa.IntPageSize = so + s3;
                     pa.StrOrderField = "Goods_Code";
                     pa.IntOrderType = 0;
                     pa.StrTableName = "V_WarehouseOutStockDetails";
                     pa.StrDsTablename = "V_WarehouseOutStockDetails";
                     ds_out.Merge(DALL.SelectPagination(pa));
+                    for (int i = 0; i < so; i++) ds_out.Tables["V_WarehouseOutStockDetails"].Rows.RemoveAt(0);
                     ds_result.V_OrderDetails_WarehouseStock.Merge(ds_out.Tables["V_WarehouseOutStockDetails"]);
 
                     for (int i = rc; i < ds_result.V_OrderDetails_WarehouseStock.Rows.Count; i++)

@@ -144,6 +144,15 @@ namespace Services.DAL.Tests
             Assert.Equal(0, Count("T_baseCIQ_GoodsInfo", "BooksNumeber=@p0", "J8-B2"));
         }
 
+        [Fact]
+        public void WarehousesAreListed()
+        {
+            Exec("insert into T_WarehouseCode (WarehouseCode, WarehouseName) values ('J8-W1', N'一号仓'), ('J8-W2', N'二号仓')");
+            DataTable warehouses = new DALWarehouseBooksInfo().SelectWarehouse().Tables["T_WarehouseCode"];
+            Assert.Equal("一号仓", warehouses.Select("WarehouseCode='J8-W1'")[0]["WarehouseName"]);
+            Assert.Single(warehouses.Select("WarehouseCode='J8-W2'"));
+        }
+
         // ---- Jobs 9-10: inbound pick-up bill ----
 
         /// <summary>A new bill (delivery notice, service info, head, one list line with one detail) keyed by prefix.</summary>

@@ -323,6 +323,23 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
+        public void J41_ASignOrderRemovedIsDeletedAndTheRestOfTheSaveKept()
+        {
+            DataSet ds = Sign("", "J41-D6", "J41-O6", "INV");
+            Add(ds.Tables["T_attemperSignOrder"], "SignNo", "", "OrderCode", "J41-O7", "ChildCode", 1, "DispatchingCode", "J41-D6");
+            new DAL_SerialNumber.DALAffairsDocNO().Updatep_getSysDocNO(ds);
+            string signNo = (string)ds.Tables["T_attemperSign"].Rows[0]["SignNo"];
+            ds.Tables["T_attemperSignOrder"].Rows[0].Delete();
+            Add(ds.Tables["T_attemperSign_Details"], "SignNo", signNo, "CustBillType", "PL");
+            ds.Tables["t_ordermain"].Clear();
+
+            Assert.True(new DAL_SerialNumber.DALAffairsDocNO().Updatep_getSysDocNO(ds));
+            DataTable orders = Query("select * from T_attemperSignOrder where SignNo=@p0", signNo);
+            Assert.Equal("J41-O7", ((DataRow)Assert.Single(orders.Rows))["OrderCode"]);
+            Assert.Equal(2, Query("select * from T_attemperSign_Details where SignNo=@p0", signNo).Rows.Count);
+        }
+
+        [Fact]
         public void J41_AFailingSignRollsBackItsDetailsAndOrders()
         {
             DataSet first = Sign("", "J41-D3", "J41-O3", "INV");

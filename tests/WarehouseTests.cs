@@ -113,16 +113,29 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void DetailsWithNothingOutboundFillThePageFromTheInbound()
+        public void InAndOutPagedTogetherShowEachLineOnce()
         {
-            InStock("J54N-G1", new DateTime(2026, 4, 1));
-            InStock("J54N-G2", new DateTime(2026, 4, 2));
-            SelectPaginationParameter parameter = Where(" and Goods_Code like 'J54N-%'");
-            parameter.IntPageSize = 4;
-
-            DataTable page = new DALWarehouseInOutStockInfo_Select().SelectWarehouseInfo(parameter, new string[] { null, null, null }).Tables["V_OrderDetails_WarehouseStock"];
-            Assert.Equal(2, page.Rows.Count);
-            Assert.Equal("2", page.Rows[0].RowError);
+            for (int i = 1; i <= 7; i++)
+            {
+                int row = InStock("J54P-G" + i, new DateTime(2026, 4, i));
+                if (i <= 2) OutStock(row, new DateTime(2026, 4, 10));
+            }
+            foreach (int size in new[] { 4, 8 })
+            {
+                System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+                for (int index = 1; index <= (9 + size - 1) / size; index++)
+                {
+                    SelectPaginationParameter parameter = Where(" and Goods_Code like 'J54P-%'");
+                    parameter.IntPageSize = size;
+                    parameter.IntPageIndex = index;
+                    DataTable page = new DALWarehouseInOutStockInfo_Select().SelectWarehouseInfo(parameter, new string[] { null, null, null }).Tables["V_OrderDetails_WarehouseStock"];
+                    Assert.Equal("9", page.Rows[0].RowError);
+                    foreach (DataRow row in page.Rows)
+                        seen.Add(row["OrderCode"] + "/" + row["Goods_Code"]);
+                }
+                Assert.Equal(9, seen.Count);
+                Assert.Equal(9, new System.Collections.Generic.HashSet<string>(seen).Count);
+            }
         }
 
         private static DataSetBaseWareGoodsInfo ReadGoods(string goodsCode)
