@@ -74,6 +74,7 @@ namespace Services.DAL
                     si = Math.Min(ice, Math.Max(k, 2 * k - oce));
                     so = Math.Min(oce, Math.Max(k, 2 * k - ice));
 
+
                     if (ice - si < s1)
                     {
                         s2 = ice - si;
