@@ -40,7 +40,7 @@ namespace Services.DAL
 
                 using (SqlTransaction cmdTrans = trans)
                 {
-                    if (dsCIQCollateBind.Tables["V_CIQCollateBindDeclareAtom"].Rows[0].RowState == DataRowState.Deleted)
+                    if (dsCIQCollateBind.Tables["V_CIQCollateBindDeclareAtom"].Rows.Count != 0 && dsCIQCollateBind.Tables["V_CIQCollateBindDeclareAtom"].Rows[0].RowState == DataRowState.Deleted)
                     {
                         //删除
                     }
@@ -95,12 +95,19 @@ namespace Services.DAL
             {
                 // trans is still null when the argument check throws, so there is nothing to roll
                 // back in that case.
-                if (trans != null)
+                if (trans != null && trans.Connection != null)
                 {
                     trans.Rollback();
                 }
                 Return = false;
                 throw ex;
+            }
+            finally
+            {
+                if (msconn != null)
+                {
+                    msconn.Close();
+                }
             }
             return Return;
         }

@@ -292,6 +292,11 @@ namespace Services.DAL.Tests
             Assert.Equal("1", Scalar("select StateCode from T_CIQCollateBindDeclare where KeyID=@p0", "J11A-K"));
             Assert.Equal(5m, Scalar("select GCount from T_CIQCollateBindDetail where KeyID=@p0", "J11A-X"));
             Assert.Equal(2, Count("T_CIQCollateBindItem", "CollateBindDeclareKeyID=@p0", "J11A-K"));
+
+            ds.Tables["V_CIQCollateBindDeclareAtom"].Clear();
+            ds.Tables["V_CIQCollateBindDetailAtom"].Rows[0]["GCount"] = 4m;
+            Assert.True(new BCIQCollateBind().UpdateCIQCollateBind(ds));
+            Assert.Equal(4m, Scalar("select GCount from T_CIQCollateBindDetail where KeyID=@p0", "J11A-X"));
         }
 
         [Fact]
