@@ -87,7 +87,10 @@ namespace Services.DAL
             }
             catch (Exception ex)
             {
-                tran.Rollback();
+                if (tran.Connection != null)
+                {
+                    tran.Rollback();
+                }
                 AddReturnStr = "";
                 throw ex;
             }
@@ -175,7 +178,10 @@ namespace Services.DAL
             }
             catch (Exception ex)
             {
-                tran.Rollback();
+                if (tran.Connection != null)
+                {
+                    tran.Rollback();
+                }
                 tf = false;
                 throw ex;
             }
