@@ -63,7 +63,7 @@ using System;
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans.Connection != null) trans.Rollback();
                 shareFees = false;
                 throw ex;
             }
