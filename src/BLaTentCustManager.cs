@@ -27,6 +27,7 @@ namespace Services.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             return ds;
         }
@@ -47,6 +48,7 @@ namespace Services.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             return ds;
         }
