@@ -290,7 +290,10 @@ namespace Services.DAL
                             }
                         }
 
-                        myDataRow["ArrivedTime"] = dr["ComputeVehicleDate"];
+                        if (myDataRow["ArrivedTime"].Equals(DBNull.Value))
+                        {
+                            myDataRow["ArrivedTime"] = dr["ComputeVehicleDate"];
+                        }
                         object plateObj = tempDataSet.Tables["V_traffic_TranshipDetails"].Compute("sum(Plate)", "DispatchingCode='" + dr["DispatchingCode"].ToString() + "'");
                         object cartonObj = tempDataSet.Tables["V_traffic_TranshipDetails"].Compute("sum(Carton)", "DispatchingCode='" + dr["DispatchingCode"].ToString() + "'");
                         object grossweightObj = tempDataSet.Tables["V_traffic_TranshipDetails"].Compute("sum(GrossWeight)", "DispatchingCode='" + dr["DispatchingCode"].ToString() + "'");

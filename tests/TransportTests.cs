@@ -177,9 +177,10 @@ namespace Services.DAL.Tests
             Exec("insert into T_baseSys_OprationArea (Child_Company_Code, AreaID) values ('J39C1', '3901')");
             ContactVehicleBLL_NEW bll = new ContactVehicleBLL_NEW();
             string first = bll.AddContactVehicle_And_Details_NEW(ContactSheet("J39-first", null, "N", "N", 2,
-                "NeedTranship", "Y", "Recorder", "J39", "Operation_Company_Code", "J39X", "EndPlaceName", "皇岗", "ApplyUnit", "甲"));
+                "NeedTranship", "Y", "Recorder", "J39", "Operation_Company_Code", "J39X", "EndPlaceName", "皇岗", "ApplyUnit", "甲",
+                "ComputeVehicleDate", new DateTime(2026, 3, 5)));
             DataSet ds = ContactSheet("J39-second", first, "Y", "N", 1, "Recorder", "J39", "Operation_Company_Code", "J39C1",
-                "EndPlaceName", "葵涌", "ApplyUnit", "乙", "RecordDate", new DateTime(2026, 3, 2));
+                "EndPlaceName", "葵涌", "ApplyUnit", "乙", "RecordDate", new DateTime(2026, 3, 2), "ComputeVehicleDate", new DateTime(2026, 3, 6));
             string second = bll.AddContactVehicle_And_Details_NEW(ds);
             string byArea = bll.AddContactVehicle_And_Details_NEW(ContactSheet("J39-area", null, "N", "N", 1,
                 "Recorder", "J39", "Operation_Company_Code", "J39X", "StartPlaceID", 3901m, "OperationType", "进口接驳"));
@@ -200,6 +201,7 @@ namespace Services.DAL.Tests
             Assert.Equal("乙", pair["ApplyUnit"]);
             Assert.Equal("皇岗", pair["TransferPlaceName"]);
             Assert.Equal("葵涌", pair["EndPlaceName"]);
+            Assert.Equal(new DateTime(2026, 3, 6), pair["ArrivedTime"]);
             Assert.Equal("粤B-1", pair["FirstCarNumber"]);
             Assert.Equal("HK-2", pair["SecondCarNumber"]);
             Assert.Equal("3.0000P/30.0000C/300.0000", pair["CarryInfo"]);
