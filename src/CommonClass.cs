@@ -216,7 +216,7 @@ namespace Services.DAL
 		/// <returns></returns>
 		public bool DBUpdate(DataTable updataTable,SqlCommand commandInsert,SqlCommand commandUpdate,SqlCommand commandDelete)
 		{
-			return DBOperation.DBAdapterUpdate(updataTable,commandInsert,commandUpdate,commandDelete);
+			return DALL.DBAdapterUpdate(updataTable,commandInsert,commandUpdate,commandDelete);
 		}
 
 		/// <summary>
@@ -225,12 +225,12 @@ namespace Services.DAL
 		/// <param name="sqlComm">SqlCommand</param>
 		public string DBUpdate(SqlCommand sqlComm,string strOutParaName) 
 		{
-			return DBOperation.ExecuteNonQuery(sqlComm,strOutParaName);
+			return DALL.ExecuteNonQuery(sqlComm,strOutParaName);
 		}
 
 		public int DBUpdate(SqlCommand sqlComm) 
 		{
-			return DBOperation.ExecuteNonQuery(sqlComm);
+			return DALL.ExecuteNonQuery(sqlComm);
 		}
 
 		/// <summary>
