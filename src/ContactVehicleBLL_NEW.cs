@@ -77,7 +77,10 @@ namespace Services.DAL
             }
             catch (Exception ex)
             {
-                objTran.Rollback();
+                if (objTran.Connection != null)
+                {
+                    objTran.Rollback();
+                }
                 throw ex;
             }
             finally
@@ -177,7 +180,10 @@ namespace Services.DAL
             }
             catch (Exception ex)
             {
-                objTran.Rollback();
+                if (objTran.Connection != null)
+                {
+                    objTran.Rollback();
+                }
                 throw ex;
             }
             finally
