@@ -124,7 +124,10 @@ namespace Services.DAL
             {
                 // The rollback happens before the rethrow. The finally block closes the connection
                 // on both paths.
-                trans.Rollback();
+                if (trans.Connection != null)
+                {
+                    trans.Rollback();
+                }
                 flag = false;
                 throw e;
             }
