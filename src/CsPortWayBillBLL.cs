@@ -59,6 +59,10 @@ namespace Services.DAL
 
                     // Charge and fee rows get the code only when it is non-empty. A null return
                     // throws here and rolls everything back.
+                    if (resultCSPortWayBill.Length == 0)
+                    {
+                        throw new Exception("新增运单失败");
+                    }
                     if (resultCSPortWayBill.Length > 0)//新增运单成功
                     {
                         if (ds.Tables["T_CsPortGoodsAdditiveCharge"] != null)
@@ -96,7 +100,7 @@ namespace Services.DAL
                     {
                         objT_CsPortGoodsAddValueCharge.UpdateT_CsPortGoodsAddValueCharge(ds.Tables["T_CsPortGoodsAddValueCharge"]);
                     }
-                    // Sub-orders are stamped whether or not the length check above passed.
+                    // Sub-orders are stamped with the same waybill code.
                     if (ds.Tables["T_CsPortGoodWayBillSubOrder"] != null)
                     {
                         for (int i = 0; i <= ds.Tables["T_CsPortGoodWayBillSubOrder"].Rows.Count - 1; i++)
