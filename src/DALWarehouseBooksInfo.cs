@@ -232,7 +232,10 @@ namespace Services.DAL
             }
             catch (System.Exception e)
             {
-                tran.Rollback();
+                if (tran.Connection != null)
+                {
+                    tran.Rollback();
+                }
                 throw e;
             }
             finally
