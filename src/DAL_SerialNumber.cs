@@ -141,7 +141,10 @@ namespace Services.DAL
                 }
                 catch (Exception ex)
                 {
-                    trans.Rollback();
+                    if (trans.Connection != null)
+                    {
+                        trans.Rollback();
+                    }
                     throw ex;
                 }
                 finally
