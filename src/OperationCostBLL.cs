@@ -79,7 +79,10 @@ EXEC [P_OperateCostRecAbleInfo_Calc]  @Billcode = @BillCodeValue, @HappenSiteCod
             }
             catch ( Exception ex )
             {
-                trans.Rollback();
+                if ( trans.Connection != null )
+                {
+                    trans.Rollback();
+                }
                 throw ex;
             }
             finally
