@@ -66,7 +66,7 @@ namespace Services.DAL
             }
             catch (Exception e)
             {
-                trans.Rollback();
+                if (trans.Connection != null) trans.Rollback();
                 throw e;
             }
             finally
