@@ -78,7 +78,10 @@ EXEC [P_SumOperateCostRecAbleInfo_New]  @Billcode = @BillCodeValue, @HappenSiteC
             }
             catch ( Exception ex )
             {
-                trans.Rollback();
+                if ( trans.Connection != null )
+                {
+                    trans.Rollback();
+                }
                 throw ex;
             }
             finally
