@@ -82,7 +82,7 @@ EXEC [P_OperateCostOtherRecAbleInfo_Calc]  @Billcode = @BillCode, @HappenSiteCod
             }
             catch (Exception e)
             {
-                trans.Rollback();
+                if (trans.Connection != null) trans.Rollback();
                 throw e;
             }
             finally
