@@ -32,7 +32,7 @@ namespace Services.DAL.OrderBill
         {
             if (value == null || value == DBNull.Value)
             {
-                return string.Empty;
+                return "NULL";
             }
             return Convert.ToDecimal(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
         }
