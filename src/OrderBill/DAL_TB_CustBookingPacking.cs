@@ -17,6 +17,11 @@ namespace Services.DAL.OrderBill
             return value == null ? "" : value.ToString().Replace("'", "''");
         }
 
+        private static string SqlNum(object value)
+        {
+            return value == null || value == DBNull.Value ? "NULL" : value.ToString();
+        }
+
 		/// <summary>
 		/// 是否存在该记录
 		/// </summary>
@@ -63,7 +68,7 @@ namespace Services.DAL.OrderBill
 			strSql.Append("insert into "+TableName+"(");
 			strSql.Append("[BK_NO],[BK_Line],[BK_PK_TYPE],[BK_PLT_NO],[BK_PK_LH],[BK_PK_WH],[BK_PK_HH],[BK_PK_QTY],[BK_PK_VOL]");
 			strSql.Append(") values (");
-            strSql.Append("'" + SqlText(dr["BK_NO"]) + "'," + dr["BK_Line"] + ",'" + SqlText(dr["BK_PK_TYPE"]) + "','" + SqlText(dr["BK_PLT_NO"]) + "'," + dr["BK_PK_LH"] + "," + dr["BK_PK_WH"] + "," + dr["BK_PK_HH"] + "," + dr["BK_PK_QTY"] + "," + dr["BK_PK_VOL"] + "");
+            strSql.Append("'" + SqlText(dr["BK_NO"]) + "'," + dr["BK_Line"] + ",'" + SqlText(dr["BK_PK_TYPE"]) + "','" + SqlText(dr["BK_PLT_NO"]) + "'," + SqlNum(dr["BK_PK_LH"]) + "," + SqlNum(dr["BK_PK_WH"]) + "," + SqlNum(dr["BK_PK_HH"]) + "," + SqlNum(dr["BK_PK_QTY"]) + "," + SqlNum(dr["BK_PK_VOL"]) + "");
 			strSql.Append(") ");
             return strSql.ToString();
 		}
@@ -78,11 +83,11 @@ namespace Services.DAL.OrderBill
             strSql.Append(" @BK_Line =" + dr["BK_Line"] + ",");
             strSql.Append(" @BK_PK_TYPE ='" + SqlText(dr["BK_PK_TYPE"]) + "',");
             strSql.Append(" @BK_PLT_NO ='" + SqlText(dr["BK_PLT_NO"]) + "',");
-            strSql.Append(" @BK_PK_LH =" + dr["BK_PK_LH"] + ",");
-            strSql.Append(" @BK_PK_WH =" + dr["BK_PK_WH"] + ",");
-            strSql.Append(" @BK_PK_HH =" + dr["BK_PK_HH"] + ",");
-            strSql.Append(" @BK_PK_QTY =" + dr["BK_PK_QTY"] + ",");
-            strSql.Append(" @BK_PK_VOL =" + dr["BK_PK_VOL"] + "");
+            strSql.Append(" @BK_PK_LH =" + SqlNum(dr["BK_PK_LH"]) + ",");
+            strSql.Append(" @BK_PK_WH =" + SqlNum(dr["BK_PK_WH"]) + ",");
+            strSql.Append(" @BK_PK_HH =" + SqlNum(dr["BK_PK_HH"]) + ",");
+            strSql.Append(" @BK_PK_QTY =" + SqlNum(dr["BK_PK_QTY"]) + ",");
+            strSql.Append(" @BK_PK_VOL =" + SqlNum(dr["BK_PK_VOL"]) + "");
             return strSql.ToString();
         }
         /// <summary>
@@ -127,11 +132,11 @@ namespace Services.DAL.OrderBill
             strSql.Append(" [BK_Line] =" + dr["BK_Line"] + ",");
             strSql.Append(" [BK_PK_TYPE] ='" + SqlText(dr["BK_PK_TYPE"]) + "',");
             strSql.Append(" [BK_PLT_NO] ='" + SqlText(dr["BK_PLT_NO"]) + "',");
-            strSql.Append(" [BK_PK_LH] =" + dr["BK_PK_LH"] + ",");
-            strSql.Append(" [BK_PK_WH] =" + dr["BK_PK_WH"] + ",");
-            strSql.Append(" [BK_PK_HH] =" + dr["BK_PK_HH"] + ",");
-            strSql.Append(" [BK_PK_QTY] =" + dr["BK_PK_QTY"] + ",");
-            strSql.Append(" [BK_PK_VOL] =" + dr["BK_PK_VOL"] + "");
+            strSql.Append(" [BK_PK_LH] =" + SqlNum(dr["BK_PK_LH"]) + ",");
+            strSql.Append(" [BK_PK_WH] =" + SqlNum(dr["BK_PK_WH"]) + ",");
+            strSql.Append(" [BK_PK_HH] =" + SqlNum(dr["BK_PK_HH"]) + ",");
+            strSql.Append(" [BK_PK_QTY] =" + SqlNum(dr["BK_PK_QTY"]) + ",");
+            strSql.Append(" [BK_PK_VOL] =" + SqlNum(dr["BK_PK_VOL"]) + "");
             strSql.Append(string.Format(" where BK_NO='{0}' and BK_Line={1}", SqlText(dr["BK_NO"]), dr["BK_Line"]));
             return strSql.ToString();
 		}
@@ -146,11 +151,11 @@ namespace Services.DAL.OrderBill
             strSql.Append(" @BK_Line =" + dr["BK_Line"] + ",");
             strSql.Append(" @BK_PK_TYPE ='" + SqlText(dr["BK_PK_TYPE"]) + "',");
             strSql.Append(" @BK_PLT_NO ='" + SqlText(dr["BK_PLT_NO"]) + "',");
-            strSql.Append(" @BK_PK_LH =" + dr["BK_PK_LH"] + ",");
-            strSql.Append(" @BK_PK_WH =" + dr["BK_PK_WH"] + ",");
-            strSql.Append(" @BK_PK_HH =" + dr["BK_PK_HH"] + ",");
-            strSql.Append(" @BK_PK_QTY =" + dr["BK_PK_QTY"] + ",");
-            strSql.Append(" @BK_PK_VOL =" + dr["BK_PK_VOL"] + "");
+            strSql.Append(" @BK_PK_LH =" + SqlNum(dr["BK_PK_LH"]) + ",");
+            strSql.Append(" @BK_PK_WH =" + SqlNum(dr["BK_PK_WH"]) + ",");
+            strSql.Append(" @BK_PK_HH =" + SqlNum(dr["BK_PK_HH"]) + ",");
+            strSql.Append(" @BK_PK_QTY =" + SqlNum(dr["BK_PK_QTY"]) + ",");
+            strSql.Append(" @BK_PK_VOL =" + SqlNum(dr["BK_PK_VOL"]) + "");
             return strSql.ToString();
         }
 		/// <summary>
