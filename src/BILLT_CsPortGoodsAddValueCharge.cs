@@ -102,7 +102,10 @@ namespace Services.DAL
             {
                 // On any failure the work is rolled back, msg is cleared and the exception is
                 // passed on to the caller.
-                __Trans.Rollback();
+                if (__Trans.Connection != null)
+                {
+                    __Trans.Rollback();
+                }
                 msg = "";
                 throw ex;
             }

@@ -126,7 +126,10 @@ namespace Services.DAL
                 }
                 catch (Exception Ex)
                 {
-                    Trans.Rollback();
+                    if (Trans.Connection != null)
+                    {
+                        Trans.Rollback();
+                    }
                     throw Ex;
                 }
                 finally
