@@ -415,6 +415,14 @@ namespace Services.DAL
 				bResult = false;
 				throw (ex);
 			}
+			finally
+			{
+				//关闭连接
+				if(dbConnection.State != ConnectionState.Closed)
+				{
+					dbConnection.Close();
+				}
+			}
 			return bResult;
 		}
 		#endregion
