@@ -658,7 +658,7 @@ namespace Services.DAL
             }
             catch (Exception)
             {
-                return ds;
+                throw;
             }
         }
         /// <summary>
