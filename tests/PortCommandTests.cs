@@ -238,6 +238,19 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
+        public void BookingWithABlankNumberIsSaved()
+        {
+            DataSet info = Booking("TB_CustBookingInfo", "BK_NO", "J37-N");
+            DataSet line = Booking("TB_CustBookingDetail", "BK_NO", "J37-N", "BK_LINENO", 1);
+            DataSet packing = Booking("TB_CustBookingPacking", "BK_NO", "J37-N", "BK_Line", 1);
+            info.Tables[0].Rows[0]["BK_TOT_QTY"] = line.Tables[0].Rows[0]["BK_ITM_QTY"] = packing.Tables[0].Rows[0]["BK_PK_QTY"] = DBNull.Value;
+            DAL_TB_CustBookingInfo.Add(info);
+            DAL_TB_CustBookingDetail.Add(line);
+            DAL_TB_CustBookingPacking.Add(packing);
+            Assert.True(DAL_TB_CustBookingInfo.Exists("J37-N") && DAL_TB_CustBookingDetail.Exists("J37-N") && DAL_TB_CustBookingPacking.Exists("J37-N"));
+        }
+
+        [Fact]
         public void PickersReadStockPlacesAndCiqCodes()
         {
             Exec("insert into T_warehouseStock (StorageCode, Locked, Seq, Piece) values ('J32-WI', 'N', 2, 5), ('J32-WI', 'Y', 1, 3), ('J32-WI', 'N', 3, 0);"

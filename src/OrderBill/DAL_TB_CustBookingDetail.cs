@@ -18,6 +18,11 @@ namespace Services.DAL.OrderBill
             return Convert.ToString(value).Replace("'", "''");
         }
 
+        private static string SqlNum(object value)
+        {
+            return value == null || value == DBNull.Value ? "NULL" : value.ToString();
+        }
+
         public static void Add(DataSet ds)
         {
             if ((ds != null) && (ds.Tables[TableName].Rows.Count >= 1))
@@ -47,16 +52,16 @@ namespace Services.DAL.OrderBill
             builder.Append(" @BK_ITM_NAME ='" + EscapeSql(dr["BK_ITM_NAME"]) + "',");
             builder.Append(" @BK_PO_NO ='" + EscapeSql(dr["BK_PO_NO"]) + "',");
             builder.Append(" @BK_INV_NO ='" + EscapeSql(dr["BK_INV_NO"]) + "',");
-            builder.Append(" @BK_ITM_QTY =" + dr["BK_ITM_QTY"] + ",");
+            builder.Append(" @BK_ITM_QTY =" + SqlNum(dr["BK_ITM_QTY"]) + ",");
             builder.Append(" @BK_ITM_QTY_UNIT ='" + EscapeSql(dr["BK_ITM_QTY_UNIT"]) + "',");
-            builder.Append(" @BK_ITM_PRICE =" + dr["BK_ITM_PRICE"] + ",");
-            builder.Append(" @BK_ITM_AMT =" + dr["BK_ITM_AMT"] + ",");
+            builder.Append(" @BK_ITM_PRICE =" + SqlNum(dr["BK_ITM_PRICE"]) + ",");
+            builder.Append(" @BK_ITM_AMT =" + SqlNum(dr["BK_ITM_AMT"]) + ",");
             builder.Append(" @BK_ITM_CcyCode ='" + EscapeSql(dr["BK_ITM_CcyCode"]) + "',");
-            builder.Append(" @BK_ITM_PLT =" + dr["BK_ITM_PLT"] + ",");
-            builder.Append(" @BK_ITM_CTN =" + dr["BK_ITM_CTN"] + ",");
-            builder.Append(" @BK_ITM_WT =" + dr["BK_ITM_WT"] + ",");
-            builder.Append(" @BK_ITM_NT =" + dr["BK_ITM_NT"] + ",");
-            builder.Append(" @BK_ITM_VOL =" + dr["BK_ITM_VOL"]);
+            builder.Append(" @BK_ITM_PLT =" + SqlNum(dr["BK_ITM_PLT"]) + ",");
+            builder.Append(" @BK_ITM_CTN =" + SqlNum(dr["BK_ITM_CTN"]) + ",");
+            builder.Append(" @BK_ITM_WT =" + SqlNum(dr["BK_ITM_WT"]) + ",");
+            builder.Append(" @BK_ITM_NT =" + SqlNum(dr["BK_ITM_NT"]) + ",");
+            builder.Append(" @BK_ITM_VOL =" + SqlNum(dr["BK_ITM_VOL"]));
             return builder.ToString();
         }
 
@@ -67,9 +72,9 @@ namespace Services.DAL.OrderBill
             builder.Append("[BK_NO],[BK_LINENO],[BK_OLD_NO],[BK_ITM_NO],[BK_ITM_NAME],[BK_PO_NO],[BK_INV_NO],[BK_ITM_QTY],[BK_ITM_QTY_UNIT],[BK_ITM_PRICE],[BK_ITM_AMT],[BK_ITM_CcyCode],[BK_ITM_PLT],[BK_ITM_CTN],[BK_ITM_WT],[BK_ITM_NT],[BK_ITM_VOL]");
             builder.Append(") values (");
             object[] values = new object[] { 
-                "'", EscapeSql(dr["BK_NO"]), "',", dr["BK_LINENO"], ",'", EscapeSql(dr["BK_OLD_NO"]), "','", EscapeSql(dr["BK_ITM_NO"]), "','", EscapeSql(dr["BK_ITM_NAME"]), "','", EscapeSql(dr["BK_PO_NO"]), "','", EscapeSql(dr["BK_INV_NO"]), "',", dr["BK_ITM_QTY"], 
-                ",'", EscapeSql(dr["BK_ITM_QTY_UNIT"]), "',", dr["BK_ITM_PRICE"], ",", dr["BK_ITM_AMT"], ",'", EscapeSql(dr["BK_ITM_CcyCode"]), "',", dr["BK_ITM_PLT"], ",", dr["BK_ITM_CTN"], ",", dr["BK_ITM_WT"], 
-                ",", dr["BK_ITM_NT"], ",", dr["BK_ITM_VOL"]
+                "'", EscapeSql(dr["BK_NO"]), "',", dr["BK_LINENO"], ",'", EscapeSql(dr["BK_OLD_NO"]), "','", EscapeSql(dr["BK_ITM_NO"]), "','", EscapeSql(dr["BK_ITM_NAME"]), "','", EscapeSql(dr["BK_PO_NO"]), "','", EscapeSql(dr["BK_INV_NO"]), "',", SqlNum(dr["BK_ITM_QTY"]), 
+                ",'", EscapeSql(dr["BK_ITM_QTY_UNIT"]), "',", SqlNum(dr["BK_ITM_PRICE"]), ",", SqlNum(dr["BK_ITM_AMT"]), ",'", EscapeSql(dr["BK_ITM_CcyCode"]), "',", SqlNum(dr["BK_ITM_PLT"]), ",", SqlNum(dr["BK_ITM_CTN"]), ",", SqlNum(dr["BK_ITM_WT"]), 
+                ",", SqlNum(dr["BK_ITM_NT"]), ",", SqlNum(dr["BK_ITM_VOL"])
              };
             builder.Append(string.Concat(values));
             builder.Append(") ");
@@ -230,16 +235,16 @@ namespace Services.DAL.OrderBill
             builder.Append(" @BK_ITM_NAME ='" + EscapeSql(dr["BK_ITM_NAME"]) + "',");
             builder.Append(" @BK_PO_NO ='" + EscapeSql(dr["BK_PO_NO"]) + "',");
             builder.Append(" @BK_INV_NO ='" + EscapeSql(dr["BK_INV_NO"]) + "',");
-            builder.Append(" @BK_ITM_QTY =" + dr["BK_ITM_QTY"] + ",");
+            builder.Append(" @BK_ITM_QTY =" + SqlNum(dr["BK_ITM_QTY"]) + ",");
             builder.Append(" @BK_ITM_QTY_UNIT ='" + EscapeSql(dr["BK_ITM_QTY_UNIT"]) + "',");
-            builder.Append(" @BK_ITM_PRICE =" + dr["BK_ITM_PRICE"] + ",");
-            builder.Append(" @BK_ITM_AMT =" + dr["BK_ITM_AMT"] + ",");
+            builder.Append(" @BK_ITM_PRICE =" + SqlNum(dr["BK_ITM_PRICE"]) + ",");
+            builder.Append(" @BK_ITM_AMT =" + SqlNum(dr["BK_ITM_AMT"]) + ",");
             builder.Append(" @BK_ITM_CcyCode ='" + EscapeSql(dr["BK_ITM_CcyCode"]) + "',");
-            builder.Append(" @BK_ITM_PLT =" + dr["BK_ITM_PLT"] + ",");
-            builder.Append(" @BK_ITM_CTN =" + dr["BK_ITM_CTN"] + ",");
-            builder.Append(" @BK_ITM_WT =" + dr["BK_ITM_WT"] + ",");
-            builder.Append(" @BK_ITM_NT =" + dr["BK_ITM_NT"] + ",");
-            builder.Append(" @BK_ITM_VOL =" + dr["BK_ITM_VOL"]);
+            builder.Append(" @BK_ITM_PLT =" + SqlNum(dr["BK_ITM_PLT"]) + ",");
+            builder.Append(" @BK_ITM_CTN =" + SqlNum(dr["BK_ITM_CTN"]) + ",");
+            builder.Append(" @BK_ITM_WT =" + SqlNum(dr["BK_ITM_WT"]) + ",");
+            builder.Append(" @BK_ITM_NT =" + SqlNum(dr["BK_ITM_NT"]) + ",");
+            builder.Append(" @BK_ITM_VOL =" + SqlNum(dr["BK_ITM_VOL"]));
             return builder.ToString();
         }
 
@@ -254,16 +259,16 @@ namespace Services.DAL.OrderBill
             builder.Append(" [BK_ITM_NAME] ='" + EscapeSql(dr["BK_ITM_NAME"]) + "',");
             builder.Append(" [BK_PO_NO] ='" + EscapeSql(dr["BK_PO_NO"]) + "',");
             builder.Append(" [BK_INV_NO] ='" + EscapeSql(dr["BK_INV_NO"]) + "',");
-            builder.Append(" [BK_ITM_QTY] =" + dr["BK_ITM_QTY"] + ",");
+            builder.Append(" [BK_ITM_QTY] =" + SqlNum(dr["BK_ITM_QTY"]) + ",");
             builder.Append(" [BK_ITM_QTY_UNIT] ='" + EscapeSql(dr["BK_ITM_QTY_UNIT"]) + "',");
-            builder.Append(" [BK_ITM_PRICE] =" + dr["BK_ITM_PRICE"] + ",");
-            builder.Append(" [BK_ITM_AMT] =" + dr["BK_ITM_AMT"] + ",");
+            builder.Append(" [BK_ITM_PRICE] =" + SqlNum(dr["BK_ITM_PRICE"]) + ",");
+            builder.Append(" [BK_ITM_AMT] =" + SqlNum(dr["BK_ITM_AMT"]) + ",");
             builder.Append(" [BK_ITM_CcyCode] ='" + EscapeSql(dr["BK_ITM_CcyCode"]) + "',");
-            builder.Append(" [BK_ITM_PLT] =" + dr["BK_ITM_PLT"] + ",");
-            builder.Append(" [BK_ITM_CTN] =" + dr["BK_ITM_CTN"] + ",");
-            builder.Append(" [BK_ITM_WT] =" + dr["BK_ITM_WT"] + ",");
-            builder.Append(" [BK_ITM_NT] =" + dr["BK_ITM_NT"] + ",");
-            builder.Append(" [BK_ITM_VOL] =" + dr["BK_ITM_VOL"]);
+            builder.Append(" [BK_ITM_PLT] =" + SqlNum(dr["BK_ITM_PLT"]) + ",");
+            builder.Append(" [BK_ITM_CTN] =" + SqlNum(dr["BK_ITM_CTN"]) + ",");
+            builder.Append(" [BK_ITM_WT] =" + SqlNum(dr["BK_ITM_WT"]) + ",");
+            builder.Append(" [BK_ITM_NT] =" + SqlNum(dr["BK_ITM_NT"]) + ",");
+            builder.Append(" [BK_ITM_VOL] =" + SqlNum(dr["BK_ITM_VOL"]));
             builder.Append(string.Format(" where BK_NO='{0}' and BK_LINENO={1}", EscapeSql(dr["BK_NO"]), dr["BK_LINENO"]));
             return builder.ToString();
         }
