@@ -1526,6 +1526,13 @@ namespace Services.DAL
             {
                 throw ex;
             }
+            finally
+            {
+                if (mSqlConn.State == ConnectionState.Open)
+                {
+                    mSqlConn.Close();
+                }
+            }
         }
 
         /// <summary>
