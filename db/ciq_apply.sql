@@ -1,10 +1,10 @@
--- CIQ declaration area (jobs 1-6 of issue 4): the customs declaration (报关申请) with its goods,
+-- CIQ declaration area: the customs declaration (报关申请) with its goods,
 -- order relations and fees, the packing list (装箱单), the in/out goods list (进出货物清单), the
 -- orders offered for declaring and the views the queries of DALCIQLogisticsDeclareAll read.
 -- Generated keys (VirtualApplyCode, BillNum) are a prefix and the next number of p_getSysDocNO
 -- (system.sql) for that prefix.
 
--- Job 1: the declaration. P_CIQApplyMain_New_ADD returns the new VirtualApplyCode, which
+-- The declaration. P_CIQApplyMain_New_ADD returns the new VirtualApplyCode, which
 -- DALCIQLogisticsDeclareAll stamps into the goods, relation and fee rows before saving them.
 CREATE PROCEDURE P_CIQApplyMain_New_ADD
     @VirtualApplyCode varchar(20) OUTPUT,
@@ -340,7 +340,7 @@ AS
 DELETE FROM T_CIQOrderRelation WHERE RowID = @RowID
 GO
 
--- Job 2: the fees. P_CIQApplyFee_Delete deletes one line by @RowID (the DataAdapter's delete)
+-- The fees. P_CIQApplyFee_Delete deletes one line by @RowID (the DataAdapter's delete)
 -- or all lines of a declaration by @VirtualApplyCode (UpdateCIQApplyFee, before it saves the
 -- new lines); P_CIQApplyFee_Auditing sets the state and auditor of the declaration's fees.
 CREATE PROCEDURE P_CIQApplyFee_ADD
@@ -398,7 +398,7 @@ UPDATE T_CIQApplyFee SET CheckState = @CheckState, Auditor = @Auditor
 WHERE VirtualApplyCode = @VirtualApplyCode
 GO
 
--- Job 3: the packing list. P_CIQApplyPackingGoodsInfo_ADD returns the new BillNum, which
+-- The packing list. P_CIQApplyPackingGoodsInfo_ADD returns the new BillNum, which
 -- UpdateApplyPackingGoods stamps into the detail rows; deleting a list deletes its details.
 CREATE PROCEDURE P_CIQApplyPackingGoodsInfo_ADD
     @BillNum varchar(50) OUTPUT,
@@ -538,7 +538,7 @@ AS
 DELETE FROM T_CIQApplyPackingGoodsInfo_Details WHERE RowID = @RowID
 GO
 
--- Job 4: the in/out goods list, saved as the packing list is. The lines' RowID is numbered by
+-- The in/out goods list, saved as the packing list is. The lines' RowID is numbered by
 -- the table: the @RowID that P_CIQApplyInOutGoodList_Info_ADD receives is not stored.
 CREATE PROCEDURE P_CIQApplyInOutGoodList_ADD
     @BillNum varchar(50) OUTPUT,
@@ -672,7 +672,7 @@ AS
 DELETE FROM T_CIQApplyInOutGoodList_Info WHERE RowID = @RowID
 GO
 
--- Views the queries of jobs 1, 3 and 5 read.
+-- Views the declaration, packing-list and order queries read.
 CREATE VIEW V_CIQApplyMain_Company AS
 SELECT * FROM T_CIQApplyMain_New
 GO

@@ -1,9 +1,9 @@
--- CIQ bill area: customs goods relation and filed goods (jobs 7-8), inbound pick-up bill with its
--- list, details, service info, delivery notice and states (jobs 9-10), collate-bind declaration
--- (job 11) and the customs goods bound quantity (job 12). Keys (KeyID) come from the caller;
+-- CIQ bill area: customs goods relation and filed goods, inbound pick-up bill with its
+-- list, details, service info, delivery notice and states, collate-bind declaration
+-- and the customs goods bound quantity. Keys (KeyID) come from the caller;
 -- RowID is an identity; bill and delivery numbers come from p_getSysDocNO (system.sql).
 
--- Job 7: CIQ goods code <-> order goods relation (DALDataBaseOrderGoodsAndCIQGoodsRelation).
+-- CIQ goods code <-> order goods relation (DALDataBaseOrderGoodsAndCIQGoodsRelation).
 -- V_baseCIQ_GoodsRelation is in warehouse.sql.
 CREATE PROCEDURE P_baseCIQ_GoodsRelation_ADD
     @CIQGoodsNumber varchar(200), @BooksNumeber varchar(200), @Cust_Code varchar(200),
@@ -33,7 +33,7 @@ AS
 DELETE FROM T_baseCIQ_GoodsRelation WHERE RowID = @RowID
 GO
 
--- Job 8: filed CIQ goods (DALWarehouseBooksInfo through DCIQGoodsInfo); the view is read into the
+-- Filed CIQ goods (DALWarehouseBooksInfo through DCIQGoodsInfo); the view is read into the
 -- typed table T_baseCIQ_GoodsInfo, so it keeps the table's columns and types.
 CREATE VIEW V_baseCIQ_GoodsInfo AS
 SELECT * FROM T_baseCIQ_GoodsInfo
@@ -82,7 +82,7 @@ AS
 DELETE FROM T_baseCIQ_GoodsInfo WHERE CIQGoodsCode = @CIQGoodsCode
 GO
 
--- Job 9: inbound pick-up bill (BCIQBill). SelectCIQBillDetail reads head -> list -> details.
+-- Inbound pick-up bill (BCIQBill). SelectCIQBillDetail reads head -> list -> details.
 CREATE VIEW V_CIQBill AS
 SELECT * FROM T_CIQBill
 GO
@@ -393,7 +393,7 @@ AS
 DELETE FROM T_CIQBillState WHERE KeyID = @KeyID
 GO
 
--- Job 10: bill status actions (BCIQBill). They run through ExecuteNonQuery()>0 or a DataAdapter,
+-- Bill status actions (BCIQBill). They run through ExecuteNonQuery()>0 or a DataAdapter,
 -- so each reports its row count (no SET NOCOUNT ON).
 -- Cancel the delivery: State 11 is "取消出库" in the code's list (DCIQBill: 11取消出库 12报关送检).
 CREATE PROCEDURE P_CIQDelivery_EditState
@@ -426,7 +426,7 @@ AS
 UPDATE T_CIQBillList SET IsBindInBill = @IsBindInBill, CollateBindNum = @CollateBindNum WHERE KeyID = @KeyID
 GO
 
--- Job 11: collate-bind declaration with its service info, items and details (BCIQCollateBind).
+-- Collate-bind declaration with its service info, items and details (BCIQCollateBind).
 CREATE PROCEDURE P_CIQCollateBindDeclare_ADD
     @KeyID nvarchar(50), @FormKeyID nvarchar(200), @FormID nvarchar(200), @TradeCode nvarchar(200),
     @FormTypeCode nvarchar(200), @FormTypeName nvarchar(200), @CollateFormTypeCode nvarchar(200),
@@ -569,7 +569,7 @@ AS
 DELETE FROM T_CIQCollateBindDetail WHERE KeyID = @KeyID
 GO
 
--- Job 12: customs goods bound quantity (BCIQCustoms), on the declaration goods lines.
+-- Customs goods bound quantity (BCIQCustoms), on the declaration goods lines.
 CREATE PROCEDURE P_CIQApplyGoodsInfo_Edit
     @RowID decimal(18,0), @CollateBindNum decimal(18,4)
 AS

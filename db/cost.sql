@@ -1,9 +1,9 @@
--- Operation-cost area: operation costs on the 2015 and the current tables (jobs 48, 49),
--- collected costs (job 50), HK and other costs (job 51) and the cost in-bill (job 52).
+-- Operation-cost area: operation costs on the 2015 and the current tables,
+-- collected costs, HK and other costs and the cost in-bill.
 -- Each save goes through P_<table>_ADD / _Update / _Delete with exactly the parameters its
 -- DAL sends; order and charge rows are keyed by their IDENTITY ID, main rows by BillCode.
 
--- Job 48, 2015 tables: main row (OperationCostDAL).
+-- 2015 tables: main row (OperationCostDAL).
 
 CREATE PROCEDURE P_OperateCostMain2015_ADD
     @BillCode varchar(200), @Type varchar(200), @HappenSiteCode varchar(200),
@@ -50,7 +50,7 @@ AS
 DELETE FROM T_OperateCostMain_2015 WHERE BillCode = @BillCode
 GO
 
--- Job 48: order rows (OperateCostOrder).
+-- Order rows (OperateCostOrder).
 
 CREATE PROCEDURE P_OperateCostOrder2015_ADD
     @BillCode varchar(200), @DispatchingCode varchar(200), @AttemperVehicleCode varchar(200),
@@ -81,7 +81,7 @@ AS
 DELETE FROM T_OperateCostOrder_2015 WHERE ID = @ID
 GO
 
--- Job 48: charge rows (OperateCostChargeDAL).
+-- Charge rows (OperateCostChargeDAL).
 
 CREATE PROCEDURE P_OperateCostCharge2015_ADD
     @BillCode varchar(200), @ItmClass varchar(200), @RecItemCode varchar(200),
@@ -122,7 +122,7 @@ AS
 DELETE FROM T_OperateCostCharge_2015 WHERE ID = @ID
 GO
 
--- Job 49, current tables: main row (OperationCostNewDAL).
+-- Current tables: main row (OperationCostNewDAL).
 
 CREATE PROCEDURE P_OperateCostMain_ADD
     @BillCode varchar(200), @Type varchar(200), @HappenSiteCode varchar(200),
@@ -169,7 +169,7 @@ AS
 DELETE FROM T_OperateCostMain WHERE BillCode = @BillCode
 GO
 
--- Job 49: order rows (OperateCostOrderNew).
+-- Order rows (OperateCostOrderNew).
 
 CREATE PROCEDURE P_OperateCostOrder_ADD
     @BillCode varchar(200), @DispatchingCode varchar(200), @AttemperVehicleCode varchar(200),
@@ -200,7 +200,7 @@ AS
 DELETE FROM T_OperateCostOrder WHERE ID = @ID
 GO
 
--- Job 49: charge rows (OperateCostChargeDALNew).
+-- Charge rows (OperateCostChargeDALNew).
 
 CREATE PROCEDURE P_OperateCostCharge_ADD
     @BillCode varchar(200), @ItmClass varchar(200), @RecItemCode varchar(200),
@@ -239,7 +239,7 @@ AS
 DELETE FROM T_OperateCostCharge WHERE ID = @ID
 GO
 
--- Job 50, collected costs on the current tables: main row (OperationCostCollectDAL).
+-- Collected costs on the current tables: main row (OperationCostCollectDAL).
 
 CREATE PROCEDURE P_OperateCostMainCollect_ADD
     @BillCode varchar(200), @Type varchar(200), @HappenSiteCode varchar(200),
@@ -286,7 +286,7 @@ AS
 DELETE FROM T_OperateCostMainCollect WHERE BillCode = @BillCode
 GO
 
--- Job 50: order rows (OperateCostOrderCollect).
+-- Order rows (OperateCostOrderCollect).
 
 CREATE PROCEDURE P_OperateCostOrderCollect_ADD
     @BillCode varchar(200), @DispatchingCode varchar(200), @AttemperVehicleCode varchar(200),
@@ -317,7 +317,7 @@ AS
 DELETE FROM T_OperateCostOrderCollect WHERE ID = @ID
 GO
 
--- Job 50: charge rows (OperateCostChargeCollectDAL).
+-- Charge rows (OperateCostChargeCollectDAL).
 
 CREATE PROCEDURE P_OperateCostChargeCollect_ADD
     @BillCode varchar(200), @ItmClass varchar(200), @RecItemCode varchar(200),
@@ -356,7 +356,7 @@ AS
 DELETE FROM T_OperateCostChargeCollect WHERE ID = @ID
 GO
 
--- Job 50, collected costs on the 2015 tables: main row (OperationCostCollectNewDAL).
+-- Collected costs on the 2015 tables: main row (OperationCostCollectNewDAL).
 
 CREATE PROCEDURE P_OperateCostMainCollect2015_ADD
     @BillCode varchar(200), @Type varchar(200), @HappenSiteCode varchar(200),
@@ -403,7 +403,7 @@ AS
 DELETE FROM T_OperateCostMainCollect_2015 WHERE BillCode = @BillCode
 GO
 
--- Job 50: order rows (OperateCostOrderCollectNew).
+-- Order rows (OperateCostOrderCollectNew).
 
 CREATE PROCEDURE P_OperateCostOrderCollect2015_ADD
     @BillCode varchar(200), @DispatchingCode varchar(200), @AttemperVehicleCode varchar(200),
@@ -434,7 +434,7 @@ AS
 DELETE FROM T_OperateCostOrderCollect_2015 WHERE ID = @ID
 GO
 
--- Job 50: charge rows (OperateCostChargeCollectNewDAL).
+-- Charge rows (OperateCostChargeCollectNewDAL).
 
 CREATE PROCEDURE P_OperateCostChargeCollect2015_ADD
     @BillCode varchar(200), @ItmClass varchar(200), @RecItemCode varchar(200),
@@ -475,7 +475,7 @@ AS
 DELETE FROM T_OperateCostChargeCollect_2015 WHERE ID = @ID
 GO
 
--- Job 51, HK costs: main row (OperationCostHKDAL).
+-- HK costs: main row (OperationCostHKDAL).
 
 CREATE PROCEDURE P_OperateCostMainHK_ADD
     @BillCode varchar(200), @Type varchar(200), @HappenSiteCode varchar(200),
@@ -522,7 +522,7 @@ AS
 DELETE FROM T_OperateCostMain_HK WHERE BillCode = @BillCode
 GO
 
--- Job 51: HK charge rows (OperateCostChargeHKDAL).
+-- HK charge rows (OperateCostChargeHKDAL).
 
 CREATE PROCEDURE P_OperateCostCharge_HK_ADD
     @BillCode varchar(200), @BillNO varchar(200), @DispatchingCode varchar(200),
@@ -572,7 +572,7 @@ AS
 DELETE FROM T_OperateCostCharge_HK WHERE ID = @ID
 GO
 
--- Job 51, other costs: main row (OperationCostOtherDAL).
+-- Other costs: main row (OperationCostOtherDAL).
 
 CREATE PROCEDURE P_OperateCostMainOther_ADD
     @BillCode varchar(200), @Type varchar(200), @HappenSiteCode varchar(200),
@@ -619,7 +619,7 @@ AS
 DELETE FROM T_OperateCostMain_Other WHERE BillCode = @BillCode
 GO
 
--- Job 51: other order rows (OperateCostOrderOther).
+-- Other order rows (OperateCostOrderOther).
 
 CREATE PROCEDURE P_OperateCostOrderOther_ADD
     @BillCode varchar(200), @DispatchingCode varchar(200), @AttemperVehicleCode varchar(200),
@@ -650,7 +650,7 @@ AS
 DELETE FROM T_OperateCostOrder_Other WHERE ID = @ID
 GO
 
--- Job 51: other charge rows (OperateCostChargeOtherDAL).
+-- Other charge rows (OperateCostChargeOtherDAL).
 
 CREATE PROCEDURE P_OperateCostChargeOther_ADD
     @BillCode varchar(200), @ItmClass varchar(200), @RecItemCode varchar(200),
@@ -691,7 +691,7 @@ AS
 DELETE FROM T_OperateCostCharge_Other WHERE ID = @ID
 GO
 
--- Job 52, cost in-bill: main row (T_OperateCostInBillMainDAL).
+-- Cost in-bill: main row (T_OperateCostInBillMainDAL).
 
 CREATE PROCEDURE P_OperateCostInBillMain_ADD
     @BillCode varchar(200), @SuppCode varchar(200), @SuppName varchar(200),
@@ -758,7 +758,7 @@ AS
 DELETE FROM T_OperateCostInBillMain WHERE BillCode = @BillCode
 GO
 
--- Job 52: order rows (T_OperateCostInBillOrderDAL).
+-- Order rows (T_OperateCostInBillOrderDAL).
 
 CREATE PROCEDURE P_OperateCostInBillOrder_ADD
     @BillCode nvarchar(200), @ChildCode nvarchar(200), @DispatchingCode varchar(200),
@@ -799,7 +799,7 @@ AS
 DELETE FROM T_OperateCostInBillOrder WHERE ID = @ID
 GO
 
--- Job 52: expense rows (T_OperateCostInBillExpensesDAL); its delete takes the bill code.
+-- Expense rows (T_OperateCostInBillExpensesDAL); its delete takes the bill code.
 
 CREATE PROCEDURE P_OperateCostInBillExpenses_ADD
     @BillCode varchar(200), @SubjectCode varchar(200), @CostPriceName varchar(200),
@@ -838,7 +838,7 @@ GO
 -- @Optstr 'UPDATE' recalculates, any other value only clears. The 2015 and current procedures of
 -- one family fill the same info tables.
 
--- Job 48: totals of a 2015 bill (OperationCostBLL).
+-- Totals of a 2015 bill (OperationCostBLL).
 -- Receivable rows: those marked NeedReceive = 'Y'.
 CREATE PROCEDURE P_OperateCostPayAbleInfo_Calc
     @BillCode varchar(200)
@@ -860,7 +860,7 @@ IF @Optstr = 'UPDATE'
     WHERE BillCode = @Billcode AND NeedReceive = 'Y' GROUP BY BillCode, RecItemCode, RecItmName
 GO
 
--- Job 49: totals of a bill on the current tables (OperationCostNewBLL), same info tables.
+-- Totals of a bill on the current tables (OperationCostNewBLL), same info tables.
 -- Receivable rows: those that name a receivable item (this table has no NeedReceive).
 CREATE PROCEDURE P_SumOperateCostPayAbleInfo_New
     @BillCode varchar(200)
@@ -882,7 +882,7 @@ IF @Optstr = 'UPDATE'
     WHERE BillCode = @Billcode AND ISNULL(RecItemCode, '') <> '' GROUP BY BillCode, RecItemCode, RecItmName
 GO
 
--- Job 50: totals of a collected bill on the current tables (OperationCostCollectBLL).
+-- Totals of a collected bill on the current tables (OperationCostCollectBLL).
 -- Receivable rows: those that name a receivable item (this table has no NeedReceive).
 CREATE PROCEDURE P_SumOperateCostPayAbleInfoCollect
     @BillCode varchar(200)
@@ -904,7 +904,7 @@ IF @Optstr = 'UPDATE'
     WHERE BillCode = @Billcode AND ISNULL(RecItemCode, '') <> '' GROUP BY BillCode, RecItemCode, RecItmName
 GO
 
--- Job 50: totals of a collected bill on the 2015 tables (OperationCostCollectNewBLL).
+-- Totals of a collected bill on the 2015 tables (OperationCostCollectNewBLL).
 -- Receivable rows: those marked NeedReceive = 'Y'.
 CREATE PROCEDURE P_OperateCostCollectPayAbleInfo_Calc
     @BillCode varchar(200)
@@ -926,7 +926,7 @@ IF @Optstr = 'UPDATE'
     WHERE BillCode = @Billcode AND NeedReceive = 'Y' GROUP BY BillCode, RecItemCode, RecItmName
 GO
 
--- Job 51: totals of an other-cost bill (OperationCostOtherBLL).
+-- Totals of an other-cost bill (OperationCostOtherBLL).
 -- Receivable rows: those marked NeedReceive = 'Y'.
 CREATE PROCEDURE P_OperateCostOtherPayAbleInfo_Calc
     @BillCode varchar(200)

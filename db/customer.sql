@@ -1,7 +1,7 @@
--- Customer area: customer master, linkmen, sales owners, notify parties, suppliers (jobs 20-25),
--- freight sales prices, contract quotes and value-added service prices (jobs 26-28).
+-- Customer area: customer master, linkmen, sales owners, notify parties, suppliers,
+-- freight sales prices, contract quotes and value-added service prices.
 
--- Job 20: customer master (DALT_custExisting). P_LatentCust_ADD_new gives the customer its code,
+-- Customer master (DALT_custExisting). P_LatentCust_ADD_new gives the customer its code,
 -- 'KH' + a six-digit running number from p_getSysDocNO, and hands it back in @Cust_Code.
 CREATE PROCEDURE P_LatentCust_ADD_new
     @Cust_Code varchar(20) OUTPUT,
@@ -86,7 +86,7 @@ AS
 DELETE FROM T_custExisting WHERE Cust_Code = @Cust_Code
 GO
 
--- Job 21: customer linkmen (DALT_custExisting_Linkman), keyed by RowID.
+-- Customer linkmen (DALT_custExisting_Linkman), keyed by RowID.
 CREATE PROCEDURE P_custExisting_Linkman_ADD_new
     @Cust_Code varchar(20), @Linkman_Name varchar(200), @Linkman_Age decimal(18,4), @Linkman_Gender varchar(200),
     @Native_Place varchar(200), @Linkman_Mobile varchar(200), @Education varchar(200), @Linkman_Department varchar(200),
@@ -132,7 +132,7 @@ AS
 DELETE FROM T_custExisting_Linkman WHERE RowID = @RowID
 GO
 
--- Job 22: customer sales owners (DALT_CustBusinessInfo, read back by
+-- Customer sales owners (DALT_CustBusinessInfo, read back by
 -- DALBCustExisting.SelectLatentCustSaleManLevel) and the potential customer's sales man
 -- (DALVeditionPotentialConsumer), one per customer.
 CREATE PROCEDURE P_CustBusinessInfo_ADD_new
@@ -183,14 +183,14 @@ AS
 DELETE FROM T_baseSale_CustMan WHERE Cust_Code = @Cust_Code
 GO
 
--- Job 23: customers with their linkmen, one row per linkman (BLaTentCustManager.SelectBusinessDeal_View).
+-- Customers with their linkmen, one row per linkman (BLaTentCustManager.SelectBusinessDeal_View).
 CREATE VIEW V_custExisting_Linkman AS
 SELECT c.*, l.RowID AS Linkman_RowID, l.Linkman_Name, l.Linkman_Mobile, l.Link_Phone, l.Link_Email,
     l.Linkman_Department, l.Linkman_Headship
 FROM T_custExisting c LEFT JOIN T_custExisting_Linkman l ON l.Cust_Code = c.Cust_Code
 GO
 
--- Job 24: customer notify parties (DALCustNotify), keyed by a generated RowID.
+-- Customer notify parties (DALCustNotify), keyed by a generated RowID.
 CREATE PROCEDURE P_CustNotify_ADD
     @Notify_Party varchar(200), @Linkman_Name varchar(200), @Notify_Fax varchar(200), @Notify_Phone varchar(200),
     @Operation_Company_Code varchar(200), @Sys_Company_Code varchar(200), @Recorder varchar(200), @RecordDate datetime,
@@ -219,7 +219,7 @@ AS
 DELETE FROM T_CustNotify WHERE RowID = @RowID
 GO
 
--- Job 25: suppliers (DALServerSupplier), keyed by the Code the caller gives.
+-- Suppliers (DALServerSupplier), keyed by the Code the caller gives.
 CREATE PROCEDURE P_ServerSupplier_ADD
     @Code varchar(50),
     @Name varchar(200), @Tel varchar(200), @Address varchar(200), @BankName varchar(200),
@@ -249,7 +249,7 @@ AS
 DELETE FROM T_ServerSupplier WHERE Code = @Code
 GO
 
--- Job 27: contract quote (BPactQuoteManage.SelectPactQuote): the quote's detail lines, one result
+-- Contract quote (BPactQuoteManage.SelectPactQuote): the quote's detail lines, one result
 -- set per DetailKind, then the quote itself, in the order the caller names the result sets.
 CREATE PROCEDURE P_SelectPactQuoteCount_Info
     @QuoteType varchar(50),
@@ -272,7 +272,7 @@ SELECT d.* FROM T_pactQuoteDetails d JOIN T_pactQuote q ON q.RowID = d.PactRowID
 SELECT * FROM T_pactQuote WHERE RowID = @RowID AND QuoteType = @QuoteType
 GO
 
--- Job 28: the value-added service price's detail lines (DALT_CsPortGoodsAddValuePriceAndDetails).
+-- The value-added service price's detail lines (DALT_CsPortGoodsAddValuePriceAndDetails).
 CREATE VIEW v_T_CsPortGoodsAddValueDetail AS
 SELECT * FROM T_CsPortGoodsAddValueDetail
 GO

@@ -1,7 +1,7 @@
--- Port goods area (issue 6, jobs 29-37): procedures and views of the port waybills, their commands,
+-- Port goods area: procedures and views of the port waybills, their commands,
 -- charges, pick/deliver bills, POD sheets and customer bookings. Tables are in base_tables.sql.
 
--- Job 29: port waybill (old schema) with additive charges, value-added charges and sub-orders.
+-- Port waybill (old schema) with additive charges, value-added charges and sub-orders.
 -- P_CsPortGoodsWayBill_ADD numbers the waybill CW + six digits (p_getSysDocNO, DocType CW).
 CREATE PROCEDURE P_CsPortGoodsWayBill_ADD
     @WayB_Code varchar(100) OUTPUT, @WayB_BusinessType varchar(200), @WayB_MailDate datetime,
@@ -339,7 +339,7 @@ AS
 DELETE FROM T_CsPortGoodWayBillSubOrder WHERE Rowid = @Rowid
 GO
 
--- Job 30: waybill on the new schema; P_WayBill_ADD numbers it WB + six digits (DocType WB).
+-- Waybill on the new schema; P_WayBill_ADD numbers it WB + six digits (DocType WB).
 CREATE PROCEDURE P_WayBill_ADD
     @WayB_Code varchar(20) OUTPUT, @WayB_CustBill varchar(200), @WayB_CustBillNum int,
     @WayB_MailDate datetime, @WayB_TradeType varchar(200), @WayB_TradeCity varchar(200),
@@ -442,7 +442,7 @@ AS
 DELETE FROM T_WayBill WHERE WayB_Code = @WayB_Code
 GO
 
--- Job 31: common-goods waybill (CG + six digits, DocType CG), its sub-waybill commands and charges.
+-- Common-goods waybill (CG + six digits, DocType CG), its sub-waybill commands and charges.
 CREATE PROCEDURE P_ComGoodsWayBill_ADD
     @WayB_Code varchar(100) OUTPUT, @WayB_MailDate datetime, @WayB_PriceMode nvarchar(200),
     @WayB_PriceType nvarchar(200), @WayB_BalanceCustCode nvarchar(200), @WayB_BalanceCust varchar(200),
@@ -726,7 +726,7 @@ AS
 DELETE FROM T_ComGoodsAdditiveCharge WHERE WayB_Code = @WayB_Code AND Wayb_Seq = @Wayb_Seq
 GO
 
--- Job 32: service and transport commands with their detail lines (old schema).
+-- Service and transport commands with their detail lines (old schema).
 CREATE PROCEDURE P_CsPortGoodsServiceTransDetail_ADD
     @WayB_Code varchar(200), @WayB_ChildCode int, @WayB_Seq int, @WayB_MaterialsIssue varchar(200),
     @WayB_HSCode varchar(200), @WayB_HSNo varchar(200), @WayB_HSGoodsName varchar(200),
@@ -885,7 +885,7 @@ AS
 DELETE FROM T_CsPortGoodsServiceTransCommand WHERE WayB_Code = @WayB_Code AND WayB_ChildCode = @WayB_ChildCode
 GO
 
--- Job 33: the same on the new schema, with the pick/deliver (TP) commands;
+-- The same on the new schema, with the pick/deliver (TP) commands;
 -- ID is the identity of T_WayBillCommand_TP.
 CREATE PROCEDURE P_WayBillDetail_ADD
     @WayB_Code varchar(200), @WayB_ChildCode int, @WayB_Seq int, @WayB_MaterialsIssue varchar(200),
@@ -1120,7 +1120,7 @@ AS
 DELETE FROM T_WayBillCommand_TP WHERE ID = @ID
 GO
 
--- Job 34: pick-up/delivery dispatch bill (TP + number, taken by the caller), written to the short-transfer main.
+-- Pick-up/delivery dispatch bill (TP + number, taken by the caller), written to the short-transfer main.
 CREATE PROCEDURE P_WayBillCommandTPDC_ADD
     @BillCode varchar(200), @DC_DingCheFangShi varchar(200), @DC_KindName varchar(200),
     @DC_Model varchar(200), @DC_IsGoFreeway varchar(200), @DC_ComputeVehicleDate datetime,
@@ -1136,7 +1136,7 @@ VALUES (
     @DC_EndPlaceName)
 GO
 
--- Job 35: sub-orders of a value-added charge.
+-- Sub-orders of a value-added charge.
 CREATE PROCEDURE p_T_CsPortGoodsAddValueSubOrder_add
     @WaybSeq int, @WayB_Code varchar(200), @WayB_SubCode varchar(200), @WayB_ChildCode int,
     @WayB_OrderCode varchar(200)
@@ -1152,7 +1152,7 @@ AS
 DELETE FROM T_CsPortGoodsAddValueSubOrder WHERE RowID = @RowID
 GO
 
--- Job 36: POD / transaction comparison sheet; p_T_CsPortGoodsPODMain_add numbers it POD + six digits
+-- POD / transaction comparison sheet; p_T_CsPortGoodsPODMain_add numbers it POD + six digits
 -- (DocType POD); p_T_CsPortGoodsPODDetail_add answers a line without goods name in @er_out and skips it.
 CREATE PROCEDURE p_T_CsPortGoodsPODMain_add
     @PODCode varchar(50) OUTPUT, @BeginArea varchar(200), @EndArea varchar(200), @ShipperCode varchar(200),
@@ -1241,7 +1241,7 @@ SELECT d.*, m.ShipperCompany, m.ConsigneeCompany, m.InvoiceNo
 FROM T_CsPortGoodsPODDetail d INNER JOIN T_CsPortGoodsPODMain m ON m.PODCode = d.PODCode
 GO
 
--- Job 37: customer bookings; a booking (BK_NO) has detail lines (BK_LINENO) and packing lines (BK_Line).
+-- Customer bookings; a booking (BK_NO) has detail lines (BK_LINENO) and packing lines (BK_Line).
 CREATE PROCEDURE P_TB_CustBookingInfo_ADD
     @BK_NO varchar(200), @BK_TYPE varchar(200), @BK_Date varchar(200), @BK_WB_NO varchar(200),
     @BK_Old_WB_NO varchar(200), @BK_BusinessType varchar(200), @BK_OptSel varchar(200),
@@ -1412,7 +1412,7 @@ DELETE FROM TB_CustBookingPacking WHERE BK_NO = @BK_NO
 GO
 
 
--- Jobs 32 and 33: pickers. Stock free to pick (not locked) and all stock, numbered by Seq.
+-- Pickers. Stock free to pick (not locked) and all stock, numbered by Seq.
 CREATE VIEW V_ExpectEnterSelectWarehouseStock_xxj AS
 SELECT * FROM T_warehouseStock WHERE ISNULL(Locked, '') <> 'Y'
 GO
@@ -1425,7 +1425,7 @@ AS
 SELECT * FROM T_WayBillDetail WHERE WayB_Code = @Wayb_Code AND WayB_ChildCode = @WayB_ChildCode ORDER BY WayB_Seq
 GO
 
--- Job 34: the TP commands seen by the dispatch bill, and the bill code written back to one of them.
+-- The TP commands seen by the dispatch bill, and the bill code written back to one of them.
 CREATE VIEW V_T_WayBillCommand_TP AS
 SELECT * FROM T_WayBillCommand_TP
 GO
@@ -1435,7 +1435,7 @@ AS
 UPDATE T_WayBillCommand_TP SET BillCode = @BillCode WHERE ID = @ID
 GO
 
--- Job 31: dispatch print data: the dispatch, its lines, its pick/deliver commands, their waybills and goods.
+-- Dispatch print data: the dispatch, its lines, its pick/deliver commands, their waybills and goods.
 CREATE PROCEDURE P_SelectReportHandoverMain_Order
     @InDispatchingCode varchar(20)
 AS

@@ -1,7 +1,7 @@
--- Shared services: base-data lookups (job 16), operation logs (job 17), paging (job 18)
--- and express tracking (job 19).
+-- Shared services: base-data lookups, operation logs, paging
+-- and express tracking.
 
--- Job 16: CommonClass.Selectcity reads the area's name and code from @rst / @rstcode,
+-- CommonClass.Selectcity reads the area's name and code from @rst / @rstcode,
 -- Selectcity2 (which sends only @Area_Name) from the result set.
 CREATE PROCEDURE P_baseAttem_Area_SlectCityNameandCode
     @Area_Name nvarchar(100),
@@ -12,7 +12,7 @@ SELECT TOP 1 @rst = Area_Name, @rstcode = Area_Code FROM T_baseAttem_Area WHERE 
 SELECT TOP 1 Area_Name, Area_Code FROM T_baseAttem_Area WHERE Area_Name = @Area_Name ORDER BY RowID
 GO
 
--- Job 17: operation log row, written by DBUtility.LogWriter and SalesPriceMainDAL.InsertsysOperateLog_ADD.
+-- Operation log row, written by DBUtility.LogWriter and SalesPriceMainDAL.InsertsysOperateLog_ADD.
 CREATE PROCEDURE P_sysOperateLog_ADD
     @Log_Content nvarchar(4000),
     @Operate_User nvarchar(50),
@@ -24,7 +24,7 @@ INSERT INTO T_sysOperateLog (Log_Content, Operate_User, Operate_Date, Sys_Compan
 VALUES (@Log_Content, @Operate_User, @Operate_Date, @Sys_Company_Code, @Operation_Company_Code)
 GO
 
--- Job 18: page @PageNo (from 1) of @pageSize rows of table or view @TableName, filtered by
+-- Page @PageNo (from 1) of @pageSize rows of table or view @TableName, filtered by
 -- @sqlwhere (" and ..." as the project's conditions are written), ordered by @OrderColumns;
 -- @totalnum is the number of rows the filter keeps, @pagenum the number of pages.
 CREATE PROCEDURE p_pagee
@@ -46,7 +46,7 @@ SET @sql = N'SELECT * FROM ' + @TableName + N' WHERE 1=1 ' + ISNULL(@sqlwhere, N
 EXEC sp_executesql @sql, N'@skip int, @size int', @skip = @skip, @size = @pageSize
 GO
 
--- Job 19: the tracking nodes of one express business code.
+-- The tracking nodes of one express business code.
 CREATE FUNCTION GetExpressGoodsTrackInfo(@businessCode nvarchar(50))
 RETURNS TABLE
 AS

@@ -1,6 +1,6 @@
--- System area: system configuration (job 13) and document numbers (job 14).
+-- System area: system configuration and document numbers.
 
--- Job 13: CIQ service-interface configuration, read by DALCIQBillSelect.SelectSysConfig
+-- CIQ service-interface configuration, read by DALCIQBillSelect.SelectSysConfig
 -- ("select * from T_sysConfig where 1=1 ...") and saved by DSystemConfig.UpdateSystemConfig
 -- through P_sysConfig_ADD / _Update / _Delete. BusinessCode, SignatureField, SignedFull,
 -- CustomsCode and CorporateCode are codes and signature text (the code's DbType.DateTime on
@@ -142,7 +142,7 @@ AS
 DELETE FROM T_sysConfig WHERE KeyID = @KeyID
 GO
 
--- Job 14: document numbers. One counter row per DocType (CB, ST, SI, ...); a DocType
+-- Document numbers. One counter row per DocType (CB, ST, SI, ...); a DocType
 -- not seen before starts at 1. p_getSysDocNO returns the next number in @numMaxNO
 -- (SelectNo) and in @MaxNo (the DataAdapter form, which also sends @Remk); called
 -- with no parameters (that form's update and delete slots) it does nothing.

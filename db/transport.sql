@@ -1,8 +1,8 @@
--- Transport area (issue 7, jobs 38-47): vehicle contact sheets, second-leg log, registration
+-- Transport area: vehicle contact sheets, second-leg log, registration
 -- fees, dispatch assignment signs, short transfers, handover sheets, car numbers, payments and
 -- the sporadic dispatch cost bill. Tables are in base_tables.sql.
 
--- Job 38: vehicle contact sheet (联系单). The insert procedures of every header variant take a
+-- Vehicle contact sheet (联系单). The insert procedures of every header variant take a
 -- new 'LX' number from p_getSysDocNO and hand it back in @DispatchingCode (OUTPUT); updates and
 -- deletes find the sheet by DispatchingCode.
 
@@ -492,7 +492,7 @@ AS
 DELETE FROM T_trafficRegisterRelation WHERE RowID = @RowID
 GO
 
--- Job 39: second-leg register log, read by BTrafficContractVehicleManage.SelectTrafficRegisterLog.
+-- Second-leg register log, read by BTrafficContractVehicleManage.SelectTrafficRegisterLog.
 -- FatherDispatchingCode is the sheet a transfer sheet was made from, TranshipDispatchingCode the
 -- transfer sheet made from this one. The caller reads column 21 (dr[20]) by position as the code
 -- of the other leg: keep TranshipDispatchingCode in that place.
@@ -517,7 +517,7 @@ SELECT DispatchingCode, RowID, TrafficInstructionsCode, OrderDetailsRowID, Plate
 FROM T_trafficRegisterVehicleInfoDetails
 GO
 
--- Job 40: registration fee allocation per order of a dispatch (FatherDispatchingCode); deleted
+-- Registration fee allocation per order of a dispatch (FatherDispatchingCode); deleted
 -- by dispatch and order.
 
 CREATE PROCEDURE P_trafficRegisterChargeInfo_ADD
@@ -599,7 +599,7 @@ DELETE FROM T_trafficRegisterChargeInfo WHERE FatherDispatchingCode = @FatherDis
 GO
 
 -- Recalculation after the allocation: the dispatch's freight (mainland + Hong Kong) into the
--- vehicle statistics (TransFee, read by job 44).
+-- vehicle statistics (TransFee, read by ConsigneeSourceAnalysis.VehicleStatistic).
 CREATE PROCEDURE P_SumOftrafficAttemperVehicleBase_New
     @FatherDispatchCode varchar(20)
 AS
@@ -644,7 +644,7 @@ AS
 DELETE FROM T_trafficRegisterOtherChargeInfo WHERE FatherDispatchingCode = @FatherDispatchingCode AND Seq = @Seq
 GO
 
--- Job 41: dispatch assignment sign (指派单), its bill types, its orders, and the orders' sign state.
+-- Dispatch assignment sign (指派单), its bill types, its orders, and the orders' sign state.
 
 CREATE PROCEDURE P_attemperSign_ADD
     @DispatchingCode varchar(200), @SignNo varchar(20), @SignTime datetime, @SignMan varchar(200),
@@ -742,7 +742,7 @@ UPDATE T_orderMain SET SignState = 'Y'
 WHERE OrderCode IN (SELECT OrderCode FROM T_attemperSignOrder WHERE DispatchingCode = @DispatchingCode)
 GO
 
--- Job 42: short transfer (短拨) bill and its orders; the bill number is the caller's.
+-- Short transfer (短拨) bill and its orders; the bill number is the caller's.
 
 CREATE PROCEDURE P_ShortTransShipMain_ADD
     @BillCode varchar(20), @IsOldCar varchar(200), @SuppCode varchar(200), @SuppName varchar(200),
@@ -815,7 +815,7 @@ AS
 DELETE FROM T_ShortTransShipDetails WHERE BillCode = @BillCode
 GO
 
--- Job 43: handover sheet (交接单, RowId from the caller) with its cargo and delivery lines, and
+-- Handover sheet (交接单, RowId from the caller) with its cargo and delivery lines, and
 -- the handover ticket with its order lines.
 
 CREATE PROCEDURE P_HandoverMain_ADD
@@ -1071,7 +1071,7 @@ FROM T_DeliveryInfoChild d
 INNER JOIN T_HandoverMain m ON m.RowId = d.HandoverMainId
 GO
 
--- Job 44: car numbers of the dispatched contact sheets (paged by DAlTransNumberManage).
+-- Car numbers of the dispatched contact sheets (paged by DAlTransNumberManage).
 CREATE VIEW V_TransCarNumber AS
 SELECT v.DispatchingCode, a.AttemperVehicleCode, a.FirstCarNumber, a.SecondCarNumber, a.Driver, a.DriverTEL,
     a.TransportCompanyName, v.OperationType, v.StartPlaceID, v.StartPlaceName, v.TransferPlaceID,
@@ -1081,7 +1081,7 @@ FROM T_trafficRegisterVehicleInfo v
 INNER JOIN T_attemperVehicleMain a ON a.DispatchingCode = v.DispatchingCode
 GO
 
--- Job 45: dispatch payment (派车付款), keyed by the caller's ID; its cost lines take RowID from
+-- Dispatch payment (派车付款), keyed by the caller's ID; its cost lines take RowID from
 -- the IDENTITY and are deleted one by one (RowID) or all of a payment (ID).
 
 CREATE PROCEDURE P_attemperPayMoneyMain_ADD_CT
@@ -1192,7 +1192,7 @@ AS
 DELETE FROM T_attemperPayMoneyDetails WHERE ID = @ID
 GO
 
--- Job 46: order (work-order) payment, the same shape as job 45.
+-- Order (work-order) payment, the same shape as the dispatch payment.
 
 CREATE PROCEDURE P_Order_PayMoneyMain_ADD
     @ID uniqueidentifier, @SuppCode varchar(200), @SuppName varchar(200), @OrderCode varchar(200),
@@ -1270,7 +1270,7 @@ AS
 DELETE FROM T_OrderPayMoneyDetails WHERE RowID = @RowID
 GO
 
--- Job 47: sporadic dispatch cost bill (零星派车账单), one line per dispatch and order.
+-- Sporadic dispatch cost bill (零星派车账单), one line per dispatch and order.
 
 CREATE PROCEDURE P_OperateCost_DP_ADD
     @DispatchingCode varchar(200), @BusinessCode varchar(200), @OrderCode varchar(200), @ChildCode int,

@@ -1,7 +1,7 @@
--- Warehouse and reports area: stock (job 53), in/out stock details (54), base goods (55),
--- consignment note (56), overland cargo turnover report (57).
+-- Warehouse and reports area: stock, in/out stock details, base goods,
+-- consignment note, overland cargo turnover report.
 
--- Job 53: stock views read by DALWarehouseSelectStock; the "ForCust" one adds the customer's name.
+-- Stock views read by DALWarehouseSelectStock; the "ForCust" one adds the customer's name.
 CREATE VIEW V_Warehouse_Stock AS
 SELECT * FROM T_warehouseStock
 GO
@@ -31,7 +31,7 @@ AS
 UPDATE T_warehouseStock SET PO = @PO WHERE StockID = @StockID
 GO
 
--- Job 54: inbound lines, and outbound lines with the goods of the inbound line they take from.
+-- Inbound lines, and outbound lines with the goods of the inbound line they take from.
 CREATE VIEW V_warehouseInStockDetails AS
 SELECT WarehouseType, Goods_Code, BuyersPartNum, Goods_Name, PieceUnit, Carton, Piece, GrossWeight, NetWeight, Volume, Plate,
     GoodsValue, StorageIntime, BusinessCode, OrderCode, ShipperName, ConsigneeName, ApplyCode, DeclarationName, HSCode, CIQGoodsNumber,
@@ -48,7 +48,7 @@ SELECT i.WarehouseType, i.Goods_Code, i.BuyersPartNum, i.Goods_Name, i.PieceUnit
 FROM T_warehouseOutStockDetails o INNER JOIN T_warehouseInStockDetails i ON i.RowID = o.InStockDetailsRowID
 GO
 
--- Job 55: base goods (品名) with the customer's name; saved from DataTable V_BaseGoodsInfo.
+-- Base goods (品名) with the customer's name; saved from DataTable V_BaseGoodsInfo.
 CREATE VIEW V_BaseGoodsInfo AS
 SELECT g.*, c.Cust_Name
 FROM T_baseWare_GoodsInfo g LEFT JOIN T_custExisting c ON c.Cust_Code = g.Cust_Code
@@ -59,7 +59,7 @@ SELECT g.*, c.Cust_Name
 FROM T_baseWare_GoodsInfo g LEFT JOIN T_custExisting c ON c.Cust_Code = g.Cust_Code
 GO
 
--- CIQ goods code relation of a base goods row (also read and saved by the CIQ area, job 7).
+-- CIQ goods code relation of a base goods row (also read and saved by the CIQ area).
 CREATE VIEW V_baseCIQ_GoodsRelation AS
 SELECT r.*, g.Goods_Code, g.Goods_Name, q.CIQGoodsName
 FROM T_baseCIQ_GoodsRelation r
@@ -169,7 +169,7 @@ AS
 DELETE FROM T_baseWare_GoodsInfo WHERE RowID = @RowID
 GO
 
--- Job 56: consignment note (托运单) face, one per order, and its goods lines.
+-- Consignment note (托运单) face, one per order, and its goods lines.
 CREATE PROCEDURE P_reportTranffic_Main_ADD_new
     @BusinessCode varchar(200), @OrderCode varchar(50), @OrderDate datetime, @ProductOrder varchar(200),
     @ShipperCode varchar(200), @ShipperName varchar(200), @ShipperLinkman varchar(200), @ShipperPhone varchar(200),
@@ -321,7 +321,7 @@ SELECT * FROM T_reportTranffic_Main WHERE OrderCode = @OrderCode
 SELECT * FROM T_reportTranffic_Details WHERE OrderCode = @OrderCode ORDER BY RowID
 GO
 
--- Job 57: overland cargo turnover report, keyed by DispatchingCode, and its goods lines.
+-- Overland cargo turnover report, keyed by DispatchingCode, and its goods lines.
 CREATE PROCEDURE P_reportOverlandCargoTurnover_ADD
     @DispatchingCode varchar(50), @TrafficCompanyCode varchar(200), @TrafficCompanyName varchar(200),
     @Comany_Address_CH varchar(200), @Company_Phone varchar(200), @FirstCarNumber varchar(200), @SecondCarNumber varchar(200),
