@@ -12,7 +12,7 @@ using static Services.DAL.Tests.Db;
 namespace Services.DAL.Tests
 {
     /// <summary>
-    /// Jobs 1-6: CIQ declarations (DALCIQLogisticsDeclareAll) with their goods, order relations and fees,
+    /// CIQ declarations (DALCIQLogisticsDeclareAll) with their goods, order relations and fees,
     /// packing lists, in/out goods lists, orders for declaring and the code lookups.
     /// </summary>
     [Collection("Database")]

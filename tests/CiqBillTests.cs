@@ -10,7 +10,7 @@ using static Services.DAL.Tests.Db;
 namespace Services.DAL.Tests
 {
     /// <summary>
-    /// Jobs 7-12: CIQ goods relation, filed goods, inbound pick-up bill, bill status actions,
+    /// CIQ goods relation, filed goods, inbound pick-up bill, bill status actions,
     /// collate-bind declaration and customs goods bound quantity.
     /// </summary>
     [Collection("Database")]
@@ -47,7 +47,7 @@ namespace Services.DAL.Tests
             return parameter;
         }
 
-        // ---- Job 7: CIQ goods code <-> order goods relation ----
+        // ---- CIQ goods code <-> order goods relation ----
 
         private static DataTable ReadRelation(string number)
         {
@@ -99,7 +99,7 @@ namespace Services.DAL.Tests
             Assert.Equal(0, ReadRelation("J7-HS03").Rows.Count);
         }
 
-        // ---- Job 8: filed CIQ goods ----
+        // ---- Filed CIQ goods ----
 
         [Fact]
         public void FiledGoodsAreSavedAndReadWholeAndPaged()
@@ -153,7 +153,7 @@ namespace Services.DAL.Tests
             Assert.Single(warehouses.Select("WarehouseCode='J8-W2'"));
         }
 
-        // ---- Jobs 9-10: inbound pick-up bill ----
+        // ---- Inbound pick-up bill ----
 
         /// <summary>A new bill (delivery notice, service info, head, one list line with one detail) keyed by prefix.</summary>
         private static DataSet NewBill(string k)
@@ -265,7 +265,7 @@ namespace Services.DAL.Tests
             Assert.Equal(1, Count("T_CIQCollateBindDeclare", "KeyID=@p0 and IsSend='1' and IsAuditing='2'", "J10-K"));
         }
 
-        // ---- Job 11: collate-bind declaration ----
+        // ---- Collate-bind declaration ----
 
         private static DataSet NewCollateBind(string k)
         {
@@ -321,7 +321,7 @@ namespace Services.DAL.Tests
             Assert.Equal(0, Count("T_CIQCollateBindDeclare", "KeyID=@p0", "J11D-K"));
         }
 
-        // ---- Job 12: customs goods bound quantity ----
+        // ---- Customs goods bound quantity ----
 
         [Fact]
         public void CustomsGoodsBoundQuantityIsSaved()

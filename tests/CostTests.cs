@@ -10,8 +10,8 @@ using Xunit;
 namespace Services.DAL.Tests
 {
     /// <summary>
-    /// Jobs 48-51 (operation costs: 2015, current, collected, HK and other tables, with the
-    /// payable/receivable recalculation) and 52 (cost in-bill with a CB number).
+    /// Operation costs (2015, current, collected, HK and other tables, with the
+    /// payable/receivable recalculation) and the cost in-bill with a CB number.
     /// </summary>
     [Collection("Database")]
     public class CostTests
@@ -166,21 +166,21 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J48_2015BillIsSavedWithPayableAndReceivableTotals()
+        public void BillOnThe2015TablesIsSavedWithPayableAndReceivableTotals()
         {
             // Only NeedReceive = 'Y' lines are receivable; the 2015 BLL sends the day alone.
             SavesBillAndTotals("2015", "J48-1", "R1:33@SZ 2026-03-05 00:00");
         }
 
         [Fact]
-        public void J49_CurrentTablesBillIsSavedWithTotals()
+        public void CurrentTablesBillIsSavedWithTotals()
         {
             // No NeedReceive here: every line with a receivable item counts; the time is kept.
             SavesBillAndTotals("New", "J49-1", "R1:33@SZ 2026-03-05 14:30 R2:7.25@SZ 2026-03-05 14:30");
         }
 
         [Fact]
-        public void J50_CollectedBillsGoToTheirOwnTables()
+        public void CollectedBillsGoToTheirOwnTables()
         {
             SavesBillAndTotals("Collect", "J50-1", "R1:33@SZ 2026-03-05 14:30 R2:7.25@SZ 2026-03-05 14:30");
             SavesBillAndTotals("Collect2015", "J50-2", "R1:33@SZ 2026-03-05 00:00");
@@ -190,7 +190,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J51_HKAndOtherBillsAreSaved()
+        public void HKAndOtherBillsAreSaved()
         {
             SavesBillAndTotals("HK", "J51-HK", null);
             SavesBillAndTotals("Other", "J51-OT", "R1:33@SZ 2026-03-05 00:00");
@@ -313,7 +313,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J52_CostInBillGetsOneNewCBNumberOnAllItsRows()
+        public void CostInBillGetsOneNewCBNumberOnAllItsRows()
         {
             DataSet ds = InBill("J52A", 1);
             Assert.True(new DALAffairs().Updatep_getSysDocNO_1(ds));
@@ -333,7 +333,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J52_FailingInBillSaveLeavesNoOrderOrExpense()
+        public void FailingInBillSaveLeavesNoOrderOrExpense()
         {
             // Two main rows get the same CB number: the second insert fails after the orders and
             // expenses are written, and all of it is rolled back.

@@ -11,7 +11,7 @@ using static Services.DAL.Tests.Db;
 namespace Services.DAL.Tests
 {
     /// <summary>
-    /// Jobs 20-28: customers, linkmen, sales owners, notify parties, suppliers, sales prices,
+    /// Customers, linkmen, sales owners, notify parties, suppliers, sales prices,
     /// contract quotes and value-added service prices.
     /// </summary>
     [Collection("Database")]

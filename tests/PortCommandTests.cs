@@ -9,7 +9,7 @@ using static Services.DAL.Tests.PortWayBillTests;
 namespace Services.DAL.Tests
 {
     /// <summary>
-    /// Jobs 32, 33, 34 and 37: service and transport commands with their lines, pick/deliver dispatch bills,
+    /// Service and transport commands with their lines, pick/deliver dispatch bills,
     /// customer bookings.
     /// </summary>
     [Collection("Database")]

@@ -8,7 +8,7 @@ using static Services.DAL.Tests.Db;
 namespace Services.DAL.Tests
 {
     /// <summary>
-    /// Jobs 29, 30, 31, 35 and 36: port waybills, common-goods waybills, value-added charges and POD sheets.
+    /// Port waybills, common-goods waybills, value-added charges and POD sheets.
     /// </summary>
     [Collection("Database")]
     public class PortWayBillTests

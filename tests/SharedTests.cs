@@ -15,8 +15,8 @@ using static Services.DAL.Tests.Db;
 namespace Services.DAL.Tests
 {
     /// <summary>
-    /// Jobs 15 (permissions), 16 (base-data lookups), 17 (operation logs), 18 (generic helpers)
-    /// and 19 (express orders and tracking).
+    /// Permissions, base-data lookups, operation logs, generic helpers
+    /// and express orders and tracking.
     /// </summary>
     [Collection("Database")]
     public class SharedTests

@@ -8,7 +8,7 @@ using Xunit;
 namespace Services.DAL.Tests
 {
     /// <summary>
-    /// Jobs 13 (system configuration) and 14 (document numbers).
+    /// System configuration and document numbers.
     /// </summary>
     [Collection("Database")]
     public class SystemTests

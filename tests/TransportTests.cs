@@ -8,7 +8,8 @@ using static Services.DAL.Tests.Db;
 namespace Services.DAL.Tests
 {
     /// <summary>
-    /// Transport area, jobs 38-47. Shared helpers; the tests of jobs 38-41 are here, 42-47 in TransportTests2.cs.
+    /// Transport area. Shared helpers, and the tests of contact sheets, the register log, fees and signs;
+    /// the bills and payments are in TransportTests.BillsAndPayments.cs.
     /// </summary>
     [Collection("Database")]
     public partial class TransportTests
@@ -39,7 +40,7 @@ namespace Services.DAL.Tests
             return row;
         }
 
-        #region Job 38: vehicle contact sheet
+        #region Vehicle contact sheet
 
         private static DataSet ContactSheet(string remark, string father, string isTranship, string isCityDisp, int details, params object[] more)
         {
@@ -64,7 +65,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J38_ContactSheetGetsANewCodeOnHeaderAndEveryLineAndIsUpdated()
+        public void ContactSheetGetsANewCodeOnHeaderAndEveryLineAndIsUpdated()
         {
             ContactVehicleBLL_NEW bll = new ContactVehicleBLL_NEW();
             string code = bll.AddContactVehicle_And_Details_NEW(ContactSheet("J38-std", null, "N", "N", 2));
@@ -94,7 +95,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J38_TranshipSheetIsRelatedToItsFatherAndItsLinesToTheFatherLines()
+        public void TranshipSheetIsRelatedToItsFatherAndItsLinesToTheFatherLines()
         {
             ContactVehicleBLL_NEW bll = new ContactVehicleBLL_NEW();
             string father = bll.AddContactVehicle_And_Details_NEW(ContactSheet("J38-father", null, "N", "N", 1));
@@ -116,7 +117,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J38_CityModeSavesTheLinesThroughTheCityProcedures()
+        public void CityModeSavesTheLinesThroughTheCityProcedures()
         {
             DataSet ds = ContactSheet("J38-city", null, "N", "Y", 1);
             ds.Tables["V_Traffic_RegisterVehicleInfoDetails"].Rows[0]["TranshipPlate"] = 5m;
@@ -130,7 +131,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J38_AFailingLineRollsBackHeaderAndTranshipRelation()
+        public void AFailingLineRollsBackHeaderAndTranshipRelation()
         {
             ContactVehicleBLL_NEW bll = new ContactVehicleBLL_NEW();
             string father = bll.AddContactVehicle_And_Details_NEW(ContactSheet("J38-father2", null, "N", "N", 0));
@@ -146,7 +147,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J38_TheOtherHeaderVariantsSaveThroughTheirOwnProcedures()
+        public void TheOtherHeaderVariantsSaveThroughTheirOwnProcedures()
         {
             DataTable head = ContactSheet("J38-plain", null, "N", "N", 0).Tables[0];
             ContactVehicleDAL plain = new ContactVehicleDAL();
@@ -168,10 +169,10 @@ namespace Services.DAL.Tests
 
         #endregion
 
-        #region Job 39: second-leg register log
+        #region Second-leg register log
 
         [Fact]
-        public void J39_RegisterLogPairsEachLegWithItsTransferAndKeepsToTheUsersAreasAndCompanies()
+        public void RegisterLogPairsEachLegWithItsTransferAndKeepsToTheUsersAreasAndCompanies()
         {
             Exec("insert into T_sysUserCompanyPower (User_Name, Company_Code) values ('J39user', 'J39C1')");
             Exec("insert into T_baseSys_OprationArea (Child_Company_Code, AreaID) values ('J39C1', '3901')");
@@ -216,7 +217,7 @@ namespace Services.DAL.Tests
 
         #endregion
 
-        #region Job 40: registration fee allocation
+        #region Registration fee allocation
 
         private static DataSet Charges(string dispatch, params object[] lines)
         {
@@ -231,7 +232,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J40_AllocationIsSavedTheDispatchDayBalancedAndItsFreightRecalculated()
+        public void AllocationIsSavedTheDispatchDayBalancedAndItsFreightRecalculated()
         {
             Exec("insert into T_trafficRegisterVehicleInfo (DispatchingCode) values ('J40-D1')");
             Exec("insert into T_BI_AttemperVehicle (AttemperVehicleCode, DispatchingCode) values ('J40-V1', 'J40-D1')");
@@ -244,7 +245,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J40_AFailingAllocationLineRollsBackTheWholeSave()
+        public void AFailingAllocationLineRollsBackTheWholeSave()
         {
             Exec("insert into T_trafficRegisterVehicleInfo (DispatchingCode) values ('J40-D2')");
             DataSet ds = Charges("J40-D2", 1, 10m, 0m, 1, 20m, 0m);
@@ -256,7 +257,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J40_OtherChargesAreNumberedAndSaved()
+        public void OtherChargesAreNumberedAndSaved()
         {
             DataTable dt = Schema("T_trafficRegisterOtherChargeInfo", "T_trafficRegisterOtherChargeInfo");
             Add(dt, "FatherDispatchingCode", "J40-D3", "DispatchingCode", "J40-D3", "FreeCode", "F1", "FreeMoney", 12.5m);
@@ -275,7 +276,7 @@ namespace Services.DAL.Tests
 
         #endregion
 
-        #region Job 41: dispatch assignment sign
+        #region Dispatch assignment sign
 
         private static DataSet Sign(string signNo, string dispatch, string order, params string[] billTypes)
         {
@@ -296,7 +297,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J41_NewSignGetsAnSINumberOnAllItsPartsAndSignsItsOrders()
+        public void NewSignGetsAnSINumberOnAllItsPartsAndSignsItsOrders()
         {
             Exec("insert into T_orderMain (OrderCode) values ('J41-O1')");
             Exec("insert into T_orderMain (OrderCode) values ('J41-O9')");
@@ -312,7 +313,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J41_ExistingSignSavesAChangedSignOrder()
+        public void ExistingSignSavesAChangedSignOrder()
         {
             DataSet ds = Sign("", "J41-D2", "J41-O2", "INV");
             new DAL_SerialNumber.DALAffairsDocNO().Updatep_getSysDocNO(ds);
@@ -325,7 +326,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J41_ASignOrderRemovedIsDeletedAndTheRestOfTheSaveKept()
+        public void ASignOrderRemovedIsDeletedAndTheRestOfTheSaveKept()
         {
             DataSet ds = Sign("", "J41-D6", "J41-O6", "INV");
             Add(ds.Tables["T_attemperSignOrder"], "SignNo", "", "OrderCode", "J41-O7", "ChildCode", 1, "DispatchingCode", "J41-D6");
@@ -342,7 +343,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J41_AFailingSignRollsBackItsDetailsAndOrders()
+        public void AFailingSignRollsBackItsDetailsAndOrders()
         {
             DataSet first = Sign("", "J41-D3", "J41-O3", "INV");
             new DAL_SerialNumber.DALAffairsDocNO().Updatep_getSysDocNO(first);
@@ -355,7 +356,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J41_DeletingSignDetailsLeavesTheSignOrders()
+        public void DeletingSignDetailsLeavesTheSignOrders()
         {
             DataSet ds = Sign("", "J41-D5", "J41-O5", "INV", "PL");
             new DAL_SerialNumber.DALAffairsDocNO().Updatep_getSysDocNO(ds);

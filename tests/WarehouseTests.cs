@@ -10,8 +10,8 @@ using static Services.DAL.Tests.Db;
 namespace Services.DAL.Tests
 {
     /// <summary>
-    /// Jobs 53 (warehouse stock), 54 (in/out stock detail paging), 55 (base goods), 56 (consignment note)
-    /// and 57 (overland cargo turnover report).
+    /// Warehouse stock, in/out stock detail paging, base goods, consignment note
+    /// and overland cargo turnover report.
     /// </summary>
     [Collection("Database")]
     public class WarehouseTests

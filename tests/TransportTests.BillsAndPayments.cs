@@ -7,7 +7,8 @@ using static Services.DAL.Tests.Db;
 namespace Services.DAL.Tests
 {
     /// <summary>
-    /// Transport area, jobs 42-47 (helpers in TransportTests.cs).
+    /// Transport area: short transfers, handover sheets, car numbers, payments and the sporadic dispatch
+    /// cost bill (helpers in TransportTests.cs).
     /// </summary>
     public partial class TransportTests
     {
@@ -19,7 +20,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J42_ShortTransferBillIsNumberedSavedChangedAndDeleted()
+        public void ShortTransferBillIsNumberedSavedChangedAndDeleted()
         {
             DALShortTransShip dal = new DALShortTransShip();
             decimal no = dal.SelectBillCode("J42");
@@ -49,7 +50,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J43_HandoverSheetWithCargoAndDeliveryLinesAndItsTicket()
+        public void HandoverSheetWithCargoAndDeliveryLinesAndItsTicket()
         {
             DataTable main = Schema("T_HandoverMain", "T_HandoverMain");
             Add(main, "RowId", "J43-H1", "CarNoSZ", "粤B-43", "DeliverTime", new DateTime(2026, 6, 1));
@@ -92,7 +93,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J43_VehicleTypesAndWaybillsAreRead()
+        public void VehicleTypesAndWaybillsAreRead()
         {
             Exec("insert into T_baseTrans_RegisterVehicleType (Type_Code, Type_Name) values ('J43', '厢式')");
             Exec("insert into T_WayBill (WayB_Code, WayB_GoodsName) values ('J43-W', '布料')");
@@ -102,7 +103,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J44_CarNumbersKeepToTheUsersAreasAndCompaniesAndVehiclesAreCounted()
+        public void CarNumbersKeepToTheUsersAreasAndCompaniesAndVehiclesAreCounted()
         {
             Exec("insert into T_sysUserCompanyPower (User_Name, Company_Code) values ('J44user', 'J44C1')");
             Exec("insert into T_baseSys_OprationArea (Child_Company_Code, AreaID) values ('J44C1', '4401')");
@@ -134,7 +135,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J45_DispatchPaymentWithItsCostLines()
+        public void DispatchPaymentWithItsCostLines()
         {
             Guid id = Guid.NewGuid();
             DataTable main = Schema("T_attemperPayMoneyMain", "T_attemperPayMoneyMain");
@@ -171,7 +172,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J46_OrderPaymentWithItsCostLines()
+        public void OrderPaymentWithItsCostLines()
         {
             Guid id = Guid.NewGuid();
             DataTable main = Schema("T_OrderPayMoneyMain", "T_OrderPayMoneyMain");
@@ -199,7 +200,7 @@ namespace Services.DAL.Tests
         }
 
         [Fact]
-        public void J47_SporadicDispatchCostBillLineIsAddedChangedAndDeleted()
+        public void SporadicDispatchCostBillLineIsAddedChangedAndDeleted()
         {
             DataTable dt = Schema("T_OperateCost_DP", "T_OperateCost_DP");
             Add(dt, "DispatchingCode", "J47-D1", "OrderCode", "J47-O1", "ChildCode", 1, "CarNo", "粤B-47", "H1", "甲", "ExpensesWeight", 1.5m);
