@@ -83,8 +83,8 @@ namespace Services.DAL.OrderBill
 
         public static bool Delete(string BK_NO)
         {
-            int num = DbHelper.ExecuteSql(DeleteQuery(BK_NO));
-            if (num > 0)
+            int rows = DbHelper.ExecuteSql(DeleteQuery(BK_NO));
+            if (rows > 0)
             {
                 return true;
             }
@@ -93,8 +93,8 @@ namespace Services.DAL.OrderBill
 
         public static bool DeleteByProc(string Unit_Code)
         {
-            int num = DbHelper.ExecuteSql(DeleteByProcQuery(Unit_Code));
-            if (num > 0)
+            int rows = DbHelper.ExecuteSql(DeleteByProcQuery(Unit_Code));
+            if (rows > 0)
             {
                 return true;
             }
@@ -150,12 +150,12 @@ namespace Services.DAL.OrderBill
 
         public static string GetListByPageQuery(string strWhere, string orderby, int pageNum, int rowCounts, string selectColumns)
         {
-            int num = 0;
-            int num2 = 0;
+            int nStart = 0;
+            int nEnd = 0;
             if ((pageNum > 0) && (rowCounts > 0))
             {
-                num = ((pageNum - 1) * rowCounts) + 1;
-                num2 = pageNum * rowCounts;
+                nStart = ((pageNum - 1) * rowCounts) + 1;
+                nEnd = pageNum * rowCounts;
             }
             if (string.IsNullOrEmpty(selectColumns))
             {
@@ -178,7 +178,7 @@ namespace Services.DAL.OrderBill
                 builder.Append(" WHERE 1=1" + strWhere);
             }
             builder.Append(" ) TT");
-            builder.AppendFormat(" WHERE TT.Row between {0} and {1}", num, num2);
+            builder.AppendFormat(" WHERE TT.Row between {0} and {1}", nStart, nEnd);
             return builder.ToString();
         }
 
@@ -199,8 +199,8 @@ namespace Services.DAL.OrderBill
             if ((ds != null) && (ds.Tables[TableName].Rows.Count >= 1))
             {
                 DataRow dataRow = ds.Tables[TableName].Rows[0];
-                int num = DbHelper.ExecuteSql(UpdateQuery(dataRow));
-                if (num > 0)
+                int rows = DbHelper.ExecuteSql(UpdateQuery(dataRow));
+                if (rows > 0)
                 {
                     return true;
                 }
@@ -214,8 +214,8 @@ namespace Services.DAL.OrderBill
             if ((ds != null) && (ds.Tables[TableName].Rows.Count >= 1))
             {
                 DataRow dr = ds.Tables[TableName].Rows[0];
-                int num = DbHelper.ExecuteSql(UpdateByProcQuery(dr));
-                if (num > 0)
+                int rows = DbHelper.ExecuteSql(UpdateByProcQuery(dr));
+                if (rows > 0)
                 {
                     return true;
                 }

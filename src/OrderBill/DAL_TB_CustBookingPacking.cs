@@ -240,12 +240,12 @@ namespace Services.DAL.OrderBill
         /// </summary>
         public static string GetListByPageQuery(string strWhere, string orderby, int pageNum, int rowCounts, string selectColumns)
         {
-            int n = 0;
-            int m = 0;
+            int nStart = 0;
+            int nEnd = 0;
             if ((pageNum > 0) && (rowCounts > 0))
             {
-                n = (pageNum - 1) * rowCounts + 1;
-                m = pageNum * rowCounts;
+                nStart = (pageNum - 1) * rowCounts + 1;
+                nEnd = pageNum * rowCounts;
             }
             if (string.IsNullOrEmpty(selectColumns)) selectColumns = "*";
             StringBuilder strSql = new StringBuilder();
@@ -266,7 +266,7 @@ namespace Services.DAL.OrderBill
                 strSql.Append(" WHERE 1=1" + strWhere);
             }
             strSql.Append(" ) TT");
-            strSql.AppendFormat(" WHERE TT.Row between {0} and {1}", n, m);
+            strSql.AppendFormat(" WHERE TT.Row between {0} and {1}", nStart, nEnd);
             return strSql.ToString();
         }
 
