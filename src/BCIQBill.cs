@@ -289,11 +289,11 @@ namespace Services.DAL
 				cmd.Connection=dbConnection;
 				cmd.CommandText="P_CIQBillList_Edit";
 				cmd.CommandType=CommandType.StoredProcedure;
-				cmd.Parameters.Add("@KeyID",(object)DbType.AnsiString);
+				cmd.Parameters.Add("@KeyID",DbType.AnsiString);
 				cmd.Parameters["@KeyID"].SourceColumn="KeyID";
-				cmd.Parameters.Add("@IsBindInBill",(object)DbType.AnsiString);
+				cmd.Parameters.Add("@IsBindInBill",DbType.AnsiString);
 				cmd.Parameters["@IsBindInBill"].SourceColumn="IsBindInBill";
-				cmd.Parameters.Add("@CollateBindNum",(object)DbType.Decimal);
+				cmd.Parameters.Add("@CollateBindNum",DbType.Decimal);
 				cmd.Parameters["@CollateBindNum"].SourceColumn="CollateBindNum";
 				SqlDataAdapter da=new SqlDataAdapter();
 				da.UpdateCommand=cmd;

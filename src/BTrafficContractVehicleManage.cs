@@ -37,7 +37,7 @@ namespace Services.DAL
                 string strSQl = "";
                 strSQl = "SELECT     dbo.T_sysUserCompanyPower.User_Name, dbo.T_baseSys_OprationArea.AreaID  FROM dbo.T_baseSys_OprationArea INNER JOIN  dbo.T_sysUserCompanyPower ON dbo.T_baseSys_OprationArea.Child_Company_Code = dbo.T_sysUserCompanyPower.Company_Code WHERE (dbo.T_sysUserCompanyPower.User_Name = @User_Name)";
                 mySqlCommand.CommandText = strSQl;
-                mySqlCommand.Parameters.AddWithValue("@User_Name", (object)u_name ?? "");
+                mySqlCommand.Parameters.AddWithValue("@User_Name", u_name ?? "");
 
                 DataSet TempAreaID = dac.SelectDataSet(mySqlCommand, "TempAreaID");
 

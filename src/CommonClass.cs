@@ -267,7 +267,7 @@ namespace Services.DAL
         public string GetExpressGoodsTrackInfo( string businessCode )
         {
             SqlCommand cmd = new SqlCommand( "SELECT TrackNodeDate,TrackNode FROM dbo.GetExpressGoodsTrackInfo(@businessCode)" );
-            cmd.Parameters.AddWithValue( "@businessCode", (object)businessCode ?? string.Empty );
+            cmd.Parameters.AddWithValue( "@businessCode", businessCode ?? string.Empty );
             DataSet ds = DALL.SelectDataSet( cmd, new string[] { "ds" } );
      
 

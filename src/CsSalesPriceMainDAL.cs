@@ -33,7 +33,7 @@ namespace Services.DAL
             SqlCommand sqlCom = new SqlCommand();
             sqlCom.CommandText = "select *from T_CsPortGoodsSalePriceDetail where RP_NO=@RP_NO";
             sqlCom.CommandType = CommandType.Text;
-            sqlCom.Parameters.Add("@RP_NO", SqlDbType.VarChar).Value = (object)strQueryCondition ?? string.Empty;
+            sqlCom.Parameters.Add("@RP_NO", SqlDbType.VarChar).Value = strQueryCondition ?? string.Empty;
             string[] table = { "T_CsPortGoodsSalePriceDetail" };
             return DALL.SelectDataSet(sqlCom, table);
         }
@@ -47,7 +47,7 @@ namespace Services.DAL
             SqlCommand sqlCom = new SqlCommand();
             sqlCom.CommandText = "select * from T_CsPortGoodsSalePricePickUpDetail where RP_NO=@RP_NO ";
             sqlCom.CommandType = CommandType.Text;
-            sqlCom.Parameters.Add("@RP_NO", SqlDbType.VarChar).Value = (object)strQueryCondition ?? string.Empty;
+            sqlCom.Parameters.Add("@RP_NO", SqlDbType.VarChar).Value = strQueryCondition ?? string.Empty;
             string[] table = { "T_CsPortGoodsSalePricePickUpDetail" };
             return DALL.SelectDataSet(sqlCom, table);
         }
@@ -57,7 +57,7 @@ namespace Services.DAL
             SqlCommand sqlCom = new SqlCommand();
             sqlCom.CommandText = "select * from T_CsPortGoodsSalePrice where RP_Cust_Code=@RP_Cust_Code";
             sqlCom.CommandType = CommandType.Text;
-            sqlCom.Parameters.Add("@RP_Cust_Code", SqlDbType.VarChar).Value = (object)strwhere ?? string.Empty;
+            sqlCom.Parameters.Add("@RP_Cust_Code", SqlDbType.VarChar).Value = strwhere ?? string.Empty;
             string[] table = { "T_CsPortGoodsSalePrice" };
             return DALL.SelectDataSet(sqlCom, table);
 

@@ -291,7 +291,7 @@ namespace Services.DAL
             SqlCommand command = new SqlCommand();
             command.CommandType = CommandType.StoredProcedure;
             command.CommandText = "p_getSysDocNO";
-            SqlParameterCollection spc = command.Parameters; ;
+            SqlParameterCollection spc = command.Parameters;
             spc.AddWithValue("@DocType", type);
             // The value 1 only makes AddWithValue type the parameter as SqlDbType.Int. Because the
             // direction is Output, that value is not sent as input, and the returned number is
@@ -303,8 +303,7 @@ namespace Services.DAL
             // that leaves @numMaxNO unset fails here.
             decimal f = Convert.ToDecimal(this.DALL.ExecuteNonQuery(command, "@numMaxNO"));
 
-            // f is already decimal, so this conversion leaves the value unchanged.
-            strBillCode = Convert.ToDecimal(f);
+            strBillCode = f;
             return strBillCode;
         }
         #endregion

@@ -29,7 +29,7 @@ namespace Services.DAL
         {
             string strSql = "select * from  T_ComGoodsSaleRulePriceDetail  where RP_NO=@RP_NO";
             SqlCommand cmd = new SqlCommand(strSql);
-            cmd.Parameters.AddWithValue("@RP_NO", (object)strQueryCondition ?? string.Empty);
+            cmd.Parameters.AddWithValue("@RP_NO", strQueryCondition ?? string.Empty);
             return DALL.SelectDataSet(cmd, new string[] { "T_ComGoodsSaleRulePriceDetail" });
         }
 
@@ -42,7 +42,7 @@ namespace Services.DAL
         {
             string strSql = "select *from T_ComGoodsSaleRulePricePickUpDetail where RP_NO=@RP_NO";
             SqlCommand cmd = new SqlCommand(strSql);
-            cmd.Parameters.AddWithValue("@RP_NO", (object)strQueryCondition ?? string.Empty);
+            cmd.Parameters.AddWithValue("@RP_NO", strQueryCondition ?? string.Empty);
             return DALL.SelectDataSet(cmd, new string[] { "T_ComGoodsSaleRulePricePickUpDetail" });
         }
 

@@ -47,14 +47,14 @@ namespace Services.DAL
         {
             SqlCommand selectCmd = new SqlCommand("select *from T_ComGoodsSalePriceDetail where RP_NO=@RP_NO");
             selectCmd.CommandType = CommandType.Text;
-            selectCmd.Parameters.Add("@RP_NO", SqlDbType.VarChar).Value = (object)strQueryCondition ?? string.Empty;
+            selectCmd.Parameters.Add("@RP_NO", SqlDbType.VarChar).Value = strQueryCondition ?? string.Empty;
             return DALL.SelectDataSet(selectCmd, new string[] { "T_ComGoodsSalePriceDetail" });
         }
         public DataSet SelectComGoodsSalePricePickUpDetail(string strQueryCondition)
         {
             SqlCommand selectCmd = new SqlCommand("select * from T_ComGoodsSalePricePickUpDetail where RP_NO=@RP_NO ");
             selectCmd.CommandType = CommandType.Text;
-            selectCmd.Parameters.Add("@RP_NO", SqlDbType.VarChar).Value = (object)strQueryCondition ?? string.Empty;
+            selectCmd.Parameters.Add("@RP_NO", SqlDbType.VarChar).Value = strQueryCondition ?? string.Empty;
             return DALL.SelectDataSet(selectCmd, new string[] { "T_ComGoodsSalePricePickUpDetail" });
         }
         /// <summary>
@@ -66,7 +66,7 @@ namespace Services.DAL
         {
             SqlCommand selectCmd = new SqlCommand("select *from T_ComGoodsSalePrice where RP_Cust_Code=@RP_Cust_Code");
             selectCmd.CommandType = CommandType.Text;
-            selectCmd.Parameters.Add("@RP_Cust_Code", SqlDbType.VarChar).Value = (object)strwhere ?? string.Empty;
+            selectCmd.Parameters.Add("@RP_Cust_Code", SqlDbType.VarChar).Value = strwhere ?? string.Empty;
             return DALL.SelectDataSet(selectCmd, new string[] { "T_ComGoodsSalePrice" });
         }
        
