@@ -35,7 +35,7 @@ namespace Services.DAL
                 {
                     DALT_CsPortGoodsAddValueCharge objUser = new DALT_CsPortGoodsAddValueCharge(false, __Trans, __Conn);
                     DALT_CsPortGoodsAddValueSubOrder objLineDal = new DALT_CsPortGoodsAddValueSubOrder(false, __Trans, __Conn);
-                    int aa;
+                    int waybSeq;
                     // Charge changes are handled only when there is exactly one charge row. Any
                     // other count saves only sub-orders.
                     if (ds.Tables["T_CsPortGoodsAddValueCharge"].Rows.Count == 1)
@@ -46,14 +46,14 @@ namespace Services.DAL
                                 // The charge is inserted first so its WaybSeq exists before the
                                 // sub-orders copy it. An empty result cannot be converted and
                                 // throws, so the catch rolls back the transaction.
-                                aa = Convert.ToInt32(objUser.AddT_CsPortGoodsAddValueCharge(ds.Tables["T_CsPortGoodsAddValueCharge"]));
-                                msg = aa.ToString();
+                                waybSeq = Convert.ToInt32(objUser.AddT_CsPortGoodsAddValueCharge(ds.Tables["T_CsPortGoodsAddValueCharge"]));
+                                msg = waybSeq.ToString();
                                 if (ds.Tables["T_CsPortGoodsAddValueSubOrder"] != null && ds.Tables["T_CsPortGoodsAddValueSubOrder"].Rows.Count > 0)
                                 {
                                     foreach (DataRow r in ds.Tables["T_CsPortGoodsAddValueSubOrder"].Rows)
                                     {
                                         // Every sub-order gets the new WaybSeq before it is saved.
-                                        r["WaybSeq"] = aa;
+                                        r["WaybSeq"] = waybSeq;
                                     }
                                     objLineDal.UpdateT_CsPortGoodsAddValueSubOrder(ds.Tables["T_CsPortGoodsAddValueSubOrder"]);
                                 }
