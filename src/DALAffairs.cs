@@ -20,9 +20,7 @@ namespace Services.DAL
             SqlTransaction myTrans = null;
 
             ///审核单编号
-            string OldBillCode;
-            string str;
-            string str2;
+            string BillCode;
 
             if (Conn.State != ConnectionState.Open)
             {
@@ -31,16 +29,14 @@ namespace Services.DAL
             }
             myTrans = Conn.BeginTransaction();
 
-            OldBillCode = "CB000913";
-
             ///获取单据流水号
             DALp_getSysDocNO No = new DALp_getSysDocNO();
 
             #region 生成单号
-            decimal f = No.SelectNo(str = "CB");
-            str2 = f.ToString();
-            str2 = str2.PadLeft(6, '0');
-            str2 = "CB" + str2;
+            decimal number = No.SelectNo("CB");
+            BillCode = number.ToString();
+            BillCode = BillCode.PadLeft(6, '0');
+            BillCode = "CB" + BillCode;
             #endregion
             try
             {
@@ -50,17 +46,17 @@ namespace Services.DAL
 
                 foreach (DataRow dr in ds.Tables["T_OperateCostInBillMain"].Rows)
                 {
-                    dr["BillCode"] = str2;
+                    dr["BillCode"] = BillCode;
                 }
 
                 foreach (DataRow dr2 in ds.Tables["T_OperateCostInBillOrder"].Rows)
                 {
-                    dr2["BillCode"] = str2;
+                    dr2["BillCode"] = BillCode;
                 }
 
                 foreach (DataRow dr1 in ds.Tables["T_OperateCostInBillExpenses"].Rows)
                 {
-                    dr1["BillCode"] = str2;
+                    dr1["BillCode"] = BillCode;
                 }
 
                 //修改表
