@@ -38,9 +38,6 @@ namespace Services.DAL
             catch
             {
             }
-            finally
-            {
-            }
         }
 
         private static void WriteLogToDB()
@@ -48,7 +45,7 @@ namespace Services.DAL
             try
             {
                 string selectSQL = string.Format(@"INSERT INTO dbo.T_logForTestTime ( Log ) VALUES  ( '{0}')", logContext.Replace("'", "''"));
-                Thread.Sleep(0x5dc);
+                Thread.Sleep(1500);
                 new CommonClass().execsql(selectSQL);
             }
             catch (Exception)
