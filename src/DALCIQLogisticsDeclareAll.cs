@@ -813,7 +813,6 @@ namespace Services.DAL
         {
             SqlTransaction myTrans = null;
             SqlConnection myConn = null;
-            string returnMessage = "";
             try
             {
                 myConn = Connecter.GetConnection();

@@ -34,10 +34,6 @@ namespace Services.DAL
             ds.EnforceConstraints = false;//关闭约束检查
             try
             {
-                string goodsName = "";
-                string goodsName1 = "";
-                string goodsName2 = "";
-                string goodsNamemore = "";
                 SqlCommand command = new SqlCommand();
                 command.CommandType = CommandType.StoredProcedure;
                 command.CommandText = "P_Report_TrafficAll";
@@ -47,7 +43,6 @@ namespace Services.DAL
                 // Clears the summary table so it ends up with at most the single row added below.
                 ds.Tables["V_report_businessTraffic_BW"].Clear();
                 DSselect = DBOperation.SelectDataSet(command, tablename);
-                decimal sumPiece = 0;//统计所有件数的总和
                 // With no detail rows the summary table stays empty, and the main section below
                 // still runs.
                 if (DSselect.Tables["T_reportTranffic_Details"] != null && DSselect.Tables["T_reportTranffic_Details"].Rows.Count > 0)

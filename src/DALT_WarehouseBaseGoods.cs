@@ -60,7 +60,6 @@ namespace Services.DAL
             SqlTransaction myTran = null;
             SqlConnection myConnection = new SqlConnection();
             myConnection.ConnectionString = SQLHelper.SQLConnectionString;
-            string SIMsg = "";
             try
             {
                 if (myConnection.State != ConnectionState.Open)
