@@ -287,7 +287,7 @@ namespace Services.DAL
         /// <returns></returns>
         public decimal SelectBillCode(String type)
         {
-            decimal strBillCode = 0;
+            decimal billNumber = 0;
             SqlCommand command = new SqlCommand();
             command.CommandType = CommandType.StoredProcedure;
             command.CommandText = "p_getSysDocNO";
@@ -303,8 +303,8 @@ namespace Services.DAL
             // that leaves @numMaxNO unset fails here.
             decimal f = Convert.ToDecimal(this.DALL.ExecuteNonQuery(command, "@numMaxNO"));
 
-            strBillCode = f;
-            return strBillCode;
+            billNumber = f;
+            return billNumber;
         }
         #endregion
     }
