@@ -1255,7 +1255,7 @@ namespace Services.DAL
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
         /// <summary>
