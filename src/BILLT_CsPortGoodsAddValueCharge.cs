@@ -67,6 +67,7 @@ namespace Services.DAL
                             case DataRowState.Detached:
                                 break;
                             case DataRowState.Modified:
+                            case DataRowState.Unchanged:
                                 objUser.UpdateT_CsPortGoodsAddValueCharge(ds.Tables["T_CsPortGoodsAddValueCharge"]);
                                 foreach (DataRow r in ds.Tables["T_CsPortGoodsAddValueSubOrder"].Rows)
                                 {
@@ -77,17 +78,14 @@ namespace Services.DAL
                                 }
                                 objLineDal.UpdateT_CsPortGoodsAddValueSubOrder(ds.Tables["T_CsPortGoodsAddValueSubOrder"]);
                                 break;
-                            case DataRowState.Unchanged:
-                                break;
                             case DataRowState.Detached | DataRowState.Unchanged:
                                 break;
                         }
                     }
                     else
                     {
-                        // With no single charge row, sub-orders are saved only when there is
-                        // exactly one sub-order row.
-                        if (ds.Tables["T_CsPortGoodsAddValueSubOrder"].Rows.Count == 1)
+                        // With no single charge row, only the sub-orders are saved.
+                        if (ds.Tables["T_CsPortGoodsAddValueSubOrder"].Rows.Count > 0)
                         {
                             objLineDal.UpdateT_CsPortGoodsAddValueSubOrder(ds.Tables["T_CsPortGoodsAddValueSubOrder"]);
                         }

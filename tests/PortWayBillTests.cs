@@ -209,6 +209,25 @@ namespace Services.DAL.Tests
             Assert.Equal("", bll.updateT_CsPortGoodsAddValueChargeAndT_CsPortGoodsAddValueSubOrder(ds));
             Assert.Equal(120m, Query("select FreeMoney from T_CsPortGoodsAddValueCharge where WaybSeq=" + seq).Rows[0][0]);
             Assert.Equal("S2,S3", SubCodes(seq));
+
+            // Unchanged charge: the sub-order changes are still saved.
+            ds = Set(Query("select * from T_CsPortGoodsAddValueCharge where WaybSeq=" + seq),
+                Query("select * from T_CsPortGoodsAddValueSubOrder where WaybSeq=" + seq + " order by WayB_SubCode"));
+            ds.Tables[0].TableName = "T_CsPortGoodsAddValueCharge";
+            ds.Tables[1].TableName = "T_CsPortGoodsAddValueSubOrder";
+            ds.Tables[1].Rows[0].Delete();
+            AddRow(ds.Tables[1], "WayB_Code", "J35-主单", "WayB_SubCode", "S4", "WayB_ChildCode", 4);
+            bll.updateT_CsPortGoodsAddValueChargeAndT_CsPortGoodsAddValueSubOrder(ds);
+            Assert.Equal("S3,S4", SubCodes(seq));
+
+            // No charge row: every changed sub-order is saved, not only a lone one.
+            ds = Set(Empty("T_CsPortGoodsAddValueCharge"),
+                Query("select * from T_CsPortGoodsAddValueSubOrder where WaybSeq=" + seq + " order by WayB_SubCode"));
+            ds.Tables[1].TableName = "T_CsPortGoodsAddValueSubOrder";
+            ds.Tables[1].Rows[0].Delete();
+            AddRow(ds.Tables[1], "WayB_Code", "J35-主单", "WayB_SubCode", "S5", "WayB_ChildCode", 5, "WaybSeq", int.Parse(seq));
+            bll.updateT_CsPortGoodsAddValueChargeAndT_CsPortGoodsAddValueSubOrder(ds);
+            Assert.Equal("S4,S5", SubCodes(seq));
         }
 
         private static string SubCodes(string seq)
