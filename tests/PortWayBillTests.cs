@@ -198,10 +198,7 @@ namespace Services.DAL.Tests
             Assert.Equal("S1,S2", SubCodes(seq));
 
             // Modified charge: the new sub-order joins, the removed one goes, the kept one stays.
-            DataSet ds = Set(Query("select * from T_CsPortGoodsAddValueCharge where WaybSeq=" + seq),
-                Query("select * from T_CsPortGoodsAddValueSubOrder where WaybSeq=" + seq + " order by WayB_SubCode"));
-            ds.Tables[0].TableName = "T_CsPortGoodsAddValueCharge";
-            ds.Tables[1].TableName = "T_CsPortGoodsAddValueSubOrder";
+            DataSet ds = SavedCharge(seq);
             ds.Tables[0].Rows[0]["FreeMoney"] = 120m;
             ds.Tables[1].Rows[0].Delete();
             AddRow(ds.Tables[1], "WayB_Code", "J35-主单", "WayB_SubCode", "S3", "WayB_ChildCode", 3);
@@ -211,10 +208,7 @@ namespace Services.DAL.Tests
             Assert.Equal("S2,S3", SubCodes(seq));
 
             // Unchanged charge: the sub-order changes are still saved.
-            ds = Set(Query("select * from T_CsPortGoodsAddValueCharge where WaybSeq=" + seq),
-                Query("select * from T_CsPortGoodsAddValueSubOrder where WaybSeq=" + seq + " order by WayB_SubCode"));
-            ds.Tables[0].TableName = "T_CsPortGoodsAddValueCharge";
-            ds.Tables[1].TableName = "T_CsPortGoodsAddValueSubOrder";
+            ds = SavedCharge(seq);
             ds.Tables[1].Rows[0].Delete();
             AddRow(ds.Tables[1], "WayB_Code", "J35-主单", "WayB_SubCode", "S4", "WayB_ChildCode", 4);
             bll.updateT_CsPortGoodsAddValueChargeAndT_CsPortGoodsAddValueSubOrder(ds);
@@ -228,6 +222,15 @@ namespace Services.DAL.Tests
             AddRow(ds.Tables[1], "WayB_Code", "J35-主单", "WayB_SubCode", "S5", "WayB_ChildCode", 5, "WaybSeq", int.Parse(seq));
             bll.updateT_CsPortGoodsAddValueChargeAndT_CsPortGoodsAddValueSubOrder(ds);
             Assert.Equal("S4,S5", SubCodes(seq));
+        }
+
+        private static DataSet SavedCharge(string seq)
+        {
+            DataSet ds = Set(Query("select * from T_CsPortGoodsAddValueCharge where WaybSeq=" + seq),
+                Query("select * from T_CsPortGoodsAddValueSubOrder where WaybSeq=" + seq + " order by WayB_SubCode"));
+            ds.Tables[0].TableName = "T_CsPortGoodsAddValueCharge";
+            ds.Tables[1].TableName = "T_CsPortGoodsAddValueSubOrder";
+            return ds;
         }
 
         private static string SubCodes(string seq)
